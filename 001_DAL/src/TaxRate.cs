@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Data.OleDb;
+using Common;
+namespace DAL
+{
+	/// <summary>
+	/// 数据访问类:税率表
+	/// </summary>
+	public class TaxRate
+	{
+		public TaxRate()
+		{}
+		#region  BasicMethod
+	
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			DataSet ds=new DataSet();
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select ID,taxRateId,taxRate ");
+			strSql.Append(" FROM TaxRate ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			MiddinAccess.Get_DataSet(strSql.ToString(),ds);
+			return ds;
+		}
+
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			DataSet ds=new DataSet();
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select ");
+			if(Top>0)
+			{
+				strSql.Append(" top "+Top.ToString());
+			}
+			strSql.Append(" ID,taxRateId,taxRate   ");
+			strSql.Append(" FROM TaxRate ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			strSql.Append(" order by " + filedOrder);
+			MiddinAccess.Get_DataSet(strSql.ToString(),ds);
+			return ds;
+		}
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public bool Add(string taxRateId,string taxRate)
+		{
+
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("insert into TaxRate(");
+			strSql.Append("taxRateId,taxRate )");
+			strSql.Append(" values (");
+			strSql.Append("? , ");
+			strSql.Append("?");
+			strSql.Append(" )");
+			int rows;
+			string connStr = System.Configuration.ConfigurationSettings.AppSettings["ConnStringAccess"].ToString();
+			using (OleDbConnection conn = new OleDbConnection(connStr))
+			using (OleDbCommand command = new OleDbCommand(strSql.ToString(), conn))
+			{
+				command.Parameters.AddWithValue("@taxRateId", (object)taxRateId ?? DBNull.Value);
+				command.Parameters.AddWithValue("@taxRate", taxRate ?? "");
+				conn.Open();
+				rows = command.ExecuteNonQuery();
+			}
+			if (rows > 0)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+		#endregion  BasicMethod
+	}
+}

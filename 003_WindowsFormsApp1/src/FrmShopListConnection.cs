@@ -1,0 +1,168 @@
+using Common;
+using Model;
+using System;
+using System.Data;
+using System.Windows.Forms;
+using ModelServer;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Model.Shop;
+
+
+namespace WindowsFormsApp1
+{
+    public partial class FrmShopListConnection : Sunny.UI.UIForm
+    {
+        public FrmShopListConnection()
+        {
+            InitializeComponent();
+        }
+        GetQuoteShopListOut _Model = new GetQuoteShopListOut();
+        public FrmShopListConnection(GetQuoteShopListOut Model)
+        {
+            InitializeComponent();
+            _Model = Model;
+            // Column order must match the positional values in BingDing's Rows.Add: CooperationId
+            // before shopnames here, unlike the designer column order; binding goes by name, so
+            // the grid still shows each value under the right column.
+            DtList.Columns.Add("ID");
+            DtList.Columns.Add("确定");
+            DtList.Columns.Add("店铺名称");
+            DtList.Columns.Add("地址");
+            DtList.Columns.Add("CooperationType");
+            DtList.Columns.Add("CardinalNumber");
+            DtList.Columns.Add("ExpenseAmount");
+            DtList.Columns.Add("CooperationId");
+            DtList.Columns.Add("shopnames");
+            DtList.Columns.Add("ctypes");
+
+        }
+        DataTable DtList = new DataTable();
+
+        private void BingDing()
+        {
+            this.ShowWaitForm("系统正在处理中，请稍候...");
+            ShopSelectData m1 = new ShopSelectData();
+            ShopSelect m2 = new ShopSelect();
+            m2.companyId = 0;
+            m2.shopName = "";
+            m2.shopType = 2;
+            m1.data = m2;
+            string jstr = JsonConvert.SerializeObject(m1);
+            string que = APIService.HttpPost("/api/ResellerApp/QuotationInfoNews/GetQuotationInfoNewListPrice", jstr, UserInfo.token);
+
+            try
+            {
+                JObject jobje = JObject.Parse(que);
+                // When success is not "true" nothing is bound and no tip is shown; the wait form
+                // is still hidden below.
+                if (jobje["success"].ToString().ToLower() == "true")
+                {
+                    // Clear keeps the columns defined in the constructor, so rows added afterwards
+                    // still fit by position.
+                    DtList.Clear();
+                    DtList.Dispose();
+                    // An empty result array skips row adding, but the grid is still bound so it
+                    // shows an empty list.
+                    if (jobje["result"].ToString() != "[]")
+                    {
+                        JArray jarru = JArray.Parse(jobje["result"].ToString());
+                        for (int i = 0; i < jarru.Count; i++)
+                        {
+                            string ID = jarru[i]["shopId"].ToString();
+                            string fa = "确定";
+                            string fasdad = jarru[i]["shopName"].ToString();
+                            string fsad = jarru[i]["address"].ToString();
+                            string f1 = jarru[i]["cooperationType"].ToString();
+                            string fs = jarru[i]["cardinalNumber"].ToString();
+                            string f = jarru[i]["expenseAmount"].ToString();
+                            string s = jarru[i]["cooperationId"].ToString();
+                            string f21 = jarru[i]["cTypes"].ToString();
+                            // Only shops whose cooperationType text equals the quote's
+                            // CooperationType are listed; the comparison is by string, so "1" and
+                            // "01" differ.
+                            if (f1 == _Model.CooperationType.ToString())
+                            {
+                                // The shop name is stored twice, as 店铺名称 and as shopnames.
+                                DtList.Rows.Add(ID,
+                                fa,
+                                fasdad,
+                                fsad,
+                                f1,
+                                fs,
+                                f,
+                                s,
+                                fasdad,
+                                f21
+                                );
+                            }
+
+
+
+                        }
+                    }
+                    dgv_Conveyancer.DataBindings.Clear();
+                    dgv_Conveyancer.DataSource = DtList;
+                }
+            }
+            catch
+            {
+                // HideWaitForm also runs again after the catch, so it is called twice on failure.
+                this.HideWaitForm();
+                this.ShowErrorTip("系统异常，请联系管理员 - 错误", 1000, true);
+            }
+            this.HideWaitForm();
+
+
+        }
+
+        private void FrmShopListConnection_Load(object sender, EventArgs e)
+        {
+            BingDing();
+        }
+
+        private void dgv_Conveyancer_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            /*我们首先判断单击的单元格是不是在有效的行范围与列范围。*/
+            DataGridView dgv = sender as DataGridView;
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                if (dgv.Columns[e.ColumnIndex].Name == "确定")
+                {
+                    // Parsing throws FormatException if the service returns a non-integer shopId
+                    // or cooperationId.
+                    _Model.ShopIdOld = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString());
+                    _Model.CooperationIdOld = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationId"].Value.ToString());
+                    _Model.CTypes = dgv_Conveyancer.Rows[e.RowIndex].Cells["ctypes"].Value.ToString();
+                    // The row's type overrides _Model.CooperationType before the entry dialog
+                    // reads the model; types other than "1" or "2" open nothing.
+                    if (dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationType"].Value.ToString() == "1")
+                    {
+                        _Model.CooperationType = 1;
+                        FrmShopListPriceAdd_ZD con = new FrmShopListPriceAdd_ZD(_Model);
+                        con.ShowDialog();
+                        // The list closes with OK only when the entry dialog was confirmed;
+                        // cancelling returns to the list.
+                        if (con.DialogResult == DialogResult.OK)
+                        {
+                            this.DialogResult = DialogResult.OK;
+                            this.Close();
+                        }
+                    }
+                    if (dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationType"].Value.ToString() == "2")
+                    {
+                        _Model.CooperationType = 2;
+                        FrmShopListPriceAddOld con = new FrmShopListPriceAddOld(_Model);
+                        con.ShowDialog();
+                        if (con.DialogResult == DialogResult.OK)
+                        {
+                            this.DialogResult = DialogResult.OK;
+                            this.Close();
+                        }
+                    }
+
+                }
+            }
+        }
+    }
+}

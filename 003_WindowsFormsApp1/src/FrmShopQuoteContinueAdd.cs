@@ -1,0 +1,994 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Sunny.UI;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace WindowsFormsApp1
+{
+    public partial class FrmShopQuoteContinueAdd : Sunny.UI.UIForm
+    {
+        int companyLevelId = 0;
+        /// <summary>
+        /// 客户报价单
+        /// </summary>
+        public FrmShopQuoteContinueAdd()
+        {
+            InitializeComponent();
+        }
+
+        Model.Shop.GetQuoteShopListOut _Model = new Model.Shop.GetQuoteShopListOut();
+        string _BardID = "";
+
+        List<Model.Shop.ShopAdd> shopAddList = new List<Model.Shop.ShopAdd>();
+        List<Model.Shop.ShopAddInfo> ShopAddInfoList = new List<Model.Shop.ShopAddInfo>();
+        List<Model.Shop.ShopBingDing> shopBingDingList = new List<Model.Shop.ShopBingDing>();
+
+        private void BtnBtand(string ID, string NameText, string tips)
+        {
+            //读取按钮添加到此
+            UIButton btn = new UIButton();
+            btn.SetDPIScale();
+            btn.Text = NameText;
+            btn.Width = 117;
+            // The button's Name holds the brand id. Btn_Click and BandListTip read it back and
+            // parse it as an int.
+            btn.Name = ID;
+
+            // An empty tips string leaves the badge off. BandListTip sets it later from the
+            // pending counts.
+            if (tips != "")
+            {
+                btn.ShowTips = true;
+                btn.TipsText = tips;
+            }
+
+            //给按钮添加事件
+            btn.Click += new System.EventHandler(this.Btn_Click);
+            settingBtn.Add(btn);
+            this.uiFlowLayoutPanel1.Add(btn);
+        }
+        List<Control> settingBtn = new List<Control>();
+        private void Btn_Click(object sender, EventArgs e)
+        {
+            UIButton btn = (UIButton)sender;
+            // The packing type defaults to "1" and otherwise follows the checked radio button.
+            // Only one of the radio buttons is expected to be checked.
+            string packingType = "1";
+            if (uiRadioButton1.Checked)
+            {
+                packingType = "1";
+            }
+            if (uiRadioButton2.Checked)
+            {
+                packingType = "2";
+            }
+            if (uiRadioButton3.Checked)
+            {
+                packingType = "3";
+            }
+            string brandID = btn.Name;
+            // The brand id is remembered, so the packing radio buttons and later lookups use this
+            // brand.
+            _BardID = brandID;
+            BingDingProductList(_BardID, packingType);
+        }
+
+        private void BrandList()
+        {
+            string ResultMsgs = Common.APIService.HttpPost("api/ResellerApp/Booking/GetBrandList", "", ModelServer.UserInfo.token);
+            try
+            {
+                JObject res = JObject.Parse(ResultMsgs);
+                if (res["success"].ToString().ToLower() == "true")
+                {
+                    if (res["result"].ToString() != "[]")
+                    {
+
+                        JArray JAWorkContent = JArray.Parse(res["result"].ToString());
+
+                        for (int i = 0; i < JAWorkContent.Count; i++)
+                        {
+                            BtnBtand(JAWorkContent[i]["brandId"].ToString(), JAWorkContent[i]["brandName"].ToString(), "");
+                        }
+                        if (JAWorkContent.Count > 0)
+                        {
+                            // The first brand becomes the default, so the packing radio buttons
+                            // work before any brand is clicked.
+                            _BardID = JAWorkContent[0]["brandId"].ToString();
+                            // The layout assumes 10 buttons per row at 50 pixels each. The integer
+                            // division happens before the +1, so 23 brands gives 23 / 10 + 1 = 3
+                            // rows, or 150 pixels. Because of that, H always prints as a whole
+                            // number that int.Parse accepts.
+                            double H = (JAWorkContent.Count) / 10 + 1;
+                            int height = int.Parse(H.ToString()) * 50;
+                            uiFlowLayoutPanel1.Height = height;
+                        }
+                    }
+                }
+
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// 添加 客户报价单
+        /// </summary>
+        public FrmShopQuoteContinueAdd(Model.Shop.GetQuoteShopListOut Model)
+        {
+            InitializeComponent();
+            _Model = Model;
+            _Model.ShopName = Model.ShopName;
+            uiLabel1.Text = Model.ShopName;
+            companyLevelId = Model.CooperationId;
+            //表格样式
+
+            DataGridViewTextBoxColumn dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
+            dataGridViewTextBoxColumn.Name = "ProductId";
+            dataGridViewTextBoxColumn.DataPropertyName = "ProductId";
+            dataGridViewTextBoxColumn.HeaderText = "ID";
+            dataGridViewTextBoxColumn.Width = 50;
+            dataGridViewTextBoxColumn.Visible = false;
+            dgv_Conveyancer.Columns.Add(dataGridViewTextBoxColumn);
+
+            dgv_Conveyancer.AddColumn("商品条码", "ProductBarCode", 100, DataGridViewContentAlignment.MiddleCenter, true);
+            dgv_Conveyancer.AddColumn("商品名称", "ProductName", 100, DataGridViewContentAlignment.MiddleCenter, true);
+            dgv_Conveyancer.AddColumn("商品规格", "Specification", 100, DataGridViewContentAlignment.MiddleCenter, true);
+            dgv_Conveyancer.AddColumn("包装规格", "StepLength", 100, DataGridViewContentAlignment.MiddleCenter, true);
+
+            dgv_Conveyancer.AddColumn("整件成本价", "PurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
+            // CellContentClick finds this column by the text "整件销售基准价" in its name, and then
+            // writes to the column one to its right. MaxPrice has to stay directly after it.
+            dgv_Conveyancer.AddColumn("整件销售基准价        点击录入", "MaxProvisionalPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
+
+            DataGridViewTextBoxColumn dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn();
+            dataGridViewTextBoxColumn1.Name = "MaxPrice";
+            dataGridViewTextBoxColumn1.DataPropertyName = "MaxPrice";
+            dataGridViewTextBoxColumn1.HeaderText = "整件销售价格";
+            dataGridViewTextBoxColumn1.ToolTipText = "点击输入价格";
+            dataGridViewTextBoxColumn1.Width = 60;
+            dgv_Conveyancer.Columns.Add(dataGridViewTextBoxColumn1);
+
+            dgv_Conveyancer.AddColumn("最小单位成本价", "MinPurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
+            // The same applies here: the match is on "最小单位销售基准价", and MinPrice must follow this
+            // column.
+            dgv_Conveyancer.AddColumn("最小单位销售基准价  点击录入", "MinProvisionalPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
+
+            DataGridViewTextBoxColumn dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();
+            dataGridViewTextBoxColumn2.Name = "MinPrice";
+            dataGridViewTextBoxColumn2.DataPropertyName = "MinPrice";
+            dataGridViewTextBoxColumn2.HeaderText = "最小单位销售价格";
+            dataGridViewTextBoxColumn2.Width = 60;
+            dgv_Conveyancer.Columns.Add(dataGridViewTextBoxColumn2);
+
+            dgv_Conveyancer.AddColumn("销售毛利率", "GrossSalesMargin", 100, DataGridViewContentAlignment.MiddleCenter, true);
+
+            dgv_Conveyancer.AddColumn("终端建议零售价", "RetailPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
+            dgv_Conveyancer.AddColumn("终端毛利率", "RetailGrossMargin", 100, DataGridViewContentAlignment.MiddleCenter, true);
+        }
+
+
+        private void FrmShopListPriceEdit_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                ShowWaitForm("系统正在处理中，请稍候...");
+                BrandList();
+
+                //已有报价单
+                string postData = "{" +
+                    "  \"data\": {" +
+                    "   \"shopId\": " + _Model.ShopId.ToString() +
+                    " , \"cooperationId\": " + _Model.CooperationId.ToString() +
+                    "  , \"cTypes\": \"" + _Model.CTypes + "\"" +
+                    "  }" +
+                    "}";
+                string ResultMsg = Common.APIService.HttpPost("/api/ResellerApp/QuotationInfo/GetQuotationPrice", postData, ModelServer.UserInfo.token);
+                JObject res = JObject.Parse(ResultMsg);
+                //提取接口内容转成json格式数据
+                if (res["success"].ToString().ToLower() == "true")
+                {
+                    //接口返回部分
+                    if (res["result"].ToString() != "[]")
+                    {
+
+                        JArray JAWorkContent = JArray.Parse(res["result"].ToString());
+                        for (int i = 0; i < JAWorkContent.Count; i++)
+                        {
+                            Model.Shop.ShopAdd _ShopAdd = new Model.Shop.ShopAdd();
+
+                            // The level is taken from each returned row, so the last row's value
+                            // replaces the one given in the constructor.
+                            companyLevelId = int.Parse(JAWorkContent[i]["companyLevelId"].ToString());
+                            _ShopAdd.ProductId = int.Parse(JAWorkContent[i]["productId"].ToString());
+                            _ShopAdd.ProductBarCode = JAWorkContent[i]["productBarCode"].ToString();
+                            _ShopAdd.ProductName = JAWorkContent[i]["productName"].ToString();
+
+                            _ShopAdd.BrandId = int.Parse(JAWorkContent[i]["brandId"].ToString());
+
+                            _ShopAdd.MaxPurchasingPrice = decimal.Parse(JAWorkContent[i]["maxPurchasingPrice"].ToString());
+                            _ShopAdd.MinPurchasingPrice = decimal.Parse(JAWorkContent[i]["minPurchasingPrice"].ToString());
+                            _ShopAdd.StepLength = decimal.Parse(JAWorkContent[i]["stepLength"].ToString());
+                            _ShopAdd.MinProductUnit = JAWorkContent[i]["minProductUnit"].ToString();
+                            _ShopAdd.MaxProductUnit = JAWorkContent[i]["maxProductUnit"].ToString();
+                            _ShopAdd.MinPrice = decimal.Parse(JAWorkContent[i]["minPrice"].ToString());
+                            _ShopAdd.MaxPrice = decimal.Parse(JAWorkContent[i]["maxPrice"].ToString());
+                            _ShopAdd.Specification = JAWorkContent[i]["specification"].ToString();
+                            _ShopAdd.SupplierId = int.Parse(JAWorkContent[i]["supplierId"].ToString());
+                            _ShopAdd.MaxProvisionalPrice = decimal.Parse(JAWorkContent[i]["maxProvisionalPrice"].ToString());
+                            _ShopAdd.MinProvisionalPrice = decimal.Parse(JAWorkContent[i]["minProvisionalPrice"].ToString());
+                            _ShopAdd.MaxGrossSalesMargin = decimal.Parse(JAWorkContent[i]["maxGrossSalesMargin"].ToString());
+                            _ShopAdd.MinGrossSalesMargin = decimal.Parse(JAWorkContent[i]["minGrossSalesMargin"].ToString());
+                            _ShopAdd.MaxRetailGrossMargin = decimal.Parse(JAWorkContent[i]["maxRetailGrossMargin"].ToString());
+                            _ShopAdd.MinRetailGrossMargin = decimal.Parse(JAWorkContent[i]["minRetailGrossMargin"].ToString());
+                            _ShopAdd.RetailPrice = decimal.Parse(JAWorkContent[i]["retailPrice"].ToString());
+                            _ShopAdd.QuoteType = int.Parse(JAWorkContent[i]["quoteType"].ToString());
+                            _ShopAdd.PackingType = int.Parse(JAWorkContent[i]["packingType"].ToString());
+                            _ShopAdd.isFormal = bool.Parse(JAWorkContent[i]["isFormal"].ToString());
+
+                            // Quotes that already exist are loaded into the same list that edits
+                            // go into. Formal ones lock their rows, and the others count toward
+                            // the brand badges.
+                            shopAddList.Add(_ShopAdd);
+                        }
+
+                        // This badges the brand buttons with their pending counts. Those buttons
+                        // exist because BrandList ran earlier in this method.
+                        BandListTip();
+                    }
+                }
+
+                HideWaitForm();
+            }
+            catch
+            {
+                HideWaitForm();
+            }
+        }
+
+        private void BingDingProductList(string brandId, string packingType)
+        {
+            ShowWaitForm("系统正在处理中，请稍候...");
+
+            Model.Shop.ProductData productDatas = new Model.Shop.ProductData();
+            Model.Shop.Product product = new Model.Shop.Product();
+            product.brandId = brandId;
+            product.packingType = packingType;
+            productDatas.data = product;
+            string postData0 = JsonConvert.SerializeObject(productDatas);
+
+            string ResultMsgs = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetProductList", postData0, ModelServer.UserInfo.token);
+
+            try
+            {
+                JObject res = JObject.Parse(ResultMsgs);
+                if (res["success"].ToString().ToLower() == "true")
+                {
+                    // The lists are rebuilt only when the call succeeds. On failure the grid keeps
+                    // showing the previous brand's rows.
+                    ShopAddInfoList.Clear();
+                    ShopAddInfoList = new List<Model.Shop.ShopAddInfo>();
+
+
+
+                    shopBingDingList.Clear();
+                    shopBingDingList = new List<Model.Shop.ShopBingDing>();
+                    //接口返回部分
+                    if (res["result"].ToString() != "[]")
+                    {
+
+                        JArray JAWorkContent = JArray.Parse(res["result"].ToString());
+
+                        for (int i = 0; i < JAWorkContent.Count; i++)
+                        {
+                            Model.Shop.ShopAddInfo shopAddInfo = new Model.Shop.ShopAddInfo();
+
+                            shopAddInfo.productId = int.Parse(JAWorkContent[i]["productId"].ToString());
+                            shopAddInfo.CompanyId = int.Parse(JAWorkContent[i]["companyId"].ToString());
+                            shopAddInfo.BrandId = int.Parse(JAWorkContent[i]["brandId"].ToString());
+
+                            shopAddInfo.ProductName = JAWorkContent[i]["productName"].ToString();
+                            shopAddInfo.ProductTypeOneId = int.Parse(JAWorkContent[i]["productTypeOneId"].ToString());
+                            shopAddInfo.ProductTypeTwoId = int.Parse(JAWorkContent[i]["productTypeTwoId"].ToString());
+                            shopAddInfo.ProductTypeThreeId = int.Parse(JAWorkContent[i]["productTypeThreeId"].ToString());
+                            shopAddInfo.PurchasingPrice = decimal.Parse(JAWorkContent[i]["purchasingPrice"].ToString());
+                            shopAddInfo.PurchasingUnit = JAWorkContent[i]["purchasingUnit"].ToString();
+
+                            shopAddInfo.MinUnit = JAWorkContent[i]["minUnit"].ToString();
+                            shopAddInfo.StepLength = decimal.Parse(JAWorkContent[i]["stepLength"].ToString());
+                            shopAddInfo.ProductBarCode = JAWorkContent[i]["productBarCode"].ToString();
+                            shopAddInfo.QualityDays = int.Parse(JAWorkContent[i]["qualityDays"].ToString());
+                            shopAddInfo.QualityGuaranteeType = JAWorkContent[i]["qualityGuaranteeType"].ToString();
+                            shopAddInfo.Manufacturer = JAWorkContent[i]["manufacturer"].ToString();
+                            shopAddInfo.TaxReceiptType = JAWorkContent[i]["taxReceiptType"].ToString();
+                            shopAddInfo.Tate = decimal.Parse(JAWorkContent[i]["tate"].ToString());
+                            shopAddInfo.Remarks = JAWorkContent[i]["remarks"].ToString();
+                            shopAddInfo.Thumbs = JAWorkContent[i]["thumbs"].ToString();
+                            shopAddInfo.Type = JAWorkContent[i]["type"].ToString();
+                            shopAddInfo.PackingType = JAWorkContent[i]["packingType"].ToString();
+                            shopAddInfo.Specification = JAWorkContent[i]["specification"].ToString();
+                            shopAddInfo.SourceType = JAWorkContent[i]["sourceType"].ToString();
+                            shopAddInfo.ProvisionalPrice = decimal.Parse(JAWorkContent[i]["provisionalPrice"].ToString());
+                            shopAddInfo.RetailPrice = decimal.Parse(JAWorkContent[i]["retailPrice"].ToString());
+                            ShopAddInfoList.Add(shopAddInfo);
+
+                            Model.Shop.ShopBingDing shopBingDing = new Model.Shop.ShopBingDing();
+                            shopBingDing.ProductId = int.Parse(JAWorkContent[i]["productId"].ToString());
+                            shopBingDing.ProductBarCode = JAWorkContent[i]["productBarCode"].ToString();
+                            shopBingDing.ProductName = JAWorkContent[i]["productName"].ToString();
+
+                            shopBingDing.Specification = JAWorkContent[i]["specification"].ToString();
+                            // The pack size is shown as text, for example "12瓶/箱". The numeric
+                            // pack size is kept in ShopAddInfoList for the calculations.
+                            shopBingDing.StepLength = JAWorkContent[i]["stepLength"].ToString() + JAWorkContent[i]["minUnit"].ToString() + "/" + JAWorkContent[i]["purchasingUnit"].ToString();
+                            shopBingDing.PurchasingPrice = float.Parse(JAWorkContent[i]["purchasingPrice"].ToString()).ToString("N3") + "元/" + JAWorkContent[i]["purchasingUnit"].ToString();
+
+                            // This is the unit cost shown in the grid, equal to case cost / pack
+                            // size. For example, 100 / 12 gives "8.333元/瓶".
+                            double purchasingPrice = Convert.ToDouble(JAWorkContent[i]["purchasingPrice"].ToString()) / Convert.ToDouble(JAWorkContent[i]["stepLength"].ToString());
+                            shopBingDing.MinPurchasingPrice = purchasingPrice.ToString("N3") + "元/" + JAWorkContent[i]["minUnit"].ToString();
+
+                            double provisionalPriceMax = Convert.ToDouble(JAWorkContent[i]["provisionalPrice"].ToString()) * Convert.ToDouble(JAWorkContent[i]["stepLength"].ToString());
+                            shopBingDing.MaxProvisionalPrice = provisionalPriceMax.ToString("N3") + "元/" + JAWorkContent[i]["purchasingUnit"].ToString();
+
+                            double provisionalPriceMin = Convert.ToDouble(JAWorkContent[i]["provisionalPrice"].ToString());
+                            shopBingDing.MinProvisionalPrice = provisionalPriceMin.ToString("N3") + "元/" + JAWorkContent[i]["minUnit"].ToString();
+
+
+                            shopBingDing.RetailPrice = float.Parse(JAWorkContent[i]["retailPrice"].ToString()).ToString("N3") + "元/" + JAWorkContent[i]["minUnit"].ToString(); ;
+
+
+                            // Prices quoted earlier, whether loaded or typed in this session, are
+                            // shown again when the same brand and product is listed. The price
+                            // entered last, by QuoteType, decides which cell is filled.
+                            List<Model.Shop.ShopAdd> shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(JAWorkContent[i]["productId"].ToString())).ToList();
+                            if (shopAdd.Count > 0)
+                            {
+                                if (shopAdd[0].QuoteType == 1)
+                                {
+                                    shopBingDing.MaxPrice = shopAdd[0].MaxPrice.ToString();
+                                    shopBingDing.MinPrice = "";
+                                    shopBingDing.GrossSalesMargin = shopAdd[0].MaxGrossSalesMargin.ToString("N3") + "%";
+                                    shopBingDing.RetailGrossMargin = shopAdd[0].MaxRetailGrossMargin.ToString("N3") + "%";
+                                }
+                                else
+                                {
+                                    shopBingDing.MaxPrice = "";
+                                    shopBingDing.MinPrice = shopAdd[0].MinPrice.ToString();
+                                    shopBingDing.GrossSalesMargin = shopAdd[0].MinGrossSalesMargin.ToString("N3") + "%";
+                                    shopBingDing.RetailGrossMargin = shopAdd[0].MinRetailGrossMargin.ToString("N3") + "%";
+                                }
+                            }
+                            else
+                            {
+                                shopBingDing.MaxPrice = "";
+                                shopBingDing.MinPrice = "";
+                                shopBingDing.GrossSalesMargin = "0%";
+                                shopBingDing.RetailGrossMargin = "0%";
+                            }
+                            shopBingDingList.Add(shopBingDing);
+                            ///创建表格模式一样的数据
+                        }
+                    }
+                    dgv_Conveyancer.DataBindings.Clear();
+                    dgv_Conveyancer.DataSource = shopBingDingList;
+                    for (int i = 0; i < dgv_Conveyancer.Rows.Count; i++)
+                    {
+                        // Rebinding resets the cell styles. Both price cells start light blue,
+                        // meaning editable, and then the state is worked out again from their
+                        // values.
+                        dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);//浅蓝色
+                        dgv_Conveyancer.Rows[i].Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);//浅蓝色
+
+                        // A filled case price locks and greys the unit price cell.
+                        if (dgv_Conveyancer.Rows[i].Cells[7].Value != null)
+                        {
+                            if (dgv_Conveyancer.Rows[i].Cells[7].Value.ToString() != "")
+                            {
+                                dgv_Conveyancer.Rows[i].Cells[10].Style.BackColor = Color.FromArgb(220, 236, 255);//灰颜色
+                                dgv_Conveyancer.Rows[i].Cells[10].ReadOnly = true;
+                            }
+
+                        }
+                        // A filled unit price locks and greys the case price cell.
+                        if (dgv_Conveyancer.Rows[i].Cells[10].Value != null)
+                        {
+                            if (dgv_Conveyancer.Rows[i].Cells[10].Value.ToString() != "")
+                            {
+                                dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.FromArgb(220, 236, 255);//灰颜色
+                                dgv_Conveyancer.Rows[i].Cells[7].ReadOnly = true;
+                            }
+                        }
+
+                        string productId = dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString();
+                        // A formal quote for this brand and product wins over everything above.
+                        // Both price cells turn red and read-only.
+                        List<Model.Shop.ShopAdd> shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal == true).ToList();
+                        if (shopAdd.Count > 0)
+                        {
+                            if (shopAdd[0].isFormal == true)
+                            {
+                                dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.Red;
+                                dgv_Conveyancer.Rows[i].Cells[7].ReadOnly = true;
+                                dgv_Conveyancer.Rows[i].Cells[10].Style.BackColor = Color.Red;
+                                dgv_Conveyancer.Rows[i].Cells[10].ReadOnly = true;
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                HideWaitForm();
+                ShowErrorDialog("数据异常，请联系管理员", false);
+            }
+            HideWaitForm();
+
+        }
+
+        private void uiRadioButton1_Click(object sender, EventArgs e)
+        {
+            // Nothing is loaded until a brand is known. BrandList sets one to the first brand.
+            if (_BardID != "")
+            {
+                BingDingProductList(_BardID, "1");
+            }
+        }
+
+        private void uiRadioButton2_Click(object sender, EventArgs e)
+        {
+            if (_BardID != "")
+            {
+                BingDingProductList(_BardID, "2");
+            }
+        }
+
+        private void uiRadioButton3_Click(object sender, EventArgs e)
+        {
+            if (_BardID != "")
+            {
+                BingDingProductList(_BardID, "3");
+            }
+        }
+
+        private void dgv_Conveyancer_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+
+            // Cells[7] is the case price and Cells[10] is the unit price, in the order the
+            // constructor adds the columns. When both are locked, the row is a formal quote and is
+            // left as it is.
+            if (dgv_Conveyancer.Columns[e.ColumnIndex].Name == "MaxPrice")
+            {
+                if (dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly == true && dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly == true)
+                {
+                    return;
+                }
+
+                // A row holds only one kind of price. The case price cell unlocks only while the
+                // unit price cell is empty. Otherwise the case cell stays locked.
+                if (dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Value == null || dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Value.ToString() == "")
+                {
+                    dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = false;
+                    dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly = false;
+                }
+                else
+                {
+                    dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = true;
+                }
+
+            }
+            // This mirrors the case price branch. The unit price cell unlocks only while the case
+            // price cell is empty.
+            if (dgv_Conveyancer.Columns[e.ColumnIndex].Name == "MinPrice")
+            {
+                if (dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly == true && dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly == true)
+                {
+                    return;
+                }
+
+                if (dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Value == null || dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Value.ToString() == "")
+                {
+                    dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = false;
+                    dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly = false;
+                }
+                else
+                {
+                    dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly = true;
+                }
+            }
+
+
+
+
+
+        }
+
+        private void dgv_Conveyancer_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            // The numeric key filter goes only on text box editors.
+            if (e.Control.GetType().BaseType.Name == "TextBox")
+            {
+                e.Control.KeyPress += new KeyPressEventHandler(control_KeyPress); //委托
+            }
+        }
+
+        private void control_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Only digits, '.', Enter and Backspace are let through. Any other key is swallowed
+            // and a tip is shown. More than one '.' can still be typed.
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == '\r' || e.KeyChar == '\b') || e.KeyChar == '.')
+            {
+                e.Handled = false;
+            }
+            else
+            {
+                e.Handled = true;
+                ShowErrorTip("请正确输入数字 - 错误");
+            }
+        }
+
+
+
+        /// <summary>
+        /// 失去光标
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dgv_Conveyancer_CellLeave(object sender, DataGridViewCellEventArgs e)
+        {
+
+            if (ShopAddInfoList.Count > 0)
+            {
+                DataGridView dataGridView = sender as DataGridView;
+                if (dataGridView.Rows.Count > 0)
+                {
+                    if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                    {
+                        if (dataGridView.Columns[e.ColumnIndex].Name == "MaxPrice" || dataGridView.Columns[e.ColumnIndex].Name == "MinPrice")
+                        {
+                            try
+                            {
+                                // CellLeave fires before the edit is committed. The typed text is
+                                // read from EditedFormattedValue, because Value may still hold the
+                                // previous text.
+                                string ID = dataGridView.Rows[e.RowIndex].Cells["ProductId"].Value.ToString();
+                                string price = dataGridView.SelectedCells[0].EditedFormattedValue.ToString();
+
+
+                                // Products that already have a formal quote for this brand cannot
+                                // be edited. Their cells are painted red again and nothing is
+                                // stored.
+                                List<Model.Shop.ShopAdd> shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(ID.ToString()) && x.isFormal == true).ToList();
+                                if (shopAdd.Count > 0)
+                                {
+                                    dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Style.BackColor = Color.Red;
+                                    dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Style.BackColor = Color.Red;
+                                    return;
+                                }
+
+                                // An empty entry or "0" clears the quote instead of computing
+                                // margins. Any value from 0 up to 100000 (not included) is
+                                // accepted.
+                                if (price.Length != 0 && price != "0")
+                                {
+                                    if (Convert.ToDouble(price.ToString()) < 100000)
+                                    {
+                                        List<Model.Shop.ShopAddInfo> ShopAddInfo = ShopAddInfoList.Where(x => x.productId == int.Parse(ID)).ToList();
+                                        if (ShopAddInfo.Count > 0)
+                                        {
+                                            Model.Shop.ShopAdd shopAdd0 = new Model.Shop.ShopAdd();
+                                            shopAdd0.ProductId = ShopAddInfo[0].productId;
+                                            shopAdd0.ProductBarCode = ShopAddInfo[0].ProductBarCode;
+                                            shopAdd0.ProductName = ShopAddInfo[0].ProductName;
+                                            shopAdd0.SupplierId = ShopAddInfo[0].CompanyId;
+
+                                            shopAdd0.BrandId = ShopAddInfo[0].BrandId;
+                                            shopAdd0.MaxPurchasingPrice = ShopAddInfo[0].PurchasingPrice;
+                                            // This is the cost per smallest unit. For example, a
+                                            // case cost of 100 with a pack size of 12 gives 8.333
+                                            // per unit. A pack size of 0 throws here, and the
+                                            // empty catch below drops the edit.
+                                            shopAdd0.MinPurchasingPrice = ShopAddInfo[0].PurchasingPrice / ShopAddInfo[0].StepLength;
+                                            shopAdd0.StepLength = ShopAddInfo[0].StepLength;
+                                            shopAdd0.MinProductUnit = ShopAddInfo[0].MinUnit;
+                                            shopAdd0.MaxProductUnit = ShopAddInfo[0].PurchasingUnit; ;
+                                            shopAdd0.Specification = ShopAddInfo[0].Specification;
+
+                                            // The reference price comes per unit, so the case
+                                            // reference is the unit reference times the pack size.
+                                            // For example, 10 × 12 = 120.
+                                            shopAdd0.MaxProvisionalPrice = ShopAddInfo[0].ProvisionalPrice * ShopAddInfo[0].StepLength;
+                                            shopAdd0.MinProvisionalPrice = ShopAddInfo[0].ProvisionalPrice;
+                                            shopAdd0.RetailPrice = ShopAddInfo[0].RetailPrice;
+                                            shopAdd0.PackingType = 1;
+
+                                            if (uiRadioButton1.Checked)
+                                            {
+                                                shopAdd0.PackingType = 1;
+                                            }
+                                            if (uiRadioButton2.Checked)
+                                            {
+                                                shopAdd0.PackingType = 2;
+                                            }
+                                            if (uiRadioButton3.Checked)
+                                            {
+                                                shopAdd0.PackingType = 3;
+                                            }
+
+                                            // When a case price is entered, the unit price is
+                                            // derived from it. For example, 120 / 12 = 10 per
+                                            // unit. QuoteType 1 records that the case price was
+                                            // entered.
+                                            if (dataGridView.Columns[e.ColumnIndex].Name == "MaxPrice")
+                                            {
+                                                shopAdd0.MinPrice = decimal.Parse(price) / ShopAddInfo[0].StepLength;
+                                                shopAdd0.MaxPrice = decimal.Parse(price);
+                                                shopAdd0.QuoteType = 1;
+                                            }
+                                            // When a unit price is entered, the case price is
+                                            // derived from it. For example, 10 × 12 = 120 per
+                                            // case. QuoteType 2 records that the unit price was
+                                            // entered.
+                                            if (dataGridView.Columns[e.ColumnIndex].Name == "MinPrice")
+                                            {
+                                                shopAdd0.MinPrice = decimal.Parse(price);
+                                                shopAdd0.MaxPrice = decimal.Parse(price) * ShopAddInfo[0].StepLength;
+                                                shopAdd0.QuoteType = 2;
+                                            }
+
+                                            // Sales margin = (price − cost) / price × 100. For
+                                            // example, (120 − 100) / 120 × 100 = 16.667%. A cost
+                                            // of zero or less gives a margin of 0.
+                                            if (shopAdd0.MaxPurchasingPrice > 0)
+                                            {
+                                                shopAdd0.MaxGrossSalesMargin = (((shopAdd0.MaxPrice - shopAdd0.MaxPurchasingPrice) / shopAdd0.MaxPrice) * 100);
+                                            }
+                                            else
+                                            {
+                                                shopAdd0.MaxGrossSalesMargin = 0;
+                                            }
+
+                                            if (shopAdd0.MinPurchasingPrice > 0)
+                                            {
+                                                shopAdd0.MinGrossSalesMargin = (((shopAdd0.MinPrice - shopAdd0.MinPurchasingPrice) / shopAdd0.MinPrice) * 100);
+                                            }
+                                            else
+                                            {
+                                                shopAdd0.MinGrossSalesMargin = 0;
+                                            }
+
+
+                                            // The retail price is per unit, so the case retail
+                                            // price is retail × pack size. For example, 12 × 12 =
+                                            // 144, and (144 − 120) / 144 × 100 = 16.667%. A retail
+                                            // price of zero or less sets both margins to 0.
+                                            if (shopAdd0.RetailPrice > 0)
+                                            {
+
+                                                //终端毛利率 = (									终端建议零售价															-销售基准价)									/											终端建议零售价
+                                                //箱终端毛利率 = ( (最小单位终端建议零售价*stepLength )-销售基准价) / (最小单位终端建议零售价*stepLength ) * 100	
+                                                shopAdd0.MaxRetailGrossMargin = ((((shopAdd0.RetailPrice * shopAdd0.StepLength) - shopAdd0.MaxPrice) / (shopAdd0.RetailPrice * shopAdd0.StepLength)) * 100);
+
+                                                //最小单位终端毛利率	=	(	最小单位终端建议零售价	-	销售基准价	)	/	最小单位终端建议零售价	*	100
+                                                shopAdd0.MinRetailGrossMargin = (((shopAdd0.RetailPrice - shopAdd0.MinPrice) / shopAdd0.RetailPrice) * 100);
+                                            }
+                                            else
+                                            {
+                                                shopAdd0.MaxRetailGrossMargin = 0;
+                                                shopAdd0.MinRetailGrossMargin = 0;
+                                            }
+
+
+                                            // Entries made on this screen are not formal.
+                                            // BandListTip counts only these entries for the brand
+                                            // badges.
+                                            shopAdd0.isFormal = false;
+
+                                            // Only the margins for the price kind that was entered
+                                            // are shown. The other price cell is locked and
+                                            // greyed, so a row never carries both a case and a
+                                            // unit price.
+                                            if (shopAdd0.QuoteType == 1)
+                                            {
+                                                string MaxGrossSalesMargin = shopAdd0.MaxGrossSalesMargin.ToString("N3") + "%";//销售毛利率
+                                                dgv_Conveyancer.CurrentRow.Cells[11].Value = MaxGrossSalesMargin;//销售毛利率 
+
+                                                string MaxRetailGrossMargin = shopAdd0.MaxRetailGrossMargin.ToString("N3") + "%";//终端毛利率
+                                                dgv_Conveyancer.CurrentRow.Cells[13].Value = MaxRetailGrossMargin;//终端毛利率 
+
+                                                dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = false;
+                                                dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly = true;
+                                                dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Style.BackColor = Color.FromArgb(220, 236, 255);//灰颜色
+                                            }
+                                            else
+                                            {
+
+                                                string MinGrossSalesMargin = shopAdd0.MinGrossSalesMargin.ToString("N3") + "%";//销售毛利率
+                                                dgv_Conveyancer.CurrentRow.Cells[11].Value = MinGrossSalesMargin;//销售毛利率 
+
+                                                string MinRetailGrossMargin = shopAdd0.MinRetailGrossMargin.ToString("N3") + "%";//终端毛利率 
+                                                dgv_Conveyancer.CurrentRow.Cells[13].Value = MinRetailGrossMargin;//终端毛利率 
+
+                                                dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = true;
+                                                dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Style.BackColor = Color.FromArgb(220, 236, 255);//灰颜色
+                                                dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly = false;
+                                            }
+                                            // Only one entry is kept per product id. A new price
+                                            // replaces any earlier entry for the same product,
+                                            // whatever its brand or packing type.
+                                            shopAddList.RemoveAll(j => j.ProductId == int.Parse(ID));
+                                            shopAddList.Add(shopAdd0);
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    // The price was cleared. The row is unlocked and reset only if
+                                    // the other price cell is also empty. The stored entry is
+                                    // removed and the margins are shown as 0%.
+                                    if (dataGridView.Columns[e.ColumnIndex].Name == "MaxPrice")
+                                    {
+                                        object cellValue = dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Value;
+                                        if (cellValue == null || cellValue.ToString() == "")
+                                        {
+                                            dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = false;
+                                            dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly = false;
+                                            dgv_Conveyancer.CurrentRow.Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);
+                                            dgv_Conveyancer.CurrentRow.Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);
+                                            shopAddList.RemoveAll(j => j.ProductId == int.Parse(ID));
+
+                                            dgv_Conveyancer.CurrentRow.Cells[11].Value = "0%";//销售毛利率
+                                            dgv_Conveyancer.CurrentRow.Cells[13].Value = "0%";//终端毛利率
+                                        }
+                                    }
+                                    if (dataGridView.Columns[e.ColumnIndex].Name == "MinPrice")
+                                    {
+                                        object cellValue = dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Value;
+                                        if (cellValue == null || cellValue.ToString() == "")
+                                        {
+                                            dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = false;
+                                            dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly = false;
+                                            dgv_Conveyancer.CurrentRow.Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);
+                                            dgv_Conveyancer.CurrentRow.Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);
+                                            shopAddList.RemoveAll(j => j.ProductId == int.Parse(ID));
+                                            dgv_Conveyancer.CurrentRow.Cells[11].Value = "0%";//销售毛利率
+                                            dgv_Conveyancer.CurrentRow.Cells[13].Value = "0%";//终端毛利率
+                                        }
+                                    }
+                                }
+
+                            }
+                            catch { }
+
+                        }
+                    }
+                }
+                // This runs after every cell leave, so the pending counts on the brand buttons
+                // follow each edit.
+                BandListTip();
+            }
+        }
+
+        private void BandListTip()
+        {
+            for (int i = 0; i < settingBtn.Count; i++)
+            {
+                UIButton btn = settingBtn[i] as UIButton;
+                // The count covers only non-formal entries for this brand, meaning quotes entered
+                // or loaded but not yet formal. A count of zero hides the badge.
+                int j = shopAddList.Where(x => x.BrandId == int.Parse(btn.Name) && x.isFormal == false).Count();
+                if (j > 0)
+                {
+                    btn.ShowTips = true;
+                    btn.TipsText = j.ToString();
+                }
+                else
+                {
+                    btn.ShowTips = false;
+                }
+            }
+        }
+
+        private void uiButton4_Click(object sender, EventArgs e)
+        {
+            // Saving needs at least one quoted product. The whole list, including the formal
+            // entries loaded at start, goes to the save form along with the level.
+            if (shopAddList.Count > 0)
+            {
+                FrmShopQuoteContinueAdd_Save edit = new FrmShopQuoteContinueAdd_Save(_Model, shopAddList, companyLevelId);
+                edit.ShowDialog();
+                // This form closes with OK only when the save form returns OK. Otherwise the quote
+                // stays open for more edits.
+                if (edit.DialogResult == DialogResult.OK)
+                {
+                    DialogResult = DialogResult.OK;
+                    Close();//关闭本身
+                }
+            }
+            else
+            {
+                ShowWarningTip("您还没有选择商品报价 - 警告");
+            }
+
+
+
+
+        }
+
+        private void uiTextBox1_TextChanged(object sender, EventArgs e)
+        {
+            if (uiTextBox1.Text == "")
+            {
+                dgv_Conveyancer.DataBindings.Clear();
+                dgv_Conveyancer.DataSource = shopBingDingList;
+            }
+            else
+            {
+                dgv_Conveyancer.DataBindings.Clear();
+                // The filter matches bar code or name as a case-sensitive substring, within the
+                // rows of the current brand and packing type only.
+                List<Model.Shop.ShopBingDing> list0 = shopBingDingList.Where(x => x.ProductBarCode.Contains(uiTextBox1.Text) || x.ProductName.Contains(uiTextBox1.Text)).ToList();
+
+                dgv_Conveyancer.DataSource = list0;
+            }
+
+            // Rebinding after filtering resets the cell styles. The lock and colour rules from
+            // BingDingProductList are applied again to the filtered rows.
+            for (int i = 0; i < dgv_Conveyancer.Rows.Count; i++)
+            {
+                dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);//浅蓝色
+                dgv_Conveyancer.Rows[i].Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);//浅蓝色
+
+                if (dgv_Conveyancer.Rows[i].Cells[7].Value != null)
+                {
+                    if (dgv_Conveyancer.Rows[i].Cells[7].Value.ToString() != "")
+                    {
+                        dgv_Conveyancer.Rows[i].Cells[10].Style.BackColor = Color.FromArgb(220, 236, 255);//灰颜色
+                        dgv_Conveyancer.Rows[i].Cells[10].ReadOnly = true;
+                    }
+
+                }
+                if (dgv_Conveyancer.Rows[i].Cells[10].Value != null)
+                {
+                    if (dgv_Conveyancer.Rows[i].Cells[10].Value.ToString() != "")
+                    {
+                        dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.FromArgb(220, 236, 255);//灰颜色
+                        dgv_Conveyancer.Rows[i].Cells[7].ReadOnly = true;
+                    }
+                }
+
+                string productId = dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString();
+                List<Model.Shop.ShopAdd> shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal == true).ToList();
+                if (shopAdd.Count > 0)
+                {
+                    if (shopAdd[0].isFormal == true)
+                    {
+                        dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.Red;
+                        dgv_Conveyancer.Rows[i].Cells[7].ReadOnly = true;
+                        dgv_Conveyancer.Rows[i].Cells[10].Style.BackColor = Color.Red;
+                        dgv_Conveyancer.Rows[i].Cells[10].ReadOnly = true;
+                    }
+                }
+            }
+        }
+
+        private void dgv_Conveyancer_MouseClick(object sender, MouseEventArgs e)
+        {
+            var dgv = sender as DataGridView;
+            // Clicking blank grid space outside any row moves focus away. The grid then leaves the
+            // current cell, and CellLeave commits the price.
+            DataGridViewRow row = GetClickedRow(dgv, e.Y);
+            if (row == null)
+            {
+                uiLabel27.Focus();
+            }
+        }
+
+        /// <summary>
+        /// 获取鼠标点击的行
+        /// </summary>
+        /// <param name="dgv">DataGridView对象</param>
+        /// <param name="mouseY">鼠标坐标Y</param>
+        /// <returns>鼠标点击的行,没有返回null</returns>
+        public DataGridViewRow GetClickedRow(DataGridView dgv, int mouseY)
+        {
+            if (dgv.FirstDisplayedScrollingRowIndex < 0)
+            {
+                return null;
+            }
+            if (dgv.ColumnHeadersVisible)
+            {
+                // A click at or above the header height lands on the column headers, so no row is
+                // returned.
+                if (mouseY <= dgv.ColumnHeadersHeight)
+                {
+                    return null;
+                }
+            }
+            int currRowIndex = dgv.FirstDisplayedScrollingRowIndex;
+            int currRowCount = dgv.DisplayedRowCount(true);
+            // i counts only visible rows that were checked and missed. currRowIndex also steps
+            // over hidden rows, so the loop examines as many visible rows as are displayed.
+            for (int i = 1; i <= currRowCount;)
+            {
+                if (dgv.Rows[currRowIndex].Visible)
+                //仅在可见时才进行判断,否则rect的top可能是个很大的数
+                {
+                    Rectangle rect = dgv.GetRowDisplayRectangle(currRowIndex, true);
+                    if (rect.Top <= mouseY && mouseY < rect.Bottom)
+                    {
+                        return dgv.Rows[currRowIndex];
+                    }
+                    else
+                    {
+                        i++;//进入下次循环判断
+                    }
+                }
+                currRowIndex = currRowIndex + 1;
+            }
+            return null;
+        }
+
+        private void dgv_Conveyancer_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                DataGridView dataGridView = sender as DataGridView;
+                if (dataGridView.Rows.Count > 0)
+                {
+                    if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                    {
+                        return;
+                    }
+                    string headname = dataGridView.Columns[e.ColumnIndex].Name;
+                    string productId = dataGridView.Rows[e.RowIndex].Cells["ProductId"].Value.ToString();
+
+                    // Clicks on rows with a formal quote are ignored.
+                    List<Model.Shop.ShopAdd> shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal == true).ToList();
+                    if (shopAdd.Count > 0)
+                    {
+                        return;
+                    }
+
+                    // Clicking a locked reference price cell copies its number into the case price
+                    // and clears the unit price. The current cell then moves one column right, to
+                    // the price cell.
+                    if (headname.ToString().Contains("整件销售基准价") && dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly == true)
+                    {
+                        string value = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                        // Everything except digits and '.' is stripped, so "120.000元/箱" becomes
+                        // "120.000". Because of the N3 format, a value of 1000 or more carries a
+                        // group separator, which this also drops.
+                        value = Regex.Replace(value, @"[^\d.\d]", "");
+                        dgv_Conveyancer.CurrentRow.Cells[7].Value = value;
+                        dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);//浅蓝色
+                        dgv_Conveyancer.CurrentCell = dgv_Conveyancer.Rows[e.RowIndex].Cells[e.ColumnIndex + 1];
+                        dgv_Conveyancer.CurrentRow.Cells[10].Value = "";
+                    }
+                    // This is the same as the case above, for the unit reference price. The case
+                    // price is cleared first so that only the unit price remains.
+                    if (headname.ToString().Contains("最小单位销售基准价") && dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly == true)
+                    {
+                        string value = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                        value = Regex.Replace(value, @"[^\d.\d]", "");
+                        dgv_Conveyancer.CurrentRow.Cells[7].Value = "";
+                        dgv_Conveyancer.CurrentRow.Cells[10].Value = value;
+                        dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);//浅蓝色
+                        dgv_Conveyancer.CurrentCell = dgv_Conveyancer.Rows[e.RowIndex].Cells[e.ColumnIndex + 1];
+                    }
+                }
+            }
+            catch { }
+        }
+    }
+}

@@ -1,0 +1,2107 @@
+using Model;
+using Sunny.UI;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using WindowsFormsApp1.Common;
+
+
+namespace WindowsFormsApp1.SupplierCheck
+{
+    partial class FrmEntry_Save_OK
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            panel1 = new Panel();
+            uiPanel9 = new UIPanel();
+            panel7 = new Panel();
+            uiLabel25 = new UILabel();
+            uiSymbolButton1 = new UISymbolButton();
+            uiCheckBox6 = new UICheckBox();
+            panel5 = new Panel();
+            uiLabel39 = new UILabel();
+            panel4 = new Panel();
+            uiLabel41 = new UILabel();
+            lblMoney2 = new UILabel();
+            uiLine5 = new UILine();
+            uiLabel24 = new UILabel();
+            uiCheckBox1 = new UICheckBox();
+            uiLabel6 = new UILabel();
+            panel2 = new Panel();
+            uiPanel2 = new UIPanel();
+            btnInfo = new UISymbolButton();
+            uiLabel3 = new UILabel();
+            uiPanel1 = new UIPanel();
+            uiSymbolButton6 = new UISymbolButton();
+            uiLine2 = new UILine();
+            uiTextBox2 = new UITextBox();
+            uiCheckBox5 = new UICheckBox();
+            uiLabel26 = new UILabel();
+            uiCheckBox3 = new UICheckBox();
+            uiCheckBox4 = new UICheckBox();
+            uiCheckBox2 = new UICheckBox();
+            uiLine3 = new UILine();
+            flowLayoutPanel1 = new FlowLayoutPanel();
+            uiPanel3 = new UIPanel();
+            uiSymbolButton10 = new UISymbolButton();
+            uiSymbolButton2 = new UISymbolButton();
+            uiLabel7 = new UILabel();
+            uiTextBox3 = new UITextBox();
+            uiLabel9 = new UILabel();
+            uiTextBox4 = new UITextBox();
+            uiLabel14 = new UILabel();
+            uiPanel4 = new UIPanel();
+            uiSymbolButton3 = new UISymbolButton();
+            uiSymbolButton4 = new UISymbolButton();
+            uiLabel4 = new UILabel();
+            uiTextBox1 = new UITextBox();
+            uiLabel8 = new UILabel();
+            uiTextBox5 = new UITextBox();
+            uiLabel10 = new UILabel();
+            uiPanel5 = new UIPanel();
+            uiSymbolButton5 = new UISymbolButton();
+            uiSymbolButton7 = new UISymbolButton();
+            uiLabel11 = new UILabel();
+            uiTextBox6 = new UITextBox();
+            uiLabel12 = new UILabel();
+            uiTextBox7 = new UITextBox();
+            uiLabel13 = new UILabel();
+            uiPanel6 = new UIPanel();
+            uiSymbolButton8 = new UISymbolButton();
+            uiSymbolButton9 = new UISymbolButton();
+            uiLabel15 = new UILabel();
+            uiTextBox8 = new UITextBox();
+            uiLabel16 = new UILabel();
+            uiTextBox9 = new UITextBox();
+            uiLabel17 = new UILabel();
+            uiPanel7 = new UIPanel();
+            uiSymbolButton11 = new UISymbolButton();
+            uiSymbolButton12 = new UISymbolButton();
+            uiLabel18 = new UILabel();
+            uiTextBox10 = new UITextBox();
+            uiLabel19 = new UILabel();
+            uiTextBox11 = new UITextBox();
+            uiLabel20 = new UILabel();
+            uiPanel8 = new UIPanel();
+            uiSymbolButton13 = new UISymbolButton();
+            uiSymbolButton14 = new UISymbolButton();
+            uiLabel21 = new UILabel();
+            uiTextBox12 = new UITextBox();
+            uiLabel22 = new UILabel();
+            uiTextBox13 = new UITextBox();
+            uiLabel23 = new UILabel();
+            uiPanel10 = new UIPanel();
+            uiSymbolButton15 = new UISymbolButton();
+            uiSymbolButton16 = new UISymbolButton();
+            uiLabel27 = new UILabel();
+            uiTextBox16 = new UITextBox();
+            uiLabel28 = new UILabel();
+            uiTextBox17 = new UITextBox();
+            uiLabel29 = new UILabel();
+            uiPanel11 = new UIPanel();
+            uiSymbolButton17 = new UISymbolButton();
+            uiSymbolButton18 = new UISymbolButton();
+            uiLabel30 = new UILabel();
+            uiTextBox18 = new UITextBox();
+            uiLabel31 = new UILabel();
+            uiTextBox19 = new UITextBox();
+            uiLabel32 = new UILabel();
+            uiPanel12 = new UIPanel();
+            uiSymbolButton19 = new UISymbolButton();
+            uiSymbolButton20 = new UISymbolButton();
+            uiLabel33 = new UILabel();
+            uiTextBox20 = new UITextBox();
+            uiLabel34 = new UILabel();
+            uiTextBox21 = new UITextBox();
+            uiLabel35 = new UILabel();
+            uiPanel13 = new UIPanel();
+            uiSymbolButton21 = new UISymbolButton();
+            uiSymbolButton22 = new UISymbolButton();
+            uiLabel36 = new UILabel();
+            uiTextBox22 = new UITextBox();
+            uiLabel37 = new UILabel();
+            uiTextBox23 = new UITextBox();
+            uiLabel38 = new UILabel();
+            panel3 = new Panel();
+            uiTextBox14 = new UITextBox();
+            uiLabel40 = new UILabel();
+            uiLine4 = new UILine();
+            uiLabel5 = new UILabel();
+            uiLabel2 = new UILabel();
+            lblMoney1 = new UILabel();
+            uiLabel1 = new UILabel();
+            uiLine1 = new UILine();
+            panel1.SuspendLayout();
+            uiPanel9.SuspendLayout();
+            panel7.SuspendLayout();
+            panel5.SuspendLayout();
+            panel4.SuspendLayout();
+            panel2.SuspendLayout();
+            uiPanel2.SuspendLayout();
+            uiPanel1.SuspendLayout();
+            flowLayoutPanel1.SuspendLayout();
+            uiPanel3.SuspendLayout();
+            uiPanel4.SuspendLayout();
+            uiPanel5.SuspendLayout();
+            uiPanel6.SuspendLayout();
+            uiPanel7.SuspendLayout();
+            uiPanel8.SuspendLayout();
+            uiPanel10.SuspendLayout();
+            uiPanel11.SuspendLayout();
+            uiPanel12.SuspendLayout();
+            uiPanel13.SuspendLayout();
+            panel3.SuspendLayout();
+            SuspendLayout();
+            // 
+            // panel1
+            // 
+            panel1.AutoScroll = true;
+            panel1.AutoScrollMargin = new Size(15, 0);
+            panel1.AutoScrollMinSize = new Size(15, 0);
+            panel1.BorderStyle = BorderStyle.Fixed3D;
+            panel1.Controls.Add(uiPanel9);
+            panel1.Controls.Add(flowLayoutPanel1);
+            panel1.Controls.Add(panel3);
+            panel1.Location = new Point(0, 35);
+            panel1.Name = "panel1";
+            panel1.Size = new Size(827, 623);
+            panel1.TabIndex = 0;
+            // 
+            // uiPanel9
+            // 
+            uiPanel9.Controls.Add(panel7);
+            uiPanel9.Controls.Add(panel5);
+            uiPanel9.Controls.Add(panel4);
+            uiPanel9.Dock = DockStyle.Top;
+            uiPanel9.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel9.Location = new Point(0, 1178);
+            uiPanel9.Margin = new Padding(4, 5, 4, 5);
+            uiPanel9.MinimumSize = new Size(1, 1);
+            uiPanel9.Name = "uiPanel9";
+            uiPanel9.Size = new Size(802, 678);
+            uiPanel9.TabIndex = 249;
+            uiPanel9.Text = null;
+            uiPanel9.TextAlignment = ContentAlignment.MiddleCenter;
+            // 
+            // panel7
+            // 
+            panel7.Controls.Add(uiLabel25);
+            panel7.Controls.Add(uiSymbolButton1);
+            panel7.Controls.Add(uiCheckBox6);
+            panel7.Dock = DockStyle.Top;
+            panel7.Location = new Point(0, 545);
+            panel7.Name = "panel7";
+            panel7.Size = new Size(802, 130);
+            panel7.TabIndex = 240;
+            // 
+            // uiLabel25
+            // 
+            uiLabel25.AutoSize = true;
+            uiLabel25.Font = new Font("微软雅黑", 12F);
+            uiLabel25.Location = new Point(25, 14);
+            uiLabel25.Name = "uiLabel25";
+            uiLabel25.Size = new Size(152, 27);
+            uiLabel25.TabIndex = 233;
+            uiLabel25.Text = "平台协议说明：";
+            uiLabel25.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiSymbolButton1
+            // 
+            uiSymbolButton1.Cursor = Cursors.Hand;
+            uiSymbolButton1.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton1.Location = new Point(279, 56);
+            uiSymbolButton1.MinimumSize = new Size(1, 1);
+            uiSymbolButton1.Name = "uiSymbolButton1";
+            uiSymbolButton1.Size = new Size(149, 52);
+            uiSymbolButton1.Style = Sunny.UI.UIStyle.Custom;
+            uiSymbolButton1.StyleCustomMode = true;
+            uiSymbolButton1.TabIndex = 219;
+            uiSymbolButton1.Text = "提交";
+            uiSymbolButton1.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton1.Click += uiSymbolButton1_Click;
+            // 
+            // uiCheckBox6
+            // 
+            uiCheckBox6.Checked = true;
+            uiCheckBox6.Cursor = Cursors.Hand;
+            uiCheckBox6.Font = new Font("微软雅黑", 12F);
+            uiCheckBox6.Location = new Point(183, 14);
+            uiCheckBox6.MinimumSize = new Size(1, 1);
+            uiCheckBox6.Name = "uiCheckBox6";
+            uiCheckBox6.Padding = new Padding(22, 0, 0, 0);
+            uiCheckBox6.Size = new Size(161, 35);
+            uiCheckBox6.TabIndex = 232;
+            uiCheckBox6.Text = "平台协议";
+            // 
+            // panel5
+            // 
+            panel5.Controls.Add(uiLabel39);
+            panel5.Dock = DockStyle.Top;
+            panel5.Location = new Point(0, 502);
+            panel5.Name = "panel5";
+            panel5.Size = new Size(802, 43);
+            panel5.TabIndex = 236;
+            // 
+            // uiLabel39
+            // 
+            uiLabel39.AutoSize = true;
+            uiLabel39.Font = new Font("微软雅黑", 12F);
+            uiLabel39.Location = new Point(11, 7);
+            uiLabel39.Name = "uiLabel39";
+            uiLabel39.Size = new Size(212, 27);
+            uiLabel39.TabIndex = 229;
+            uiLabel39.Text = "您选择的是标准合同：";
+            uiLabel39.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // panel4
+            // 
+            panel4.Controls.Add(uiLabel41);
+            panel4.Controls.Add(lblMoney2);
+            panel4.Controls.Add(uiLine5);
+            panel4.Controls.Add(uiLabel24);
+            panel4.Controls.Add(uiCheckBox1);
+            panel4.Controls.Add(uiLabel6);
+            panel4.Controls.Add(panel2);
+            panel4.Controls.Add(uiLine2);
+            panel4.Controls.Add(uiTextBox2);
+            panel4.Controls.Add(uiCheckBox5);
+            panel4.Controls.Add(uiLabel26);
+            panel4.Controls.Add(uiCheckBox3);
+            panel4.Controls.Add(uiCheckBox4);
+            panel4.Controls.Add(uiCheckBox2);
+            panel4.Controls.Add(uiLine3);
+            panel4.Dock = DockStyle.Top;
+            panel4.Location = new Point(0, 0);
+            panel4.Name = "panel4";
+            panel4.Size = new Size(802, 502);
+            panel4.TabIndex = 235;
+            // 
+            // uiLabel41
+            // 
+            uiLabel41.AutoSize = true;
+            uiLabel41.Font = new Font("微软雅黑", 12F);
+            uiLabel41.Location = new Point(21, 33);
+            uiLabel41.Name = "uiLabel41";
+            uiLabel41.Size = new Size(112, 27);
+            uiLabel41.TabIndex = 236;
+            uiLabel41.Text = "应付金额：";
+            uiLabel41.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblMoney2
+            // 
+            lblMoney2.AutoSize = true;
+            lblMoney2.Font = new Font("微软雅黑", 12F);
+            lblMoney2.Location = new Point(131, 33);
+            lblMoney2.Name = "lblMoney2";
+            lblMoney2.Size = new Size(44, 27);
+            lblMoney2.TabIndex = 237;
+            lblMoney2.Text = "0元";
+            lblMoney2.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLine5
+            // 
+            uiLine5.Font = new Font("微软雅黑", 12F);
+            uiLine5.Location = new Point(12, 6);
+            uiLine5.MinimumSize = new Size(16, 16);
+            uiLine5.Name = "uiLine5";
+            uiLine5.Size = new Size(742, 20);
+            uiLine5.TabIndex = 235;
+            uiLine5.Text = "应付金额";
+            uiLine5.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel24
+            // 
+            uiLabel24.AutoSize = true;
+            uiLabel24.Font = new Font("微软雅黑", 12F);
+            uiLabel24.Location = new Point(21, 460);
+            uiLabel24.Name = "uiLabel24";
+            uiLabel24.Size = new Size(172, 27);
+            uiLabel24.TabIndex = 228;
+            uiLabel24.Text = "本订单适用合同：";
+            uiLabel24.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiCheckBox1
+            // 
+            uiCheckBox1.Checked = true;
+            uiCheckBox1.Cursor = Cursors.Hand;
+            uiCheckBox1.Font = new Font("微软雅黑", 12F);
+            uiCheckBox1.Location = new Point(203, 401);
+            uiCheckBox1.MinimumSize = new Size(1, 1);
+            uiCheckBox1.Name = "uiCheckBox1";
+            uiCheckBox1.Padding = new Padding(22, 0, 0, 0);
+            uiCheckBox1.Size = new Size(150, 35);
+            uiCheckBox1.TabIndex = 226;
+            uiCheckBox1.Text = "入产成品库";
+            uiCheckBox1.Click += uiCheckBox1_Click;
+            // 
+            // uiLabel6
+            // 
+            uiLabel6.AutoSize = true;
+            uiLabel6.Font = new Font("微软雅黑", 12F);
+            uiLabel6.Location = new Point(12, 234);
+            uiLabel6.Name = "uiLabel6";
+            uiLabel6.Size = new Size(192, 27);
+            uiLabel6.TabIndex = 193;
+            uiLabel6.Text = "其它需要备注信息：";
+            uiLabel6.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // panel2
+            // 
+            panel2.Controls.Add(uiPanel2);
+            panel2.Controls.Add(uiPanel1);
+            panel2.Location = new Point(12, 96);
+            panel2.Name = "panel2";
+            panel2.Size = new Size(742, 100);
+            panel2.TabIndex = 223;
+            // 
+            // uiPanel2
+            // 
+            uiPanel2.Controls.Add(btnInfo);
+            uiPanel2.Controls.Add(uiLabel3);
+            uiPanel2.Dock = DockStyle.Top;
+            uiPanel2.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel2.Location = new Point(0, 45);
+            uiPanel2.Margin = new Padding(4, 5, 4, 5);
+            uiPanel2.MinimumSize = new Size(1, 1);
+            uiPanel2.Name = "uiPanel2";
+            uiPanel2.Size = new Size(742, 50);
+            uiPanel2.TabIndex = 223;
+            uiPanel2.Text = null;
+            uiPanel2.TextAlignment = ContentAlignment.MiddleCenter;
+            // 
+            // btnInfo
+            // 
+            btnInfo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btnInfo.Cursor = Cursors.Hand;
+            btnInfo.FillColor = Color.FromArgb(140, 140, 140);
+            btnInfo.FillColor2 = Color.FromArgb(140, 140, 140);
+            btnInfo.FillHoverColor = Color.FromArgb(163, 163, 163);
+            btnInfo.FillPressColor = Color.FromArgb(112, 112, 112);
+            btnInfo.FillSelectedColor = Color.FromArgb(112, 112, 112);
+            btnInfo.Font = new Font("微软雅黑", 12F);
+            btnInfo.Location = new Point(607, 9);
+            btnInfo.MinimumSize = new Size(1, 1);
+            btnInfo.Name = "btnInfo";
+            btnInfo.Padding = new Padding(28, 0, 0, 0);
+            btnInfo.RectColor = Color.FromArgb(140, 140, 140);
+            btnInfo.RectHoverColor = Color.FromArgb(163, 163, 163);
+            btnInfo.RectPressColor = Color.FromArgb(112, 112, 112);
+            btnInfo.RectSelectedColor = Color.FromArgb(112, 112, 112);
+            btnInfo.Size = new Size(125, 35);
+            btnInfo.Style = Sunny.UI.UIStyle.Gray;
+            btnInfo.StyleCustomMode = true;
+            btnInfo.Symbol = 61717;
+            btnInfo.TabIndex = 222;
+            btnInfo.Text = "切换地址";
+            btnInfo.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            btnInfo.Click += btnInfo_Click;
+            // 
+            // uiLabel3
+            // 
+            uiLabel3.AutoSize = true;
+            uiLabel3.Font = new Font("微软雅黑", 12F);
+            uiLabel3.Location = new Point(20, 9);
+            uiLabel3.Name = "uiLabel3";
+            uiLabel3.Size = new Size(92, 27);
+            uiLabel3.TabIndex = 221;
+            uiLabel3.Text = "收货地址";
+            uiLabel3.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel1
+            // 
+            uiPanel1.Controls.Add(uiSymbolButton6);
+            uiPanel1.Dock = DockStyle.Top;
+            uiPanel1.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel1.Location = new Point(0, 0);
+            uiPanel1.Margin = new Padding(4, 5, 4, 5);
+            uiPanel1.MinimumSize = new Size(1, 1);
+            uiPanel1.Name = "uiPanel1";
+            uiPanel1.Size = new Size(742, 45);
+            uiPanel1.TabIndex = 222;
+            uiPanel1.Text = null;
+            uiPanel1.TextAlignment = ContentAlignment.MiddleCenter;
+            // 
+            // uiSymbolButton6
+            // 
+            uiSymbolButton6.Cursor = Cursors.Hand;
+            uiSymbolButton6.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton6.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton6.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton6.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton6.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton6.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton6.Location = new Point(52, 3);
+            uiSymbolButton6.MinimumSize = new Size(1, 1);
+            uiSymbolButton6.Name = "uiSymbolButton6";
+            uiSymbolButton6.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton6.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton6.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton6.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton6.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton6.Size = new Size(163, 39);
+            uiSymbolButton6.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton6.StyleCustomMode = true;
+            uiSymbolButton6.Symbol = 61543;
+            uiSymbolButton6.TabIndex = 220;
+            uiSymbolButton6.Text = "添加新地址";
+            uiSymbolButton6.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton6.Click += uiSymbolButton6_Click;
+            // 
+            // uiLine2
+            // 
+            uiLine2.Font = new Font("微软雅黑", 12F);
+            uiLine2.Location = new Point(12, 70);
+            uiLine2.MinimumSize = new Size(16, 16);
+            uiLine2.Name = "uiLine2";
+            uiLine2.Size = new Size(742, 20);
+            uiLine2.TabIndex = 199;
+            uiLine2.Text = "收货地址";
+            uiLine2.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox2
+            // 
+            uiTextBox2.Cursor = Cursors.IBeam;
+            uiTextBox2.Font = new Font("微软雅黑", 12F);
+            uiTextBox2.Location = new Point(205, 231);
+            uiTextBox2.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox2.MinimumSize = new Size(1, 1);
+            uiTextBox2.Multiline = true;
+            uiTextBox2.Name = "uiTextBox2";
+            uiTextBox2.Padding = new Padding(5);
+            uiTextBox2.ShowText = false;
+            uiTextBox2.Size = new Size(542, 150);
+            uiTextBox2.TabIndex = 194;
+            uiTextBox2.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox2.Watermark = "请输入备注信息";
+            // 
+            // uiCheckBox5
+            // 
+            uiCheckBox5.Cursor = Cursors.Hand;
+            uiCheckBox5.Font = new Font("微软雅黑", 12F);
+            uiCheckBox5.Location = new Point(380, 459);
+            uiCheckBox5.MinimumSize = new Size(1, 1);
+            uiCheckBox5.Name = "uiCheckBox5";
+            uiCheckBox5.Padding = new Padding(22, 0, 0, 0);
+            uiCheckBox5.Size = new Size(123, 35);
+            uiCheckBox5.TabIndex = 231;
+            uiCheckBox5.Text = "专项合同";
+            // 
+            // uiLabel26
+            // 
+            uiLabel26.AutoSize = true;
+            uiLabel26.Font = new Font("微软雅黑", 12F);
+            uiLabel26.Location = new Point(81, 402);
+            uiLabel26.Name = "uiLabel26";
+            uiLabel26.Size = new Size(112, 27);
+            uiLabel26.TabIndex = 234;
+            uiLabel26.Text = "入库方式：";
+            uiLabel26.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiCheckBox3
+            // 
+            uiCheckBox3.Checked = true;
+            uiCheckBox3.Cursor = Cursors.Hand;
+            uiCheckBox3.Font = new Font("微软雅黑", 12F);
+            uiCheckBox3.Location = new Point(199, 456);
+            uiCheckBox3.MinimumSize = new Size(1, 1);
+            uiCheckBox3.Name = "uiCheckBox3";
+            uiCheckBox3.Padding = new Padding(22, 0, 0, 0);
+            uiCheckBox3.Size = new Size(161, 35);
+            uiCheckBox3.TabIndex = 229;
+            uiCheckBox3.Text = "适用标准合同";
+            // 
+            // uiCheckBox4
+            // 
+            uiCheckBox4.Cursor = Cursors.Hand;
+            uiCheckBox4.Font = new Font("微软雅黑", 12F);
+            uiCheckBox4.Location = new Point(542, 459);
+            uiCheckBox4.MinimumSize = new Size(1, 1);
+            uiCheckBox4.Name = "uiCheckBox4";
+            uiCheckBox4.Padding = new Padding(22, 0, 0, 0);
+            uiCheckBox4.Size = new Size(123, 35);
+            uiCheckBox4.TabIndex = 230;
+            uiCheckBox4.Text = "无需合同";
+            // 
+            // uiCheckBox2
+            // 
+            uiCheckBox2.Cursor = Cursors.Hand;
+            uiCheckBox2.Font = new Font("微软雅黑", 12F);
+            uiCheckBox2.Location = new Point(380, 401);
+            uiCheckBox2.MinimumSize = new Size(1, 1);
+            uiCheckBox2.Name = "uiCheckBox2";
+            uiCheckBox2.Padding = new Padding(22, 0, 0, 0);
+            uiCheckBox2.Size = new Size(239, 35);
+            uiCheckBox2.TabIndex = 227;
+            uiCheckBox2.Text = "入原材料及内耗品库";
+            uiCheckBox2.Click += uiCheckBox2_Click;
+            // 
+            // uiLine3
+            // 
+            uiLine3.Font = new Font("微软雅黑", 12F);
+            uiLine3.Location = new Point(12, 208);
+            uiLine3.MinimumSize = new Size(16, 16);
+            uiLine3.Name = "uiLine3";
+            uiLine3.Size = new Size(742, 20);
+            uiLine3.TabIndex = 224;
+            uiLine3.Text = "其他信息";
+            uiLine3.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // flowLayoutPanel1
+            // 
+            flowLayoutPanel1.Controls.Add(uiPanel3);
+            flowLayoutPanel1.Controls.Add(uiPanel4);
+            flowLayoutPanel1.Controls.Add(uiPanel5);
+            flowLayoutPanel1.Controls.Add(uiPanel6);
+            flowLayoutPanel1.Controls.Add(uiPanel7);
+            flowLayoutPanel1.Controls.Add(uiPanel8);
+            flowLayoutPanel1.Controls.Add(uiPanel10);
+            flowLayoutPanel1.Controls.Add(uiPanel11);
+            flowLayoutPanel1.Controls.Add(uiPanel12);
+            flowLayoutPanel1.Controls.Add(uiPanel13);
+            flowLayoutPanel1.Dock = DockStyle.Top;
+            flowLayoutPanel1.Location = new Point(0, 176);
+            flowLayoutPanel1.Name = "flowLayoutPanel1";
+            flowLayoutPanel1.Size = new Size(802, 1002);
+            flowLayoutPanel1.TabIndex = 248;
+            // 
+            // uiPanel3
+            // 
+            uiPanel3.Controls.Add(uiSymbolButton10);
+            uiPanel3.Controls.Add(uiSymbolButton2);
+            uiPanel3.Controls.Add(uiLabel7);
+            uiPanel3.Controls.Add(uiTextBox3);
+            uiPanel3.Controls.Add(uiLabel9);
+            uiPanel3.Controls.Add(uiTextBox4);
+            uiPanel3.Controls.Add(uiLabel14);
+            uiPanel3.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel3.Location = new Point(4, 5);
+            uiPanel3.Margin = new Padding(4, 5, 4, 5);
+            uiPanel3.MinimumSize = new Size(1, 1);
+            uiPanel3.Name = "uiPanel3";
+            uiPanel3.Size = new Size(798, 90);
+            uiPanel3.TabIndex = 226;
+            uiPanel3.Text = null;
+            uiPanel3.TextAlignment = ContentAlignment.MiddleCenter;
+            // 
+            // uiSymbolButton10
+            // 
+            uiSymbolButton10.Cursor = Cursors.Hand;
+            uiSymbolButton10.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton10.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton10.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton10.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton10.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton10.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton10.Location = new Point(639, 20);
+            uiSymbolButton10.MinimumSize = new Size(1, 1);
+            uiSymbolButton10.Name = "uiSymbolButton10";
+            uiSymbolButton10.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton10.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton10.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton10.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton10.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton10.Size = new Size(40, 40);
+            uiSymbolButton10.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton10.StyleCustomMode = true;
+            uiSymbolButton10.Symbol = 61544;
+            uiSymbolButton10.TabIndex = 225;
+            uiSymbolButton10.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton10.Click += uiSymbolButton10_Click;
+            // 
+            // uiSymbolButton2
+            // 
+            uiSymbolButton2.Cursor = Cursors.Hand;
+            uiSymbolButton2.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton2.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton2.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton2.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton2.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton2.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton2.Location = new Point(560, 20);
+            uiSymbolButton2.MinimumSize = new Size(1, 1);
+            uiSymbolButton2.Name = "uiSymbolButton2";
+            uiSymbolButton2.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton2.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton2.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton2.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton2.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton2.Size = new Size(40, 40);
+            uiSymbolButton2.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton2.StyleCustomMode = true;
+            uiSymbolButton2.Symbol = 61543;
+            uiSymbolButton2.TabIndex = 223;
+            uiSymbolButton2.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton2.Click += uiSymbolButton2_Click;
+            // 
+            // uiLabel7
+            // 
+            uiLabel7.AutoSize = true;
+            uiLabel7.Font = new Font("微软雅黑", 12F);
+            uiLabel7.Location = new Point(49, 9);
+            uiLabel7.Name = "uiLabel7";
+            uiLabel7.Size = new Size(92, 27);
+            uiLabel7.TabIndex = 195;
+            uiLabel7.Text = "代金劵：";
+            uiLabel7.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox3
+            // 
+            uiTextBox3.Cursor = Cursors.IBeam;
+            uiTextBox3.Font = new Font("微软雅黑", 12F);
+            uiTextBox3.Location = new Point(143, 7);
+            uiTextBox3.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox3.MinimumSize = new Size(1, 1);
+            uiTextBox3.Name = "uiTextBox3";
+            uiTextBox3.Padding = new Padding(5);
+            uiTextBox3.ShowText = false;
+            uiTextBox3.Size = new Size(142, 34);
+            uiTextBox3.TabIndex = 196;
+            uiTextBox3.Text = "0.00";
+            uiTextBox3.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox3.Type = UITextBox.UIEditType.Double;
+            uiTextBox3.Watermark = "1.00";
+            uiTextBox3.TextChanged += uiTextBox3_TextChanged;
+            // 
+            // uiLabel9
+            // 
+            uiLabel9.AutoSize = true;
+            uiLabel9.Font = new Font("微软雅黑", 12F);
+            uiLabel9.Location = new Point(10, 52);
+            uiLabel9.Name = "uiLabel9";
+            uiLabel9.Size = new Size(132, 27);
+            uiLabel9.TabIndex = 197;
+            uiLabel9.Text = "代金劵备注：";
+            uiLabel9.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox4
+            // 
+            uiTextBox4.Cursor = Cursors.IBeam;
+            uiTextBox4.Font = new Font("微软雅黑", 12F);
+            uiTextBox4.Location = new Point(143, 49);
+            uiTextBox4.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox4.MinimumSize = new Size(1, 1);
+            uiTextBox4.Name = "uiTextBox4";
+            uiTextBox4.Padding = new Padding(5);
+            uiTextBox4.ShowText = false;
+            uiTextBox4.Size = new Size(325, 34);
+            uiTextBox4.TabIndex = 198;
+            uiTextBox4.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox4.Watermark = "请输入备注信息";
+            // 
+            // uiLabel14
+            // 
+            uiLabel14.AutoSize = true;
+            uiLabel14.Font = new Font("微软雅黑", 12F);
+            uiLabel14.Location = new Point(288, 10);
+            uiLabel14.Name = "uiLabel14";
+            uiLabel14.Size = new Size(32, 27);
+            uiLabel14.TabIndex = 215;
+            uiLabel14.Text = "元";
+            uiLabel14.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel4
+            // 
+            uiPanel4.Controls.Add(uiSymbolButton3);
+            uiPanel4.Controls.Add(uiSymbolButton4);
+            uiPanel4.Controls.Add(uiLabel4);
+            uiPanel4.Controls.Add(uiTextBox1);
+            uiPanel4.Controls.Add(uiLabel8);
+            uiPanel4.Controls.Add(uiTextBox5);
+            uiPanel4.Controls.Add(uiLabel10);
+            uiPanel4.Dock = DockStyle.Top;
+            uiPanel4.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel4.Location = new Point(4, 105);
+            uiPanel4.Margin = new Padding(4, 5, 4, 5);
+            uiPanel4.MinimumSize = new Size(1, 1);
+            uiPanel4.Name = "uiPanel4";
+            uiPanel4.Size = new Size(798, 90);
+            uiPanel4.TabIndex = 228;
+            uiPanel4.Text = null;
+            uiPanel4.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel4.Visible = false;
+            // 
+            // uiSymbolButton3
+            // 
+            uiSymbolButton3.Cursor = Cursors.Hand;
+            uiSymbolButton3.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton3.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton3.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton3.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton3.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton3.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton3.Location = new Point(560, 23);
+            uiSymbolButton3.MinimumSize = new Size(1, 1);
+            uiSymbolButton3.Name = "uiSymbolButton3";
+            uiSymbolButton3.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton3.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton3.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton3.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton3.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton3.Size = new Size(40, 40);
+            uiSymbolButton3.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton3.StyleCustomMode = true;
+            uiSymbolButton3.Symbol = 61543;
+            uiSymbolButton3.TabIndex = 225;
+            uiSymbolButton3.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton3.Click += uiSymbolButton3_Click;
+            // 
+            // uiSymbolButton4
+            // 
+            uiSymbolButton4.Cursor = Cursors.Hand;
+            uiSymbolButton4.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton4.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton4.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton4.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton4.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton4.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton4.Location = new Point(639, 23);
+            uiSymbolButton4.MinimumSize = new Size(1, 1);
+            uiSymbolButton4.Name = "uiSymbolButton4";
+            uiSymbolButton4.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton4.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton4.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton4.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton4.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton4.Size = new Size(40, 40);
+            uiSymbolButton4.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton4.StyleCustomMode = true;
+            uiSymbolButton4.Symbol = 61544;
+            uiSymbolButton4.TabIndex = 224;
+            uiSymbolButton4.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton4.Click += uiSymbolButton4_Click;
+            // 
+            // uiLabel4
+            // 
+            uiLabel4.AutoSize = true;
+            uiLabel4.Font = new Font("微软雅黑", 12F);
+            uiLabel4.Location = new Point(49, 9);
+            uiLabel4.Name = "uiLabel4";
+            uiLabel4.Size = new Size(92, 27);
+            uiLabel4.TabIndex = 195;
+            uiLabel4.Text = "代金劵：";
+            uiLabel4.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox1
+            // 
+            uiTextBox1.Cursor = Cursors.IBeam;
+            uiTextBox1.Font = new Font("微软雅黑", 12F);
+            uiTextBox1.Location = new Point(143, 7);
+            uiTextBox1.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox1.MinimumSize = new Size(1, 1);
+            uiTextBox1.Name = "uiTextBox1";
+            uiTextBox1.Padding = new Padding(5);
+            uiTextBox1.ShowText = false;
+            uiTextBox1.Size = new Size(142, 34);
+            uiTextBox1.TabIndex = 196;
+            uiTextBox1.Text = "0.00";
+            uiTextBox1.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox1.Type = UITextBox.UIEditType.Double;
+            uiTextBox1.Watermark = "1.00";
+            uiTextBox1.TextChanged += uiTextBox1_TextChanged;
+            // 
+            // uiLabel8
+            // 
+            uiLabel8.AutoSize = true;
+            uiLabel8.Font = new Font("微软雅黑", 12F);
+            uiLabel8.Location = new Point(10, 52);
+            uiLabel8.Name = "uiLabel8";
+            uiLabel8.Size = new Size(132, 27);
+            uiLabel8.TabIndex = 197;
+            uiLabel8.Text = "代金劵备注：";
+            uiLabel8.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox5
+            // 
+            uiTextBox5.Cursor = Cursors.IBeam;
+            uiTextBox5.Font = new Font("微软雅黑", 12F);
+            uiTextBox5.Location = new Point(143, 49);
+            uiTextBox5.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox5.MinimumSize = new Size(1, 1);
+            uiTextBox5.Name = "uiTextBox5";
+            uiTextBox5.Padding = new Padding(5);
+            uiTextBox5.ShowText = false;
+            uiTextBox5.Size = new Size(325, 34);
+            uiTextBox5.TabIndex = 198;
+            uiTextBox5.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox5.Watermark = "请输入备注信息";
+            // 
+            // uiLabel10
+            // 
+            uiLabel10.AutoSize = true;
+            uiLabel10.Font = new Font("微软雅黑", 12F);
+            uiLabel10.Location = new Point(288, 10);
+            uiLabel10.Name = "uiLabel10";
+            uiLabel10.Size = new Size(32, 27);
+            uiLabel10.TabIndex = 215;
+            uiLabel10.Text = "元";
+            uiLabel10.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel5
+            // 
+            uiPanel5.Controls.Add(uiSymbolButton5);
+            uiPanel5.Controls.Add(uiSymbolButton7);
+            uiPanel5.Controls.Add(uiLabel11);
+            uiPanel5.Controls.Add(uiTextBox6);
+            uiPanel5.Controls.Add(uiLabel12);
+            uiPanel5.Controls.Add(uiTextBox7);
+            uiPanel5.Controls.Add(uiLabel13);
+            uiPanel5.Dock = DockStyle.Top;
+            uiPanel5.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel5.Location = new Point(4, 205);
+            uiPanel5.Margin = new Padding(4, 5, 4, 5);
+            uiPanel5.MinimumSize = new Size(1, 1);
+            uiPanel5.Name = "uiPanel5";
+            uiPanel5.Size = new Size(798, 90);
+            uiPanel5.TabIndex = 229;
+            uiPanel5.Text = null;
+            uiPanel5.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel5.Visible = false;
+            // 
+            // uiSymbolButton5
+            // 
+            uiSymbolButton5.Cursor = Cursors.Hand;
+            uiSymbolButton5.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton5.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton5.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton5.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton5.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton5.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton5.Location = new Point(560, 21);
+            uiSymbolButton5.MinimumSize = new Size(1, 1);
+            uiSymbolButton5.Name = "uiSymbolButton5";
+            uiSymbolButton5.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton5.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton5.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton5.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton5.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton5.Size = new Size(40, 40);
+            uiSymbolButton5.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton5.StyleCustomMode = true;
+            uiSymbolButton5.Symbol = 61543;
+            uiSymbolButton5.TabIndex = 227;
+            uiSymbolButton5.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton5.Click += uiSymbolButton5_Click;
+            // 
+            // uiSymbolButton7
+            // 
+            uiSymbolButton7.Cursor = Cursors.Hand;
+            uiSymbolButton7.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton7.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton7.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton7.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton7.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton7.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton7.Location = new Point(639, 21);
+            uiSymbolButton7.MinimumSize = new Size(1, 1);
+            uiSymbolButton7.Name = "uiSymbolButton7";
+            uiSymbolButton7.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton7.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton7.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton7.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton7.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton7.Size = new Size(40, 40);
+            uiSymbolButton7.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton7.StyleCustomMode = true;
+            uiSymbolButton7.Symbol = 61544;
+            uiSymbolButton7.TabIndex = 226;
+            uiSymbolButton7.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton7.Click += uiSymbolButton7_Click;
+            // 
+            // uiLabel11
+            // 
+            uiLabel11.AutoSize = true;
+            uiLabel11.Font = new Font("微软雅黑", 12F);
+            uiLabel11.Location = new Point(49, 9);
+            uiLabel11.Name = "uiLabel11";
+            uiLabel11.Size = new Size(92, 27);
+            uiLabel11.TabIndex = 195;
+            uiLabel11.Text = "代金劵：";
+            uiLabel11.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox6
+            // 
+            uiTextBox6.Cursor = Cursors.IBeam;
+            uiTextBox6.Font = new Font("微软雅黑", 12F);
+            uiTextBox6.Location = new Point(143, 7);
+            uiTextBox6.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox6.MinimumSize = new Size(1, 1);
+            uiTextBox6.Name = "uiTextBox6";
+            uiTextBox6.Padding = new Padding(5);
+            uiTextBox6.ShowText = false;
+            uiTextBox6.Size = new Size(142, 34);
+            uiTextBox6.TabIndex = 196;
+            uiTextBox6.Text = "0.00";
+            uiTextBox6.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox6.Type = UITextBox.UIEditType.Double;
+            uiTextBox6.Watermark = "1.00";
+            uiTextBox6.TextChanged += uiTextBox6_TextChanged;
+            // 
+            // uiLabel12
+            // 
+            uiLabel12.AutoSize = true;
+            uiLabel12.Font = new Font("微软雅黑", 12F);
+            uiLabel12.Location = new Point(10, 52);
+            uiLabel12.Name = "uiLabel12";
+            uiLabel12.Size = new Size(132, 27);
+            uiLabel12.TabIndex = 197;
+            uiLabel12.Text = "代金劵备注：";
+            uiLabel12.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox7
+            // 
+            uiTextBox7.Cursor = Cursors.IBeam;
+            uiTextBox7.Font = new Font("微软雅黑", 12F);
+            uiTextBox7.Location = new Point(143, 49);
+            uiTextBox7.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox7.MinimumSize = new Size(1, 1);
+            uiTextBox7.Name = "uiTextBox7";
+            uiTextBox7.Padding = new Padding(5);
+            uiTextBox7.ShowText = false;
+            uiTextBox7.Size = new Size(325, 34);
+            uiTextBox7.TabIndex = 198;
+            uiTextBox7.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox7.Watermark = "请输入备注信息";
+            // 
+            // uiLabel13
+            // 
+            uiLabel13.AutoSize = true;
+            uiLabel13.Font = new Font("微软雅黑", 12F);
+            uiLabel13.Location = new Point(288, 10);
+            uiLabel13.Name = "uiLabel13";
+            uiLabel13.Size = new Size(32, 27);
+            uiLabel13.TabIndex = 215;
+            uiLabel13.Text = "元";
+            uiLabel13.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel6
+            // 
+            uiPanel6.Controls.Add(uiSymbolButton8);
+            uiPanel6.Controls.Add(uiSymbolButton9);
+            uiPanel6.Controls.Add(uiLabel15);
+            uiPanel6.Controls.Add(uiTextBox8);
+            uiPanel6.Controls.Add(uiLabel16);
+            uiPanel6.Controls.Add(uiTextBox9);
+            uiPanel6.Controls.Add(uiLabel17);
+            uiPanel6.Dock = DockStyle.Top;
+            uiPanel6.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel6.Location = new Point(4, 305);
+            uiPanel6.Margin = new Padding(4, 5, 4, 5);
+            uiPanel6.MinimumSize = new Size(1, 1);
+            uiPanel6.Name = "uiPanel6";
+            uiPanel6.Size = new Size(798, 90);
+            uiPanel6.TabIndex = 230;
+            uiPanel6.Text = null;
+            uiPanel6.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel6.Visible = false;
+            // 
+            // uiSymbolButton8
+            // 
+            uiSymbolButton8.Cursor = Cursors.Hand;
+            uiSymbolButton8.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton8.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton8.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton8.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton8.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton8.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton8.Location = new Point(560, 22);
+            uiSymbolButton8.MinimumSize = new Size(1, 1);
+            uiSymbolButton8.Name = "uiSymbolButton8";
+            uiSymbolButton8.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton8.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton8.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton8.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton8.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton8.Size = new Size(40, 40);
+            uiSymbolButton8.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton8.StyleCustomMode = true;
+            uiSymbolButton8.Symbol = 61543;
+            uiSymbolButton8.TabIndex = 227;
+            uiSymbolButton8.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton8.Click += uiSymbolButton8_Click;
+            // 
+            // uiSymbolButton9
+            // 
+            uiSymbolButton9.Cursor = Cursors.Hand;
+            uiSymbolButton9.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton9.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton9.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton9.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton9.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton9.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton9.Location = new Point(639, 22);
+            uiSymbolButton9.MinimumSize = new Size(1, 1);
+            uiSymbolButton9.Name = "uiSymbolButton9";
+            uiSymbolButton9.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton9.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton9.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton9.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton9.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton9.Size = new Size(40, 40);
+            uiSymbolButton9.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton9.StyleCustomMode = true;
+            uiSymbolButton9.Symbol = 61544;
+            uiSymbolButton9.TabIndex = 226;
+            uiSymbolButton9.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton9.Click += uiSymbolButton9_Click;
+            // 
+            // uiLabel15
+            // 
+            uiLabel15.AutoSize = true;
+            uiLabel15.Font = new Font("微软雅黑", 12F);
+            uiLabel15.Location = new Point(49, 9);
+            uiLabel15.Name = "uiLabel15";
+            uiLabel15.Size = new Size(92, 27);
+            uiLabel15.TabIndex = 195;
+            uiLabel15.Text = "代金劵：";
+            uiLabel15.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox8
+            // 
+            uiTextBox8.Cursor = Cursors.IBeam;
+            uiTextBox8.Font = new Font("微软雅黑", 12F);
+            uiTextBox8.Location = new Point(143, 7);
+            uiTextBox8.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox8.MinimumSize = new Size(1, 1);
+            uiTextBox8.Name = "uiTextBox8";
+            uiTextBox8.Padding = new Padding(5);
+            uiTextBox8.ShowText = false;
+            uiTextBox8.Size = new Size(142, 34);
+            uiTextBox8.TabIndex = 196;
+            uiTextBox8.Text = "0.00";
+            uiTextBox8.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox8.Type = UITextBox.UIEditType.Double;
+            uiTextBox8.Watermark = "1.00";
+            uiTextBox8.TextChanged += uiTextBox8_TextChanged;
+            // 
+            // uiLabel16
+            // 
+            uiLabel16.AutoSize = true;
+            uiLabel16.Font = new Font("微软雅黑", 12F);
+            uiLabel16.Location = new Point(10, 52);
+            uiLabel16.Name = "uiLabel16";
+            uiLabel16.Size = new Size(132, 27);
+            uiLabel16.TabIndex = 197;
+            uiLabel16.Text = "代金劵备注：";
+            uiLabel16.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox9
+            // 
+            uiTextBox9.Cursor = Cursors.IBeam;
+            uiTextBox9.Font = new Font("微软雅黑", 12F);
+            uiTextBox9.Location = new Point(143, 49);
+            uiTextBox9.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox9.MinimumSize = new Size(1, 1);
+            uiTextBox9.Name = "uiTextBox9";
+            uiTextBox9.Padding = new Padding(5);
+            uiTextBox9.ShowText = false;
+            uiTextBox9.Size = new Size(325, 34);
+            uiTextBox9.TabIndex = 198;
+            uiTextBox9.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox9.Watermark = "请输入备注信息";
+            // 
+            // uiLabel17
+            // 
+            uiLabel17.AutoSize = true;
+            uiLabel17.Font = new Font("微软雅黑", 12F);
+            uiLabel17.Location = new Point(288, 10);
+            uiLabel17.Name = "uiLabel17";
+            uiLabel17.Size = new Size(32, 27);
+            uiLabel17.TabIndex = 215;
+            uiLabel17.Text = "元";
+            uiLabel17.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel7
+            // 
+            uiPanel7.Controls.Add(uiSymbolButton11);
+            uiPanel7.Controls.Add(uiSymbolButton12);
+            uiPanel7.Controls.Add(uiLabel18);
+            uiPanel7.Controls.Add(uiTextBox10);
+            uiPanel7.Controls.Add(uiLabel19);
+            uiPanel7.Controls.Add(uiTextBox11);
+            uiPanel7.Controls.Add(uiLabel20);
+            uiPanel7.Dock = DockStyle.Top;
+            uiPanel7.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel7.Location = new Point(4, 405);
+            uiPanel7.Margin = new Padding(4, 5, 4, 5);
+            uiPanel7.MinimumSize = new Size(1, 1);
+            uiPanel7.Name = "uiPanel7";
+            uiPanel7.Size = new Size(798, 90);
+            uiPanel7.TabIndex = 231;
+            uiPanel7.Text = null;
+            uiPanel7.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel7.Visible = false;
+            // 
+            // uiSymbolButton11
+            // 
+            uiSymbolButton11.Cursor = Cursors.Hand;
+            uiSymbolButton11.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton11.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton11.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton11.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton11.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton11.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton11.Location = new Point(560, 24);
+            uiSymbolButton11.MinimumSize = new Size(1, 1);
+            uiSymbolButton11.Name = "uiSymbolButton11";
+            uiSymbolButton11.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton11.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton11.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton11.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton11.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton11.Size = new Size(40, 40);
+            uiSymbolButton11.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton11.StyleCustomMode = true;
+            uiSymbolButton11.Symbol = 61543;
+            uiSymbolButton11.TabIndex = 227;
+            uiSymbolButton11.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton11.Click += uiSymbolButton11_Click;
+            // 
+            // uiSymbolButton12
+            // 
+            uiSymbolButton12.Cursor = Cursors.Hand;
+            uiSymbolButton12.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton12.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton12.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton12.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton12.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton12.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton12.Location = new Point(639, 24);
+            uiSymbolButton12.MinimumSize = new Size(1, 1);
+            uiSymbolButton12.Name = "uiSymbolButton12";
+            uiSymbolButton12.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton12.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton12.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton12.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton12.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton12.Size = new Size(40, 40);
+            uiSymbolButton12.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton12.StyleCustomMode = true;
+            uiSymbolButton12.Symbol = 61544;
+            uiSymbolButton12.TabIndex = 226;
+            uiSymbolButton12.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton12.Click += uiSymbolButton12_Click;
+            // 
+            // uiLabel18
+            // 
+            uiLabel18.AutoSize = true;
+            uiLabel18.Font = new Font("微软雅黑", 12F);
+            uiLabel18.Location = new Point(49, 9);
+            uiLabel18.Name = "uiLabel18";
+            uiLabel18.Size = new Size(92, 27);
+            uiLabel18.TabIndex = 195;
+            uiLabel18.Text = "代金劵：";
+            uiLabel18.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox10
+            // 
+            uiTextBox10.Cursor = Cursors.IBeam;
+            uiTextBox10.Font = new Font("微软雅黑", 12F);
+            uiTextBox10.Location = new Point(143, 7);
+            uiTextBox10.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox10.MinimumSize = new Size(1, 1);
+            uiTextBox10.Name = "uiTextBox10";
+            uiTextBox10.Padding = new Padding(5);
+            uiTextBox10.ShowText = false;
+            uiTextBox10.Size = new Size(142, 34);
+            uiTextBox10.TabIndex = 196;
+            uiTextBox10.Text = "0.00";
+            uiTextBox10.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox10.Type = UITextBox.UIEditType.Double;
+            uiTextBox10.Watermark = "1.00";
+            uiTextBox10.TextChanged += uiTextBox10_TextChanged;
+            // 
+            // uiLabel19
+            // 
+            uiLabel19.AutoSize = true;
+            uiLabel19.Font = new Font("微软雅黑", 12F);
+            uiLabel19.Location = new Point(10, 52);
+            uiLabel19.Name = "uiLabel19";
+            uiLabel19.Size = new Size(132, 27);
+            uiLabel19.TabIndex = 197;
+            uiLabel19.Text = "代金劵备注：";
+            uiLabel19.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox11
+            // 
+            uiTextBox11.Cursor = Cursors.IBeam;
+            uiTextBox11.Font = new Font("微软雅黑", 12F);
+            uiTextBox11.Location = new Point(143, 49);
+            uiTextBox11.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox11.MinimumSize = new Size(1, 1);
+            uiTextBox11.Name = "uiTextBox11";
+            uiTextBox11.Padding = new Padding(5);
+            uiTextBox11.ShowText = false;
+            uiTextBox11.Size = new Size(325, 34);
+            uiTextBox11.TabIndex = 198;
+            uiTextBox11.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox11.Watermark = "请输入备注信息";
+            // 
+            // uiLabel20
+            // 
+            uiLabel20.AutoSize = true;
+            uiLabel20.Font = new Font("微软雅黑", 12F);
+            uiLabel20.Location = new Point(288, 10);
+            uiLabel20.Name = "uiLabel20";
+            uiLabel20.Size = new Size(32, 27);
+            uiLabel20.TabIndex = 215;
+            uiLabel20.Text = "元";
+            uiLabel20.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel8
+            // 
+            uiPanel8.Controls.Add(uiSymbolButton13);
+            uiPanel8.Controls.Add(uiSymbolButton14);
+            uiPanel8.Controls.Add(uiLabel21);
+            uiPanel8.Controls.Add(uiTextBox12);
+            uiPanel8.Controls.Add(uiLabel22);
+            uiPanel8.Controls.Add(uiTextBox13);
+            uiPanel8.Controls.Add(uiLabel23);
+            uiPanel8.Dock = DockStyle.Top;
+            uiPanel8.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel8.Location = new Point(4, 505);
+            uiPanel8.Margin = new Padding(4, 5, 4, 5);
+            uiPanel8.MinimumSize = new Size(1, 1);
+            uiPanel8.Name = "uiPanel8";
+            uiPanel8.Size = new Size(798, 90);
+            uiPanel8.TabIndex = 232;
+            uiPanel8.Text = null;
+            uiPanel8.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel8.Visible = false;
+            // 
+            // uiSymbolButton13
+            // 
+            uiSymbolButton13.Cursor = Cursors.Hand;
+            uiSymbolButton13.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton13.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton13.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton13.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton13.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton13.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton13.Location = new Point(560, 24);
+            uiSymbolButton13.MinimumSize = new Size(1, 1);
+            uiSymbolButton13.Name = "uiSymbolButton13";
+            uiSymbolButton13.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton13.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton13.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton13.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton13.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton13.Size = new Size(40, 40);
+            uiSymbolButton13.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton13.StyleCustomMode = true;
+            uiSymbolButton13.Symbol = 61543;
+            uiSymbolButton13.TabIndex = 227;
+            uiSymbolButton13.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton13.Click += uiSymbolButton13_Click;
+            // 
+            // uiSymbolButton14
+            // 
+            uiSymbolButton14.Cursor = Cursors.Hand;
+            uiSymbolButton14.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton14.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton14.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton14.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton14.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton14.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton14.Location = new Point(639, 24);
+            uiSymbolButton14.MinimumSize = new Size(1, 1);
+            uiSymbolButton14.Name = "uiSymbolButton14";
+            uiSymbolButton14.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton14.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton14.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton14.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton14.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton14.Size = new Size(40, 40);
+            uiSymbolButton14.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton14.StyleCustomMode = true;
+            uiSymbolButton14.Symbol = 61544;
+            uiSymbolButton14.TabIndex = 226;
+            uiSymbolButton14.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton14.Click += uiSymbolButton14_Click;
+            // 
+            // uiLabel21
+            // 
+            uiLabel21.AutoSize = true;
+            uiLabel21.Font = new Font("微软雅黑", 12F);
+            uiLabel21.Location = new Point(49, 9);
+            uiLabel21.Name = "uiLabel21";
+            uiLabel21.Size = new Size(92, 27);
+            uiLabel21.TabIndex = 195;
+            uiLabel21.Text = "代金劵：";
+            uiLabel21.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox12
+            // 
+            uiTextBox12.Cursor = Cursors.IBeam;
+            uiTextBox12.Font = new Font("微软雅黑", 12F);
+            uiTextBox12.Location = new Point(143, 7);
+            uiTextBox12.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox12.MinimumSize = new Size(1, 1);
+            uiTextBox12.Name = "uiTextBox12";
+            uiTextBox12.Padding = new Padding(5);
+            uiTextBox12.ShowText = false;
+            uiTextBox12.Size = new Size(142, 34);
+            uiTextBox12.TabIndex = 196;
+            uiTextBox12.Text = "0.00";
+            uiTextBox12.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox12.Type = UITextBox.UIEditType.Double;
+            uiTextBox12.Watermark = "1.00";
+            uiTextBox12.TextChanged += uiTextBox12_TextChanged;
+            // 
+            // uiLabel22
+            // 
+            uiLabel22.AutoSize = true;
+            uiLabel22.Font = new Font("微软雅黑", 12F);
+            uiLabel22.Location = new Point(10, 52);
+            uiLabel22.Name = "uiLabel22";
+            uiLabel22.Size = new Size(132, 27);
+            uiLabel22.TabIndex = 197;
+            uiLabel22.Text = "代金劵备注：";
+            uiLabel22.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox13
+            // 
+            uiTextBox13.Cursor = Cursors.IBeam;
+            uiTextBox13.Font = new Font("微软雅黑", 12F);
+            uiTextBox13.Location = new Point(143, 49);
+            uiTextBox13.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox13.MinimumSize = new Size(1, 1);
+            uiTextBox13.Name = "uiTextBox13";
+            uiTextBox13.Padding = new Padding(5);
+            uiTextBox13.ShowText = false;
+            uiTextBox13.Size = new Size(325, 34);
+            uiTextBox13.TabIndex = 198;
+            uiTextBox13.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox13.Watermark = "请输入备注信息";
+            // 
+            // uiLabel23
+            // 
+            uiLabel23.AutoSize = true;
+            uiLabel23.Font = new Font("微软雅黑", 12F);
+            uiLabel23.Location = new Point(288, 10);
+            uiLabel23.Name = "uiLabel23";
+            uiLabel23.Size = new Size(32, 27);
+            uiLabel23.TabIndex = 215;
+            uiLabel23.Text = "元";
+            uiLabel23.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel10
+            // 
+            uiPanel10.Controls.Add(uiSymbolButton15);
+            uiPanel10.Controls.Add(uiSymbolButton16);
+            uiPanel10.Controls.Add(uiLabel27);
+            uiPanel10.Controls.Add(uiTextBox16);
+            uiPanel10.Controls.Add(uiLabel28);
+            uiPanel10.Controls.Add(uiTextBox17);
+            uiPanel10.Controls.Add(uiLabel29);
+            uiPanel10.Dock = DockStyle.Top;
+            uiPanel10.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel10.Location = new Point(4, 605);
+            uiPanel10.Margin = new Padding(4, 5, 4, 5);
+            uiPanel10.MinimumSize = new Size(1, 1);
+            uiPanel10.Name = "uiPanel10";
+            uiPanel10.Size = new Size(798, 90);
+            uiPanel10.TabIndex = 233;
+            uiPanel10.Text = null;
+            uiPanel10.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel10.Visible = false;
+            // 
+            // uiSymbolButton15
+            // 
+            uiSymbolButton15.Cursor = Cursors.Hand;
+            uiSymbolButton15.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton15.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton15.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton15.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton15.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton15.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton15.Location = new Point(560, 23);
+            uiSymbolButton15.MinimumSize = new Size(1, 1);
+            uiSymbolButton15.Name = "uiSymbolButton15";
+            uiSymbolButton15.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton15.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton15.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton15.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton15.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton15.Size = new Size(40, 40);
+            uiSymbolButton15.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton15.StyleCustomMode = true;
+            uiSymbolButton15.Symbol = 61543;
+            uiSymbolButton15.TabIndex = 227;
+            uiSymbolButton15.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton15.Click += uiSymbolButton15_Click;
+            // 
+            // uiSymbolButton16
+            // 
+            uiSymbolButton16.Cursor = Cursors.Hand;
+            uiSymbolButton16.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton16.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton16.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton16.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton16.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton16.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton16.Location = new Point(639, 23);
+            uiSymbolButton16.MinimumSize = new Size(1, 1);
+            uiSymbolButton16.Name = "uiSymbolButton16";
+            uiSymbolButton16.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton16.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton16.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton16.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton16.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton16.Size = new Size(40, 40);
+            uiSymbolButton16.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton16.StyleCustomMode = true;
+            uiSymbolButton16.Symbol = 61544;
+            uiSymbolButton16.TabIndex = 226;
+            uiSymbolButton16.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton16.Click += uiSymbolButton16_Click;
+            // 
+            // uiLabel27
+            // 
+            uiLabel27.AutoSize = true;
+            uiLabel27.Font = new Font("微软雅黑", 12F);
+            uiLabel27.Location = new Point(49, 9);
+            uiLabel27.Name = "uiLabel27";
+            uiLabel27.Size = new Size(92, 27);
+            uiLabel27.TabIndex = 195;
+            uiLabel27.Text = "代金劵：";
+            uiLabel27.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox16
+            // 
+            uiTextBox16.Cursor = Cursors.IBeam;
+            uiTextBox16.Font = new Font("微软雅黑", 12F);
+            uiTextBox16.Location = new Point(143, 7);
+            uiTextBox16.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox16.MinimumSize = new Size(1, 1);
+            uiTextBox16.Name = "uiTextBox16";
+            uiTextBox16.Padding = new Padding(5);
+            uiTextBox16.ShowText = false;
+            uiTextBox16.Size = new Size(142, 34);
+            uiTextBox16.TabIndex = 196;
+            uiTextBox16.Text = "0.00";
+            uiTextBox16.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox16.Type = UITextBox.UIEditType.Double;
+            uiTextBox16.Watermark = "1.00";
+            uiTextBox16.TextChanged += uiTextBox16_TextChanged;
+            // 
+            // uiLabel28
+            // 
+            uiLabel28.AutoSize = true;
+            uiLabel28.Font = new Font("微软雅黑", 12F);
+            uiLabel28.Location = new Point(10, 52);
+            uiLabel28.Name = "uiLabel28";
+            uiLabel28.Size = new Size(132, 27);
+            uiLabel28.TabIndex = 197;
+            uiLabel28.Text = "代金劵备注：";
+            uiLabel28.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox17
+            // 
+            uiTextBox17.Cursor = Cursors.IBeam;
+            uiTextBox17.Font = new Font("微软雅黑", 12F);
+            uiTextBox17.Location = new Point(143, 49);
+            uiTextBox17.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox17.MinimumSize = new Size(1, 1);
+            uiTextBox17.Name = "uiTextBox17";
+            uiTextBox17.Padding = new Padding(5);
+            uiTextBox17.ShowText = false;
+            uiTextBox17.Size = new Size(325, 34);
+            uiTextBox17.TabIndex = 198;
+            uiTextBox17.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox17.Watermark = "请输入备注信息";
+            // 
+            // uiLabel29
+            // 
+            uiLabel29.AutoSize = true;
+            uiLabel29.Font = new Font("微软雅黑", 12F);
+            uiLabel29.Location = new Point(288, 10);
+            uiLabel29.Name = "uiLabel29";
+            uiLabel29.Size = new Size(32, 27);
+            uiLabel29.TabIndex = 215;
+            uiLabel29.Text = "元";
+            uiLabel29.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel11
+            // 
+            uiPanel11.Controls.Add(uiSymbolButton17);
+            uiPanel11.Controls.Add(uiSymbolButton18);
+            uiPanel11.Controls.Add(uiLabel30);
+            uiPanel11.Controls.Add(uiTextBox18);
+            uiPanel11.Controls.Add(uiLabel31);
+            uiPanel11.Controls.Add(uiTextBox19);
+            uiPanel11.Controls.Add(uiLabel32);
+            uiPanel11.Dock = DockStyle.Top;
+            uiPanel11.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel11.Location = new Point(4, 705);
+            uiPanel11.Margin = new Padding(4, 5, 4, 5);
+            uiPanel11.MinimumSize = new Size(1, 1);
+            uiPanel11.Name = "uiPanel11";
+            uiPanel11.Size = new Size(798, 90);
+            uiPanel11.TabIndex = 234;
+            uiPanel11.Text = null;
+            uiPanel11.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel11.Visible = false;
+            // 
+            // uiSymbolButton17
+            // 
+            uiSymbolButton17.Cursor = Cursors.Hand;
+            uiSymbolButton17.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton17.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton17.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton17.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton17.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton17.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton17.Location = new Point(560, 26);
+            uiSymbolButton17.MinimumSize = new Size(1, 1);
+            uiSymbolButton17.Name = "uiSymbolButton17";
+            uiSymbolButton17.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton17.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton17.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton17.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton17.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton17.Size = new Size(40, 40);
+            uiSymbolButton17.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton17.StyleCustomMode = true;
+            uiSymbolButton17.Symbol = 61543;
+            uiSymbolButton17.TabIndex = 227;
+            uiSymbolButton17.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton17.Click += uiSymbolButton17_Click;
+            // 
+            // uiSymbolButton18
+            // 
+            uiSymbolButton18.Cursor = Cursors.Hand;
+            uiSymbolButton18.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton18.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton18.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton18.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton18.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton18.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton18.Location = new Point(639, 26);
+            uiSymbolButton18.MinimumSize = new Size(1, 1);
+            uiSymbolButton18.Name = "uiSymbolButton18";
+            uiSymbolButton18.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton18.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton18.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton18.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton18.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton18.Size = new Size(40, 40);
+            uiSymbolButton18.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton18.StyleCustomMode = true;
+            uiSymbolButton18.Symbol = 61544;
+            uiSymbolButton18.TabIndex = 226;
+            uiSymbolButton18.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton18.Click += uiSymbolButton18_Click;
+            // 
+            // uiLabel30
+            // 
+            uiLabel30.AutoSize = true;
+            uiLabel30.Font = new Font("微软雅黑", 12F);
+            uiLabel30.Location = new Point(49, 9);
+            uiLabel30.Name = "uiLabel30";
+            uiLabel30.Size = new Size(92, 27);
+            uiLabel30.TabIndex = 195;
+            uiLabel30.Text = "代金劵：";
+            uiLabel30.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox18
+            // 
+            uiTextBox18.Cursor = Cursors.IBeam;
+            uiTextBox18.Font = new Font("微软雅黑", 12F);
+            uiTextBox18.Location = new Point(143, 7);
+            uiTextBox18.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox18.MinimumSize = new Size(1, 1);
+            uiTextBox18.Name = "uiTextBox18";
+            uiTextBox18.Padding = new Padding(5);
+            uiTextBox18.ShowText = false;
+            uiTextBox18.Size = new Size(142, 34);
+            uiTextBox18.TabIndex = 196;
+            uiTextBox18.Text = "0.00";
+            uiTextBox18.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox18.Type = UITextBox.UIEditType.Double;
+            uiTextBox18.Watermark = "1.00";
+            uiTextBox18.TextChanged += uiTextBox18_TextChanged;
+            // 
+            // uiLabel31
+            // 
+            uiLabel31.AutoSize = true;
+            uiLabel31.Font = new Font("微软雅黑", 12F);
+            uiLabel31.Location = new Point(10, 52);
+            uiLabel31.Name = "uiLabel31";
+            uiLabel31.Size = new Size(132, 27);
+            uiLabel31.TabIndex = 197;
+            uiLabel31.Text = "代金劵备注：";
+            uiLabel31.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox19
+            // 
+            uiTextBox19.Cursor = Cursors.IBeam;
+            uiTextBox19.Font = new Font("微软雅黑", 12F);
+            uiTextBox19.Location = new Point(143, 49);
+            uiTextBox19.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox19.MinimumSize = new Size(1, 1);
+            uiTextBox19.Name = "uiTextBox19";
+            uiTextBox19.Padding = new Padding(5);
+            uiTextBox19.ShowText = false;
+            uiTextBox19.Size = new Size(325, 34);
+            uiTextBox19.TabIndex = 198;
+            uiTextBox19.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox19.Watermark = "请输入备注信息";
+            // 
+            // uiLabel32
+            // 
+            uiLabel32.AutoSize = true;
+            uiLabel32.Font = new Font("微软雅黑", 12F);
+            uiLabel32.Location = new Point(288, 10);
+            uiLabel32.Name = "uiLabel32";
+            uiLabel32.Size = new Size(32, 27);
+            uiLabel32.TabIndex = 215;
+            uiLabel32.Text = "元";
+            uiLabel32.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel12
+            // 
+            uiPanel12.Controls.Add(uiSymbolButton19);
+            uiPanel12.Controls.Add(uiSymbolButton20);
+            uiPanel12.Controls.Add(uiLabel33);
+            uiPanel12.Controls.Add(uiTextBox20);
+            uiPanel12.Controls.Add(uiLabel34);
+            uiPanel12.Controls.Add(uiTextBox21);
+            uiPanel12.Controls.Add(uiLabel35);
+            uiPanel12.Dock = DockStyle.Top;
+            uiPanel12.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel12.Location = new Point(4, 805);
+            uiPanel12.Margin = new Padding(4, 5, 4, 5);
+            uiPanel12.MinimumSize = new Size(1, 1);
+            uiPanel12.Name = "uiPanel12";
+            uiPanel12.Size = new Size(798, 90);
+            uiPanel12.TabIndex = 235;
+            uiPanel12.Text = null;
+            uiPanel12.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel12.Visible = false;
+            // 
+            // uiSymbolButton19
+            // 
+            uiSymbolButton19.Cursor = Cursors.Hand;
+            uiSymbolButton19.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton19.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton19.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton19.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton19.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton19.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton19.Location = new Point(560, 25);
+            uiSymbolButton19.MinimumSize = new Size(1, 1);
+            uiSymbolButton19.Name = "uiSymbolButton19";
+            uiSymbolButton19.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton19.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton19.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton19.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton19.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton19.Size = new Size(40, 40);
+            uiSymbolButton19.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton19.StyleCustomMode = true;
+            uiSymbolButton19.Symbol = 61543;
+            uiSymbolButton19.TabIndex = 227;
+            uiSymbolButton19.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton19.Click += uiSymbolButton19_Click;
+            // 
+            // uiSymbolButton20
+            // 
+            uiSymbolButton20.Cursor = Cursors.Hand;
+            uiSymbolButton20.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton20.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton20.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton20.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton20.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton20.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton20.Location = new Point(639, 25);
+            uiSymbolButton20.MinimumSize = new Size(1, 1);
+            uiSymbolButton20.Name = "uiSymbolButton20";
+            uiSymbolButton20.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton20.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton20.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton20.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton20.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton20.Size = new Size(40, 40);
+            uiSymbolButton20.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton20.StyleCustomMode = true;
+            uiSymbolButton20.Symbol = 61544;
+            uiSymbolButton20.TabIndex = 226;
+            uiSymbolButton20.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton20.Click += uiSymbolButton20_Click;
+            // 
+            // uiLabel33
+            // 
+            uiLabel33.AutoSize = true;
+            uiLabel33.Font = new Font("微软雅黑", 12F);
+            uiLabel33.Location = new Point(49, 9);
+            uiLabel33.Name = "uiLabel33";
+            uiLabel33.Size = new Size(92, 27);
+            uiLabel33.TabIndex = 195;
+            uiLabel33.Text = "代金劵：";
+            uiLabel33.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox20
+            // 
+            uiTextBox20.Cursor = Cursors.IBeam;
+            uiTextBox20.Font = new Font("微软雅黑", 12F);
+            uiTextBox20.Location = new Point(143, 7);
+            uiTextBox20.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox20.MinimumSize = new Size(1, 1);
+            uiTextBox20.Name = "uiTextBox20";
+            uiTextBox20.Padding = new Padding(5);
+            uiTextBox20.ShowText = false;
+            uiTextBox20.Size = new Size(142, 34);
+            uiTextBox20.TabIndex = 196;
+            uiTextBox20.Text = "0.00";
+            uiTextBox20.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox20.Type = UITextBox.UIEditType.Double;
+            uiTextBox20.Watermark = "1.00";
+            uiTextBox20.TextChanged += uiTextBox20_TextChanged;
+            // 
+            // uiLabel34
+            // 
+            uiLabel34.AutoSize = true;
+            uiLabel34.Font = new Font("微软雅黑", 12F);
+            uiLabel34.Location = new Point(10, 52);
+            uiLabel34.Name = "uiLabel34";
+            uiLabel34.Size = new Size(132, 27);
+            uiLabel34.TabIndex = 197;
+            uiLabel34.Text = "代金劵备注：";
+            uiLabel34.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox21
+            // 
+            uiTextBox21.Cursor = Cursors.IBeam;
+            uiTextBox21.Font = new Font("微软雅黑", 12F);
+            uiTextBox21.Location = new Point(143, 49);
+            uiTextBox21.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox21.MinimumSize = new Size(1, 1);
+            uiTextBox21.Name = "uiTextBox21";
+            uiTextBox21.Padding = new Padding(5);
+            uiTextBox21.ShowText = false;
+            uiTextBox21.Size = new Size(325, 34);
+            uiTextBox21.TabIndex = 198;
+            uiTextBox21.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox21.Watermark = "请输入备注信息";
+            // 
+            // uiLabel35
+            // 
+            uiLabel35.AutoSize = true;
+            uiLabel35.Font = new Font("微软雅黑", 12F);
+            uiLabel35.Location = new Point(288, 10);
+            uiLabel35.Name = "uiLabel35";
+            uiLabel35.Size = new Size(32, 27);
+            uiLabel35.TabIndex = 215;
+            uiLabel35.Text = "元";
+            uiLabel35.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiPanel13
+            // 
+            uiPanel13.Controls.Add(uiSymbolButton21);
+            uiPanel13.Controls.Add(uiSymbolButton22);
+            uiPanel13.Controls.Add(uiLabel36);
+            uiPanel13.Controls.Add(uiTextBox22);
+            uiPanel13.Controls.Add(uiLabel37);
+            uiPanel13.Controls.Add(uiTextBox23);
+            uiPanel13.Controls.Add(uiLabel38);
+            uiPanel13.Dock = DockStyle.Top;
+            uiPanel13.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiPanel13.Location = new Point(4, 905);
+            uiPanel13.Margin = new Padding(4, 5, 4, 5);
+            uiPanel13.MinimumSize = new Size(1, 1);
+            uiPanel13.Name = "uiPanel13";
+            uiPanel13.Size = new Size(798, 90);
+            uiPanel13.TabIndex = 236;
+            uiPanel13.Text = null;
+            uiPanel13.TextAlignment = ContentAlignment.MiddleCenter;
+            uiPanel13.Visible = false;
+            // 
+            // uiSymbolButton21
+            // 
+            uiSymbolButton21.Cursor = Cursors.Hand;
+            uiSymbolButton21.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton21.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton21.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton21.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton21.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton21.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton21.Location = new Point(560, 23);
+            uiSymbolButton21.MinimumSize = new Size(1, 1);
+            uiSymbolButton21.Name = "uiSymbolButton21";
+            uiSymbolButton21.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton21.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton21.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton21.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton21.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton21.Size = new Size(40, 40);
+            uiSymbolButton21.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton21.StyleCustomMode = true;
+            uiSymbolButton21.Symbol = 61543;
+            uiSymbolButton21.TabIndex = 228;
+            uiSymbolButton21.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            // 
+            // uiSymbolButton22
+            // 
+            uiSymbolButton22.Cursor = Cursors.Hand;
+            uiSymbolButton22.FillColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton22.FillColor2 = Color.FromArgb(110, 190, 40);
+            uiSymbolButton22.FillHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton22.FillPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton22.FillSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton22.Font = new Font("微软雅黑", 12F);
+            uiSymbolButton22.Location = new Point(639, 23);
+            uiSymbolButton22.MinimumSize = new Size(1, 1);
+            uiSymbolButton22.Name = "uiSymbolButton22";
+            uiSymbolButton22.Padding = new Padding(28, 0, 0, 0);
+            uiSymbolButton22.RectColor = Color.FromArgb(110, 190, 40);
+            uiSymbolButton22.RectHoverColor = Color.FromArgb(139, 203, 83);
+            uiSymbolButton22.RectPressColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton22.RectSelectedColor = Color.FromArgb(88, 152, 32);
+            uiSymbolButton22.Size = new Size(40, 40);
+            uiSymbolButton22.Style = Sunny.UI.UIStyle.Green;
+            uiSymbolButton22.StyleCustomMode = true;
+            uiSymbolButton22.Symbol = 61544;
+            uiSymbolButton22.TabIndex = 226;
+            uiSymbolButton22.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            uiSymbolButton22.Click += uiSymbolButton22_Click;
+            // 
+            // uiLabel36
+            // 
+            uiLabel36.AutoSize = true;
+            uiLabel36.Font = new Font("微软雅黑", 12F);
+            uiLabel36.Location = new Point(49, 9);
+            uiLabel36.Name = "uiLabel36";
+            uiLabel36.Size = new Size(92, 27);
+            uiLabel36.TabIndex = 195;
+            uiLabel36.Text = "代金劵：";
+            uiLabel36.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox22
+            // 
+            uiTextBox22.Cursor = Cursors.IBeam;
+            uiTextBox22.Font = new Font("微软雅黑", 12F);
+            uiTextBox22.Location = new Point(143, 7);
+            uiTextBox22.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox22.MinimumSize = new Size(1, 1);
+            uiTextBox22.Name = "uiTextBox22";
+            uiTextBox22.Padding = new Padding(5);
+            uiTextBox22.ShowText = false;
+            uiTextBox22.Size = new Size(142, 34);
+            uiTextBox22.TabIndex = 196;
+            uiTextBox22.Text = "0.00";
+            uiTextBox22.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox22.Type = UITextBox.UIEditType.Double;
+            uiTextBox22.Watermark = "1.00";
+            uiTextBox22.TextChanged += uiTextBox22_TextChanged;
+            // 
+            // uiLabel37
+            // 
+            uiLabel37.AutoSize = true;
+            uiLabel37.Font = new Font("微软雅黑", 12F);
+            uiLabel37.Location = new Point(10, 52);
+            uiLabel37.Name = "uiLabel37";
+            uiLabel37.Size = new Size(132, 27);
+            uiLabel37.TabIndex = 197;
+            uiLabel37.Text = "代金劵备注：";
+            uiLabel37.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox23
+            // 
+            uiTextBox23.Cursor = Cursors.IBeam;
+            uiTextBox23.Font = new Font("微软雅黑", 12F);
+            uiTextBox23.Location = new Point(143, 49);
+            uiTextBox23.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox23.MinimumSize = new Size(1, 1);
+            uiTextBox23.Name = "uiTextBox23";
+            uiTextBox23.Padding = new Padding(5);
+            uiTextBox23.ShowText = false;
+            uiTextBox23.Size = new Size(325, 34);
+            uiTextBox23.TabIndex = 198;
+            uiTextBox23.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox23.Watermark = "请输入备注信息";
+            // 
+            // uiLabel38
+            // 
+            uiLabel38.AutoSize = true;
+            uiLabel38.Font = new Font("微软雅黑", 12F);
+            uiLabel38.Location = new Point(288, 10);
+            uiLabel38.Name = "uiLabel38";
+            uiLabel38.Size = new Size(32, 27);
+            uiLabel38.TabIndex = 215;
+            uiLabel38.Text = "元";
+            uiLabel38.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // panel3
+            // 
+            panel3.Controls.Add(uiTextBox14);
+            panel3.Controls.Add(uiLabel40);
+            panel3.Controls.Add(uiLine4);
+            panel3.Controls.Add(uiLabel5);
+            panel3.Controls.Add(uiLabel2);
+            panel3.Controls.Add(lblMoney1);
+            panel3.Controls.Add(uiLabel1);
+            panel3.Controls.Add(uiLine1);
+            panel3.Dock = DockStyle.Top;
+            panel3.Location = new Point(0, 0);
+            panel3.Name = "panel3";
+            panel3.Size = new Size(802, 176);
+            panel3.TabIndex = 225;
+            // 
+            // uiTextBox14
+            // 
+            uiTextBox14.Cursor = Cursors.IBeam;
+            uiTextBox14.Font = new Font("微软雅黑", 12F);
+            uiTextBox14.Location = new Point(156, 106);
+            uiTextBox14.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox14.MinimumSize = new Size(1, 1);
+            uiTextBox14.Name = "uiTextBox14";
+            uiTextBox14.Padding = new Padding(5);
+            uiTextBox14.ShowText = false;
+            uiTextBox14.Size = new Size(142, 34);
+            uiTextBox14.TabIndex = 231;
+            uiTextBox14.Text = "0.00";
+            uiTextBox14.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox14.Type = UITextBox.UIEditType.Double;
+            uiTextBox14.Watermark = "1.00";
+            // 
+            // uiLabel40
+            // 
+            uiLabel40.AutoSize = true;
+            uiLabel40.Font = new Font("微软雅黑", 12F);
+            uiLabel40.Location = new Point(302, 109);
+            uiLabel40.Name = "uiLabel40";
+            uiLabel40.Size = new Size(32, 27);
+            uiLabel40.TabIndex = 232;
+            uiLabel40.Text = "元";
+            uiLabel40.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLine4
+            // 
+            uiLine4.Font = new Font("微软雅黑", 12F);
+            uiLine4.Location = new Point(30, 42);
+            uiLine4.MinimumSize = new Size(16, 16);
+            uiLine4.Name = "uiLine4";
+            uiLine4.Size = new Size(742, 20);
+            uiLine4.TabIndex = 230;
+            uiLine4.Text = "订单金额";
+            uiLine4.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel5
+            // 
+            uiLabel5.AutoSize = true;
+            uiLabel5.Font = new Font("微软雅黑", 12F);
+            uiLabel5.Location = new Point(31, 106);
+            uiLabel5.Name = "uiLabel5";
+            uiLabel5.Size = new Size(132, 27);
+            uiLabel5.TabIndex = 228;
+            uiLabel5.Text = "优惠后金额：";
+            uiLabel5.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel2
+            // 
+            uiLabel2.AutoSize = true;
+            uiLabel2.Font = new Font("微软雅黑", 12F);
+            uiLabel2.Location = new Point(31, 69);
+            uiLabel2.Name = "uiLabel2";
+            uiLabel2.Size = new Size(112, 27);
+            uiLabel2.TabIndex = 226;
+            uiLabel2.Text = "订单金额：";
+            uiLabel2.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lblMoney1
+            // 
+            lblMoney1.AutoSize = true;
+            lblMoney1.Font = new Font("微软雅黑", 12F);
+            lblMoney1.Location = new Point(141, 69);
+            lblMoney1.Name = "lblMoney1";
+            lblMoney1.Size = new Size(44, 27);
+            lblMoney1.TabIndex = 227;
+            lblMoney1.Text = "0元";
+            lblMoney1.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel1
+            // 
+            uiLabel1.AutoSize = true;
+            uiLabel1.Font = new Font("微软雅黑", 16F);
+            uiLabel1.Location = new Point(27, 3);
+            uiLabel1.Name = "uiLabel1";
+            uiLabel1.Size = new Size(231, 35);
+            uiLabel1.TabIndex = 187;
+            uiLabel1.Text = "某某客户的报价单";
+            uiLabel1.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLine1
+            // 
+            uiLine1.Font = new Font("微软雅黑", 12F);
+            uiLine1.Location = new Point(20, 146);
+            uiLine1.MinimumSize = new Size(16, 16);
+            uiLine1.Name = "uiLine1";
+            uiLine1.Size = new Size(742, 20);
+            uiLine1.TabIndex = 190;
+            uiLine1.Text = "代金券信息";
+            uiLine1.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // FrmEntry_Save_OK
+            // 
+            AutoScaleMode = AutoScaleMode.None;
+            ClientSize = new Size(823, 656);
+            Controls.Add(panel1);
+            MaximizeBox = false;
+            MinimizeBox = false;
+            Name = "FrmEntry_Save_OK";
+            Text = "订单提交";
+            ZoomScaleRect = new Rectangle(19, 19, 800, 450);
+            Load += FrmEntry_Save_OK_Load;
+            panel1.ResumeLayout(false);
+            uiPanel9.ResumeLayout(false);
+            panel7.ResumeLayout(false);
+            panel7.PerformLayout();
+            panel5.ResumeLayout(false);
+            panel5.PerformLayout();
+            panel4.ResumeLayout(false);
+            panel4.PerformLayout();
+            panel2.ResumeLayout(false);
+            uiPanel2.ResumeLayout(false);
+            uiPanel2.PerformLayout();
+            uiPanel1.ResumeLayout(false);
+            flowLayoutPanel1.ResumeLayout(false);
+            uiPanel3.ResumeLayout(false);
+            uiPanel3.PerformLayout();
+            uiPanel4.ResumeLayout(false);
+            uiPanel4.PerformLayout();
+            uiPanel5.ResumeLayout(false);
+            uiPanel5.PerformLayout();
+            uiPanel6.ResumeLayout(false);
+            uiPanel6.PerformLayout();
+            uiPanel7.ResumeLayout(false);
+            uiPanel7.PerformLayout();
+            uiPanel8.ResumeLayout(false);
+            uiPanel8.PerformLayout();
+            uiPanel10.ResumeLayout(false);
+            uiPanel10.PerformLayout();
+            uiPanel11.ResumeLayout(false);
+            uiPanel11.PerformLayout();
+            uiPanel12.ResumeLayout(false);
+            uiPanel12.PerformLayout();
+            uiPanel13.ResumeLayout(false);
+            uiPanel13.PerformLayout();
+            panel3.ResumeLayout(false);
+            panel3.PerformLayout();
+            ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace ModelServer {
+    /// <summary>
+    ///	产品明细表
+    /// </summary>
+    
+    public class ProductOne {
+        
+        
+    }
+}
