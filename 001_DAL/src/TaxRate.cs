@@ -67,15 +67,7 @@ namespace DAL
 			strSql.Append("?");
 			strSql.Append(" )");
 			int rows;
-			string connStr = System.Configuration.ConfigurationSettings.AppSettings["ConnStringAccess"].ToString();
-			using (OleDbConnection conn = new OleDbConnection(connStr))
-			using (OleDbCommand command = new OleDbCommand(strSql.ToString(), conn))
-			{
-				command.Parameters.AddWithValue("@taxRateId", (object)taxRateId ?? DBNull.Value);
-				command.Parameters.AddWithValue("@taxRate", taxRate ?? "");
-				conn.Open();
-				rows = command.ExecuteNonQuery();
-			}
+			rows = MiddinAccess.Run_SQL(strSql.ToString(), (object)taxRateId ?? DBNull.Value, taxRate ?? "");
 			if (rows > 0)
 			{
 				return true;

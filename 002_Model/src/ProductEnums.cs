@@ -7,27 +7,32 @@ namespace Model
     public enum OffProductType : byte
     {
         Quoted = 1,
-        NotQuoted = 2
+        NotQuoted = 2,
+        Normal = Quoted
     }
     public enum Packing : byte
     {
         Quantitative = 1,
         Bulk = 2,
-        GiftBox = 3
+        GiftBox = 3,
+        Pack = Quantitative, scale = Quantitative, Filling = Bulk, Lose = Bulk, box = GiftBox
     }
     public enum ProductSourceType : byte
     {
         Domestic = 1,
-        Inward = 2
+        Inward = 2,
+        Imported = Inward, SelfProduct = Inward
     }
     public enum QualityGuarantee : byte
     {
         Yes = 1,
-        No = 2
+        No = 2,
+        HasShelfLife = Yes, NoShelfLife = No, IgnoreExpire = No
     }
     public enum TaxReceipt : byte
     {
         Yes = 1,
-        No = 2
+        No = 2,
+        Provided = Yes, NotProvided = No
     }
 }

@@ -373,8 +373,6 @@ namespace WindowsFormsApp1
 		private void uiButton4_Click(object sender, EventArgs e)
 		{
 			ShowWaitForm("系统正在处理中，请稍候...");
-			// EPPlus needs a license context set before an ExcelPackage is created.
-			ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
 			ExcelPackage excelPackage = new ExcelPackage();
 			ExcelWorksheet sheetData = excelPackage.Workbook.Worksheets.Add("sheet1");
 			sheetData.Cells[1, 1].Value = "品牌名称";

@@ -401,9 +401,6 @@ namespace WindowsFormsApp1
                                 if (Jobj["result"].ToString() != "[]")
                                 {
 
-                                    // EPPlus needs a license context set before the first
-                                    // ExcelPackage is created; without it the constructor throws.
-                                    ExcelPackage.LicenseContext = LicenseContext.Commercial;
                                     //创建Excel
                                     ExcelPackage excel = new ExcelPackage();
                                     //创建sheets
@@ -524,7 +521,6 @@ namespace WindowsFormsApp1
                                 if (Jobj["result"].ToString() != "[]")
                                 {
 
-                                    ExcelPackage.LicenseContext = LicenseContext.Commercial;
                                     //创建Excel
                                     ExcelPackage excel = new ExcelPackage();
                                     //创建sheets

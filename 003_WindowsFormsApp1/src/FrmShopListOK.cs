@@ -269,10 +269,6 @@ namespace WindowsFormsApp1
                                 {
                                     if (jsonObj["result"].ToString() != "[]")
                                     {
-                                        // EPPlus requires LicenseContext to be set before the
-                                        // first ExcelPackage is created; otherwise the constructor
-                                        // throws.
-                                        ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
                                         ExcelPackage excel = new ExcelPackage();
                                         var work = excel.Workbook.Worksheets.Add("sheet1");
                                         work.Cells[1, 1].Value = "品牌名称";
@@ -389,7 +385,6 @@ namespace WindowsFormsApp1
                                 {
                                     if (jsonObj["result"].ToString() != "[]")
                                     {
-                                        ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
                                         ExcelPackage excel = new ExcelPackage();
                                         var work = excel.Workbook.Worksheets.Add("sheet1");
                                         work.Cells[1, 1].Value = "品牌名称";

@@ -223,7 +223,7 @@ namespace WindowsFormsApp1
         {
             ShowWaitForm("系统正在处理中，请稍候...");
             ProductData model = new ProductData();
-            Product _Model = new Product();
+            Model.Shop.Product _Model = new Model.Shop.Product();
             _Model.brandId = brandId;
             _Model.packingType = packingType;
             model.data = _Model;

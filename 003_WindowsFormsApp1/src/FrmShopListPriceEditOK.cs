@@ -251,7 +251,7 @@ namespace WindowsFormsApp1
         {
             this.ShowWaitForm("系统正在处理中，请稍候...");
             var data = new ProductData();
-            var model = new Product();
+            var model = new Model.Shop.Product();
             model.brandId = brandId;
             model.packingType = packingType;
             data.data = model;

@@ -304,10 +304,6 @@ namespace WindowsFormsApp1
                                     if (jsonObject["result"].ToString() != "[]")
                                     {
 
-                                        // EPPlus requires LicenseContext to be set before an
-                                        // ExcelPackage is created. Otherwise the constructor
-                                        // throws.
-                                        ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
                                         ExcelPackage package = new ExcelPackage();
                                         ExcelWorksheet sheet = package.Workbook.Worksheets.Add("sheet1");
 
@@ -428,7 +424,6 @@ namespace WindowsFormsApp1
                                         // The 购销 export differs from 联营 only in its price columns:
                                         // per-unit sale price, suggested retail price and gross
                                         // margin, in place of 扣点.
-                                        ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
                                         ExcelPackage package = new ExcelPackage();
                                         ExcelWorksheet sheet = package.Workbook.Worksheets.Add("sheet1");
 

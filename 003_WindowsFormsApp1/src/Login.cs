@@ -236,7 +236,7 @@ namespace WindowsFormsApp1
         private void ProductOne()
         {
             //先读取本地数据库是否有数据
-            ProductOne productOne = new ProductOne();
+            DAL.ProductOne productOne = new DAL.ProductOne();
             DataSet ds = new DataSet();
             ds = productOne.GetList(1, "CompanyId in (0," + UserInfo.CompanyId.ToString() + ")", " TypeId desc ");
             string maxID = "0";//默认0
@@ -356,7 +356,7 @@ namespace WindowsFormsApp1
         private void ProductUnit()
         {
             //先读取本地数据库是否有数据
-            ProductUnit productTow = new ProductUnit();
+            DAL.ProductUnit productTow = new DAL.ProductUnit();
             DataSet ds = new DataSet();
             ds = productTow.GetList(1, "", " productUnitId desc ");
             string maxID = "0";//默认0
@@ -393,7 +393,7 @@ namespace WindowsFormsApp1
         private void TaxRate()
         {
             //先读取本地数据库是否有数据
-            TaxRate taxRate = new TaxRate();
+            DAL.TaxRate taxRate = new DAL.TaxRate();
             DataSet ds = new DataSet();
             ds = taxRate.GetList(1, "", " taxRateId desc ");
             string maxID = "0";//默认0

@@ -1,4 +1,3 @@
-using SupplierCore.ORM;
 using System;
 
 namespace Model.Supplier

@@ -279,9 +279,6 @@ namespace WindowsFormsApp1.DuiBi
                                 {
                                     ShowSuccessDialog("不存在的产品数量：" + data.Count + "  。点击确认导出。", false);
 
-                                    // EPPlus requires LicenseContext to be set before any
-                                    // ExcelPackage is created; otherwise the constructor throws.
-                                    ExcelPackage.LicenseContext = LicenseContext.Commercial;
                                     ExcelPackage ep = new ExcelPackage();
                                     var ws = ep.Workbook.Worksheets.Add("sheet1");
 

@@ -21,7 +21,7 @@ namespace WindowsFormsApp1.Supplier
         GetSupplierOut GetSupplierOut = new GetSupplierOut();
 
         List<ProductList> productListInfo = new List<ProductList>();
-        List<ProductShow> productShowsList = new List<ProductShow>();
+        List<Model.Supplier.ProductShow> productShowsList = new List<Model.Supplier.ProductShow>();
         List<ResellerShoppingCart> resellerShoppingCartList = new List<ResellerShoppingCart>();
         // 购物车数据
         List<GetResellerShoppingCartOutDto> getResellerShoppingCartOutDtoList = new List<GetResellerShoppingCartOutDto>();
@@ -399,7 +399,7 @@ namespace WindowsFormsApp1.Supplier
                         // Cleared only on success. After a failed call the grid keeps the previous
                         // brand's rows.
                         productListInfo.Clear();
-                        productShowsList = new List<ProductShow>();
+                        productShowsList = new List<Model.Supplier.ProductShow>();
                         if (_ProductJson["result"].ToString() != "[]")
                         {
                             JArray _ProductList = JArray.Parse(_ProductJson["result"].ToString());
@@ -437,7 +437,7 @@ namespace WindowsFormsApp1.Supplier
                                 product.ProvisionalPrice = decimal.Parse(_ProductList[i]["provisionalPrice"].ToString());
                                 product.RetailPrice = decimal.Parse(_ProductList[i]["retailPrice"].ToString());
                                 productListInfo.Add(product);
-                                ProductShow productShow = new ProductShow();
+                                Model.Supplier.ProductShow productShow = new Model.Supplier.ProductShow();
                                 productShow.ProductId = int.Parse(_ProductList[i]["productId"].ToString());
                                 productShow.ProductBarCode = _ProductList[i]["productBarCode"].ToString();
                                 productShow.ProductName = _ProductList[i]["productName"].ToString();
@@ -601,13 +601,13 @@ namespace WindowsFormsApp1.Supplier
             {
                 //数据绑定
                 dgv_Conveyancer.DataBindings.Clear();
-                dgv_Conveyancer.DataSource = new BindingList<ProductShow>(productShowsList);
+                dgv_Conveyancer.DataSource = new BindingList<Model.Supplier.ProductShow>(productShowsList);
             }
             else
             {
                 dgv_Conveyancer.DataBindings.Clear();
                 var showList = productShowsList.Where(x => x.ProductBarCode.Contains(uiTextBox1.Text) || (x.ProductName.Contains(uiTextBox1.Text))).ToList();
-                dgv_Conveyancer.DataSource = new BindingList<ProductShow>(showList);
+                dgv_Conveyancer.DataSource = new BindingList<Model.Supplier.ProductShow>(showList);
             }
 
             for (int i = 0; i < dgv_Conveyancer.Rows.Count; i++)

@@ -4,9 +4,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WindowsFormsApp1.Basics.SupplierMg;
 using WindowsFormsApp1.SupplierOEM.Dto;
-using WindowsFormsApp1.SupplierService;
 
 namespace WindowsFormsApp1.SupplierOEM
 {

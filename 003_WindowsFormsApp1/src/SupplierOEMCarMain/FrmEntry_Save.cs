@@ -289,8 +289,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
 
         private void uiSymbolButton2_Click(object sender, EventArgs e)
         {
-            SupplierSave supplierSave = new SupplierSave();
-            SupplierSaveData supplierSaveData = new SupplierSaveData();
+            SupplierOEM.Dto.SupplierSave supplierSave = new SupplierOEM.Dto.SupplierSave();
+            SupplierOEM.Dto.SupplierSaveData supplierSaveData = new SupplierOEM.Dto.SupplierSaveData();
             supplierSave.companyId = 0;
             supplierSave.userId = 0;
             supplierSave.IsFoundry = 1;

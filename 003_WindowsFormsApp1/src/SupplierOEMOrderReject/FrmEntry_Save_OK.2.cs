@@ -1,6 +1,5 @@
 using DAL;
 using Model;
-using Model.ResultDto;
 using Model.SupplierCheck;
 using Newtonsoft.Json;
 using NPOI.SS.Formula.Functions;

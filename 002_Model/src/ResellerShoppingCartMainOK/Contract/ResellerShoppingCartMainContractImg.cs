@@ -35,7 +35,11 @@ namespace Model.ResellerShoppingCartMainOK.Contract
         /// <summary>
         /// 3：分期
         /// </summary>
-        Staging = 3
+        Staging = 3,
+        // 各页面使用的别名
+        Full = FullPayment, All = FullPayment, 付全款 = FullPayment, 预付全款 = FullPayment, pai_cheng_1 = FullPayment,
+        Afters = GoodsBeforePayment, Arrive = GoodsBeforePayment, COD = GoodsBeforePayment, Delivery = GoodsBeforePayment, PayOnDelivery = GoodsBeforePayment, hou_fu_2 = GoodsBeforePayment, 货到付款 = GoodsBeforePayment, 货到后付款 = GoodsBeforePayment,
+        Phase = Staging, Staged = Staging, StagedPayment = Staging, Installment = Staging, PartPayment = Staging, fen_jie_3 = Staging, 分阶段付款 = Staging, 前后共同承担 = Staging
     }
 
     /// <summary>
@@ -54,7 +58,11 @@ namespace Model.ResellerShoppingCartMainOK.Contract
         /// <summary>
         /// 3：无需发票
         /// </summary>
-        Nothing = 3
+        Nothing = 3,
+        // 各页面使用的别名
+        Normal = Ordinary, GeneralBill = Ordinary, Generali = Ordinary, pu_1 = Ordinary, 增值税普票 = Ordinary, 增值税普通发票 = Ordinary,
+        Special = Specialized, SpecialBill = Specialized, Speciali = Specialized, zhan_2 = Specialized, 增值税专票 = Specialized, 增值税专用发票 = Specialized,
+        No = Nothing, None = Nothing, NoBill = Nothing, NoInvoice = Nothing, chou_3 = Nothing, 无票 = Nothing, 硬件销售发票 = Nothing
     }
 
 
@@ -70,6 +78,9 @@ namespace Model.ResellerShoppingCartMainOK.Contract
         /// <summary>
         /// 2：购买方
         /// </summary>
-        Buyer = 2
+        Buyer = 2,
+        // 各页面使用的别名
+        SELLER = Seller, Child = Seller, Supplier = Seller, SupplierBear = Seller, Supply = Seller, gong_1 = Seller, 供应商承担 = Seller, 供方承担 = Seller,
+        Purchaser = Buyer, PurchaserBear = Buyer, Us = Buyer, jing_2 = Buyer, 经销商承担 = Buyer, 需方承担 = Buyer
     }
 }

@@ -20,7 +20,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
         /// </summary>
         public int _ID;
         private List<ImgUrl> imgUrlList = new List<ImgUrl>();
-        TaxRate TaxRate = new TaxRate();
+        DAL.TaxRate TaxRate = new DAL.TaxRate();
         #region 结构函数
         public Edit()
         {

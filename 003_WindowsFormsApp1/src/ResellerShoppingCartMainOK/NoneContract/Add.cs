@@ -20,7 +20,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract
         /// </summary>
         List<Model.ResellerShoppingCartMainOK.Contract.ImgUrl> imgUrlList = new List<Model.ResellerShoppingCartMainOK.Contract.ImgUrl>();
 
-        TaxRate TaxRate = new TaxRate();
+        DAL.TaxRate TaxRate = new DAL.TaxRate();
 
         Model.ResellerShoppingCartMainOK.Contract.OrderContractAdd OrderContractAdd = new Model.ResellerShoppingCartMainOK.Contract.OrderContractAdd();//点击产生的合同信息
 

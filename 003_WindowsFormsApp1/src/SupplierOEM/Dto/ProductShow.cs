@@ -1,4 +1,3 @@
-using WindowsFormsApp1.SupplierService;
 
 namespace WindowsFormsApp1.SupplierOEM.Dto
 {

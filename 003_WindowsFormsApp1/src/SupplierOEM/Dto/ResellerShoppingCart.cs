@@ -1,5 +1,4 @@
 using System;
-using WindowsFormsApp1.SupplierService;
 
 namespace WindowsFormsApp1.SupplierOEM.Dto
 {

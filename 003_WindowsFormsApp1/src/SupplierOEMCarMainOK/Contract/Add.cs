@@ -22,7 +22,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.Contract
         /// that photo's control names.
         /// </summary>
         List<ImgUrl> imgUrlList = new List<ImgUrl>();
-        TaxRate TaxRate = new TaxRate();
+        DAL.TaxRate TaxRate = new DAL.TaxRate();
 
         public Add()
         {

@@ -20,7 +20,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.NoneContract
             InitializeComponent();
         }
         List<ImgUrl> imgUrlList = new List<ImgUrl>();
-        TaxRate TaxRate = new TaxRate();
+        DAL.TaxRate TaxRate = new DAL.TaxRate();
         OrderContractAdd OrderContractAdd = new OrderContractAdd();
         OrderContractInfo _modelList = new OrderContractInfo();
         /// <summary>

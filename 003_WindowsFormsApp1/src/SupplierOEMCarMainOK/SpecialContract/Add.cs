@@ -19,7 +19,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract
         /// because tiles are named by ID and the click handlers look entries up by that ID.
         /// </summary>
         List<ImgUrl> imgUrlList = new List<ImgUrl>();
-        TaxRate TaxRate = new TaxRate();
+        DAL.TaxRate TaxRate = new DAL.TaxRate();
         OrderContractAdd OrderContractAdd = new OrderContractAdd();
         OrderContractInfo _modelList = new OrderContractInfo();
         public Add()

@@ -1,0 +1,10 @@
+create table if not exists users (username text, pwd text);
+create table if not exists ProductOne (ID integer primary key autoincrement, TypeId integer, TypeName text, SortId integer, ParentId integer, CompanyId integer);
+create table if not exists ProductTwo (ID integer primary key autoincrement, TypeId integer, TypeName text, SortId integer, ParentId integer, CompanyId integer);
+create table if not exists ProductThree (ID integer primary key autoincrement, TypeId integer, TypeName text, SortId integer, ParentId integer, CompanyId integer);
+create table if not exists ProductUnit (ID integer primary key autoincrement, productUnitId integer, productUnitTitle text);
+create table if not exists TaxRate (ID integer primary key autoincrement, taxRateId integer, taxRate text);
+create table if not exists Province (ID integer primary key, Code text, PCode text, PName text, Level integer);
+create table if not exists City (ID integer primary key, Code text, PCode text, PName text, Level integer);
+create table if not exists Area (ID integer primary key, Code text, PCode text, PName text, Level integer);
+create table if not exists Way (ID integer primary key, Code text, PCode text, PName text, Level integer);
