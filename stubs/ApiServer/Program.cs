@@ -32,6 +32,7 @@ app.UseRouting();
 // Each endpoint file registers its routes here. Add new files (E26-E48) the same way.
 LoginEndpoints.Map(app, store);
 ProductEndpoints.Map(app, store);
+QuotationEndpoints.Map(app, store);
 
 // Unknown routes: the envelope with success false, and the path on the console.
 app.MapFallback(async ctx =>
