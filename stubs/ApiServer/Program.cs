@@ -33,6 +33,7 @@ app.UseRouting();
 LoginEndpoints.Map(app, store);
 ProductEndpoints.Map(app, store);
 QuotationEndpoints.Map(app, store);
+OrderEndpoints.Map(app, store);
 
 // Unknown routes: the envelope with success false, and the path on the console.
 app.MapFallback(async ctx =>
