@@ -249,7 +249,7 @@ namespace WindowsFormsApp1
                     if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "联营")
                     {
                         model.CooperationType = 1;
-                        FrmShopListPriceAdd_ZD from = new FrmShopListPriceAdd_ZD(model);
+                        FrmShopQuoteContinueAdd from = new FrmShopQuoteContinueAdd(model);
 
                         from.ShowDialog();
                         if (from.DialogResult == DialogResult.OK)
@@ -258,7 +258,7 @@ namespace WindowsFormsApp1
                         }
                     }
 
-                    if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
+                    else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                     {
                         model.CooperationType = 2;
                         FrmShopListPriceAdd from = new FrmShopListPriceAdd (model);
@@ -279,7 +279,7 @@ namespace WindowsFormsApp1
                     {
 
                         model.CooperationType = 1;
-                        FrmShopListPriceEdit_ZD from = new FrmShopListPriceEdit_ZD(model);
+                        FrmShopQuoteContinueEdit from = new FrmShopQuoteContinueEdit(model);
 
                         from.ShowDialog();
                         if (from.DialogResult == DialogResult.OK)
@@ -288,10 +288,10 @@ namespace WindowsFormsApp1
                         }
                     }
 
-                    if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
+                    else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                     {
                         model.CooperationType = 2;
-                        FrmShopListPriceEdit from = new FrmShopListPriceEdit(model);
+                        FrmShopQuoteContinueEdit from = new FrmShopQuoteContinueEdit(model);
 
                         from.ShowDialog();
                         if (from.DialogResult == DialogResult.OK)
@@ -307,7 +307,7 @@ namespace WindowsFormsApp1
                     {
 
                         model.CooperationType = 1;
-                        FrmShopListPriceEditOK_ZD from = new FrmShopListPriceEditOK_ZD(model);
+                        FrmShopListPriceEditOK from = new FrmShopListPriceEditOK(model);
 
                         from.ShowDialog();
                         if (from.DialogResult == DialogResult.OK)
@@ -316,7 +316,7 @@ namespace WindowsFormsApp1
                         }
                     }
 
-                    if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
+                    else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                     {
                         model.CooperationType = 2;
                         FrmShopListPriceEditOK from = new FrmShopListPriceEditOK(model);
@@ -349,7 +349,7 @@ namespace WindowsFormsApp1
                         }
                     }
 
-                    if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
+                    else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                     {
                         model.CooperationType = 2;
                         model.ShopIdOld = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString());

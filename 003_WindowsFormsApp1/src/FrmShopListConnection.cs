@@ -139,7 +139,7 @@ namespace WindowsFormsApp1
                     if (dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationType"].Value.ToString() == "1")
                     {
                         _Model.CooperationType = 1;
-                        FrmShopListPriceAdd_ZD con = new FrmShopListPriceAdd_ZD(_Model);
+                        FrmShopQuoteContinueAdd con = new FrmShopQuoteContinueAdd(_Model);
                         con.ShowDialog();
                         // The list closes with OK only when the entry dialog was confirmed;
                         // cancelling returns to the list.
@@ -152,7 +152,7 @@ namespace WindowsFormsApp1
                     if (dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationType"].Value.ToString() == "2")
                     {
                         _Model.CooperationType = 2;
-                        FrmShopListPriceAddOld con = new FrmShopListPriceAddOld(_Model);
+                        FrmShopQuoteContinueAdd con = new FrmShopQuoteContinueAdd(_Model);
                         con.ShowDialog();
                         if (con.DialogResult == DialogResult.OK)
                         {

@@ -225,7 +225,7 @@ namespace WindowsFormsApp1
                         {
                             posterminalinfoout.CooperationType = 1; //合作关系
 
-                            FrmShopListPriceEditOK_ZD service = new FrmShopListPriceEditOK_ZD(posterminalinfoout);
+                            FrmShopListPriceEditOK service = new FrmShopListPriceEditOK(posterminalinfoout);
                             // ShowDialog blocks until the editor closes. The list is not reloaded
                             // afterwards, so edits only appear after the next search.
                             service.ShowDialog();

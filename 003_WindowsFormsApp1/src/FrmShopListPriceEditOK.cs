@@ -708,12 +708,14 @@ namespace WindowsFormsApp1
                                             // differs from the stored one. When it does, every
                                             // entry for this product is replaced by the rebuilt
                                             // line, which is flagged IsUpdate so that the next
-                                            // step picks it up. This removal matches on ProductId
+                                            // step picks it up, and stays formal so that the row can
+                                            // still be edited. This removal matches on ProductId
                                             // alone, across all brands.
                                             if (shopListv[0].MaxPrice != Model.MaxPrice)
                                             {
                                                 shopAddList.RemoveAll(j => j.ProductId == int.Parse(ID));
                                                 Model.IsUpdate = true;
+                                                Model.isFormal = true;
                                                 shopAddList.Add(Model);
                                             }
 

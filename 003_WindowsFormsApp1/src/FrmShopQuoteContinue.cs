@@ -212,7 +212,7 @@ namespace WindowsFormsApp1
                             // CooperationType mirrors the server's cooperationType code: 1 for 联营,
                             // 2 for 购销.
                             data.CooperationType = 1;
-                            FrmShopQuoteContinueAdd_ZD frmShopQuoteContinueUp = new FrmShopQuoteContinueAdd_ZD(data);
+                            FrmShopQuoteContinueAdd frmShopQuoteContinueUp = new FrmShopQuoteContinueAdd(data);
                             frmShopQuoteContinueUp.ShowDialog();
                             if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
                             {
@@ -221,7 +221,7 @@ namespace WindowsFormsApp1
                                 BingDing(this.uiTextBox1.Text.Trim());
                             }
                         }
-                        if(dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
+                        else if(dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                         {
                             data.CooperationType = 2;
                             FrmShopQuoteContinueAdd frmShopQuoteContinueUp = new FrmShopQuoteContinueAdd(data);
@@ -238,14 +238,14 @@ namespace WindowsFormsApp1
                         if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "联营")
                         {
                             data.CooperationType = 1;
-                            FrmShopQuoteContinueEdit_ZD frmShopQuoteContinueUp = new FrmShopQuoteContinueEdit_ZD(data);
+                            FrmShopQuoteContinueEdit frmShopQuoteContinueUp = new FrmShopQuoteContinueEdit(data);
                             frmShopQuoteContinueUp.ShowDialog();
                             if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
                             {
                                 BingDing(this.uiTextBox1.Text.Trim());
                             }
                         }
-                        if(dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
+                        else if(dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                         {
                             data.CooperationType = 2;
                             FrmShopQuoteContinueEdit frmShopQuoteContinueUp = new FrmShopQuoteContinueEdit(data);
@@ -261,14 +261,14 @@ namespace WindowsFormsApp1
                         if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "联营")
                         {
                             data.CooperationType = 1;
-                            FrmShopListPriceEditOK_ZD frmShopQuoteContinueUp = new FrmShopListPriceEditOK_ZD(data);
+                            FrmShopListPriceEditOK frmShopQuoteContinueUp = new FrmShopListPriceEditOK(data);
                             frmShopQuoteContinueUp.ShowDialog();
                             if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
                             {
                                 BingDing(this.uiTextBox1.Text.Trim());
                             }
                         }
-                        if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
+                        else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                         {
                             data.CooperationType = 2;
                             FrmShopListPriceEditOK frmShopQuoteContinueUp = new FrmShopListPriceEditOK(data);

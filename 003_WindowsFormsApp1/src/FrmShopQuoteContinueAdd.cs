@@ -180,11 +180,11 @@ namespace WindowsFormsApp1
                 ShowWaitForm("系统正在处理中，请稍候...");
                 BrandList();
 
-                //已有报价单
+                //已有报价单（从老客户复制时为老客户 ShopIdOld/CooperationIdOld 的报价单）
                 string postData = "{" +
                     "  \"data\": {" +
-                    "   \"shopId\": " + _Model.ShopId.ToString() +
-                    " , \"cooperationId\": " + _Model.CooperationId.ToString() +
+                    "   \"shopId\": " + (_Model.CooperationIdOld == 0 ? _Model.ShopId : _Model.ShopIdOld).ToString() +
+                    " , \"cooperationId\": " + (_Model.CooperationIdOld == 0 ? _Model.CooperationId : _Model.CooperationIdOld).ToString() +
                     "  , \"cTypes\": \"" + _Model.CTypes + "\"" +
                     "  }" +
                     "}";
@@ -805,7 +805,7 @@ namespace WindowsFormsApp1
             // entries loaded at start, goes to the save form along with the level.
             if (shopAddList.Count > 0)
             {
-                FrmShopQuoteContinueAdd_Save edit = new FrmShopQuoteContinueAdd_Save(_Model, shopAddList, companyLevelId);
+                FrmShopListPriceAddSave edit = new FrmShopListPriceAddSave(_Model, shopAddList, companyLevelId);
                 edit.ShowDialog();
                 // This form closes with OK only when the save form returns OK. Otherwise the quote
                 // stays open for more edits.

@@ -788,7 +788,7 @@ namespace WindowsFormsApp1
         {
             if (shopAddList.Count > 0)
             {
-                FrmShopQuoteContinueEdit_Save form_ = new FrmShopQuoteContinueEdit_Save(_Model, shopAddList, companyLevelId);
+                FrmShopListPriceAddSave form_ = new FrmShopListPriceAddSave(_Model, shopAddList, companyLevelId);
                 form_.ShowDialog();
 
                 if (form_.DialogResult == DialogResult.OK)
