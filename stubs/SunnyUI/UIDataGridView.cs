@@ -29,13 +29,14 @@ namespace Sunny.UI
             }
         }
 
-        /// <summary>Adds a text column named and bound to <paramref name="dataPropertyName"/>, headed <paramref name="headerText"/>.</summary>
+        /// <summary>Adds a text column bound to <paramref name="dataPropertyName"/>, named and headed <paramref name="headerText"/>
+        /// (as Sunny.UI does: the program finds these columns by their header, e.g. Storehouse.FrmEntry's 录入员录入数据).</summary>
         public DataGridViewTextBoxColumn AddColumn(string headerText, string dataPropertyName, int fillWeight = 100,
             DataGridViewContentAlignment alignment = DataGridViewContentAlignment.MiddleCenter, bool readOnly = true)
         {
             var column = new DataGridViewTextBoxColumn
             {
-                Name = dataPropertyName,
+                Name = headerText,
                 DataPropertyName = dataPropertyName,
                 HeaderText = headerText,
                 FillWeight = Math.Max(1, fillWeight),

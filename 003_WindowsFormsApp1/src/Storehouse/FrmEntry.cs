@@ -652,7 +652,7 @@ namespace WindowsFormsApp1.Storehouse
                                     model.ProductId = json3[0].productId;
                                     model.BrandId = json3[0].BrandId;
                                     model.ProductName = json3[0].ProductName;
-                                    model.Specification = json3[0].ProductSpec;
+                                    model.Specification = json3[0].Specification;
                                     model.SellUnit = json3[0].PurchasingUnit;
                                     model.MaxUnit = json3[0].PurchasingUnit;
                                     model.MinUnit = json3[0].MinUnit;
@@ -778,7 +778,7 @@ namespace WindowsFormsApp1.Storehouse
             // passed to the save form.
             if(resellerShoppingCartList.Count > 0)
             {
-                FrmEntry_Save FormInfo = new FrmEntry_Save(GetSupplierOut, resellerShoppingCartList.Where(x => x.CheckedShopCarCount > 0).ToList());
+                SupplierOEMCarMain.FrmEntry_Save FormInfo = new SupplierOEMCarMain.FrmEntry_Save(GetSupplierOut, resellerShoppingCartList.Where(x => x.CheckedShopCarCount > 0).ToList());
                 FormInfo.ShowDialog();
                
                 // This form closes with OK only when the save form returns OK.

@@ -687,9 +687,7 @@ namespace WindowsFormsApp1.Supplier
                                 resellerShoppingCart.ProductId = name[0].productId;
                                 resellerShoppingCart.BrandId = name[0].BrandId;
                                 resellerShoppingCart.ProductName = name[0].ProductName;
-                                // ProductSpec is read here, while BingDingProductList fills
-                                // Specification on ProductList.
-                                resellerShoppingCart.Specification = name[0].ProductSpec;
+                                resellerShoppingCart.Specification = name[0].Specification;
                                 resellerShoppingCart.SellUnit = name[0].PurchasingUnit;
                                 resellerShoppingCart.MaxUnit = name[0].MaxUnit;
                                 resellerShoppingCart.MinUnit = name[0].MinUnit;
@@ -824,7 +822,7 @@ namespace WindowsFormsApp1.Supplier
             {
                 // The cart list itself is passed to the next form, and that form's OK closes this
                 // one with OK too.
-                FrmEntry_Save frmEntry_Save = new FrmEntry_Save(GetSupplierOut, this.resellerShoppingCartList);
+                SupplierOEMCarMain.FrmEntry_Save frmEntry_Save = new SupplierOEMCarMain.FrmEntry_Save(GetSupplierOut, this.resellerShoppingCartList);
                 frmEntry_Save.ShowDialog();
                 if (frmEntry_Save.DialogResult == DialogResult.OK)
                 {

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WindowsFormsApp1.SupplierOEM.Dto;
+using WindowsFormsApp1.Supplier;
 
 namespace WindowsFormsApp1.SupplierOEM
 {
@@ -18,6 +19,7 @@ namespace WindowsFormsApp1.SupplierOEM
         public FrmList()
         {
             InitializeComponent();
+            dgv_Conveyancer.Columns.Add(new DataGridViewTextBoxColumn { Name = "freight", DataPropertyName = "freight", HeaderText = "运费", Visible = false });
         }
 
         /// <summary>
@@ -75,6 +77,7 @@ namespace WindowsFormsApp1.SupplierOEM
                             m.IsStop = bool.Parse(resultAry[i]["isStop"].ToString());
                             m.stauts = int.Parse(resultAry[i]["stauts"].ToString());
                             m.PurchaseApprove = bool.Parse(resultAry[i]["purchaseApprove"].ToString());
+                            m.freight = resultAry[i]["freight"].ToString();
                             // Only status 2 gives "编辑"; every other status, including 1, ends as
                             // "新增" because the else branch overrides the first check.
                             if (m.stauts == 1)
@@ -133,7 +136,7 @@ namespace WindowsFormsApp1.SupplierOEM
         }
 
         /// <summary>
-        /// Opens the order entry only when the clicked cell shows "新增". The hidden columns supply
+        /// Opens the order entry only when the clicked cell shows "新增" or "编辑". The hidden columns supply
         /// the supplier id, type, approval flag and status.
         /// </summary>
         private void dgv_Conveyancer_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -147,7 +150,7 @@ namespace WindowsFormsApp1.SupplierOEM
                     // the parent company id.
                     string ID = dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString();//索引
                     // Reads the clicked cell itself, so only a click on the link column can match
-                    // "新增".
+                    // "新增" or "编辑".
                     string Names = dgv_Conveyancer.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                     Supplier.SupplierId = int.Parse(ID);
                     Supplier.SupplierName = dgv_Conveyancer.Rows[e.RowIndex].Cells["companyName"].Value.ToString();
@@ -158,7 +161,7 @@ namespace WindowsFormsApp1.SupplierOEM
 
 
 
-                    if (Names == "新增")
+                    if (Names == "新增" || Names == "编辑")
                     {
 
                         // With purchase approval on, an approval workflow must exist first; an
@@ -183,19 +186,17 @@ namespace WindowsFormsApp1.SupplierOEM
 
 
                                     // Status 3 goes to the shopping-cart entry form, and any other
-                                    // status opens the supplier entry form as a new record (Edit =
-                                    // 0).
+                                    // status opens the supplier entry form, as a new record (Edit =
+                                    // 0) from "新增" and on the saved cart (Edit = 1) from "编辑".
                                     if (dgv_Conveyancer.Rows[e.RowIndex].Cells["stauts"].Value.ToString() == "3")
                                     {
                                         Model.ResellerShoppingCartMain.EditModel chuanzhi = new Model.ResellerShoppingCartMain.EditModel();
                                         chuanzhi.ID = 0;
                                         chuanzhi.SupplierID = int.Parse(ID);
                                         chuanzhi.SupplierName = dgv_Conveyancer.Rows[e.RowIndex].Cells["companyName"].Value.ToString();
-                                        // The grid has no "freight" column, so this lookup throws
-                                        // and the outer catch ends the click silently.
                                         chuanzhi.freight = dgv_Conveyancer.Rows[e.RowIndex].Cells["freight"].Value.ToString();
                                         chuanzhi.Type = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["type"].Value.ToString());
-                                        var frm = new ResellerShoppingCartMainOK.FrmEntry(chuanzhi);
+                                        var frm = new SupplierOrderReject.FrmEntry(chuanzhi);
 
                                         frm.ShowDialog();
                                         if (frm.DialogResult == DialogResult.OK)
@@ -207,7 +208,7 @@ namespace WindowsFormsApp1.SupplierOEM
                                     }
                                     else
                                     {
-                                        Supplier.Edit = 0;
+                                        Supplier.Edit = Names == "编辑" ? 1 : 0;
                                         var frm = new FrmEntry(Supplier);
                                         frm.ShowDialog();
                                         if (frm.DialogResult == DialogResult.OK)
@@ -232,7 +233,7 @@ namespace WindowsFormsApp1.SupplierOEM
                             chuanzhi.SupplierName = dgv_Conveyancer.Rows[e.RowIndex].Cells["companyName"].Value.ToString();
                             chuanzhi.freight = dgv_Conveyancer.Rows[e.RowIndex].Cells["freight"].Value.ToString();
                             chuanzhi.Type = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["type"].Value.ToString());
-                            var frm = new ResellerShoppingCartMainOK.FrmEntry(chuanzhi);
+                            var frm = new SupplierOrderReject.FrmEntry(chuanzhi);
 
                             frm.ShowDialog();
                             if (frm.DialogResult == DialogResult.OK)

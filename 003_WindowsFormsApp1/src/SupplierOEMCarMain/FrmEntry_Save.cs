@@ -19,7 +19,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
     public partial class FrmEntry_Save : UIForm
     {
         Model.Supplier.GetSupplierOut GetSupplierOut = new Model.Supplier.GetSupplierOut();
-        List<WindowsFormsApp1.SupplierOEM.Dto.ResellerShoppingCart> resellerShoppingCartList = new List<WindowsFormsApp1.SupplierOEM.Dto.ResellerShoppingCart>();
+        List<Model.Supplier.ResellerShoppingCart> resellerShoppingCartList = new List<Model.Supplier.ResellerShoppingCart>();
 
         /// <summary>
         /// With this constructor no columns are added and the cart is empty, so Load hides all
@@ -35,7 +35,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
         /// A null supplier model throws on the title line. The cart list is kept by reference, and
         /// that same list is posted on submit.
         /// </summary>
-        public FrmEntry_Save(Model.Supplier.GetSupplierOut _GetEditModel, List<WindowsFormsApp1.SupplierOEM.Dto.ResellerShoppingCart> _resellerShoppingCartList)
+        public FrmEntry_Save(Model.Supplier.GetSupplierOut _GetEditModel, List<Model.Supplier.ResellerShoppingCart> _resellerShoppingCartList)
         {
             InitializeComponent();
             GetSupplierOut = _GetEditModel;
@@ -79,7 +79,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
         /// Returns one display row per cart item, in cart order. All values are preformatted
         /// strings with three decimals.
         /// </summary>
-        public List<Price> BingDing(List<WindowsFormsApp1.SupplierOEM.Dto.ResellerShoppingCart> PriceInfoList )
+        public List<Price> BingDing(List<Model.Supplier.ResellerShoppingCart> PriceInfoList )
         {
             List<Price> pricelist = new List<Price>();
            

@@ -19,7 +19,7 @@ namespace WindowsFormsApp1.SupplierOrderReject
     /// </summary>
     public partial class FrmEntry : UIForm
     {
-        private ResellerShoppingCartMain.EditModel GetEditModel = new ResellerShoppingCartMain.EditModel();
+        private Model.ResellerShoppingCartMain.EditModel GetEditModel = new Model.ResellerShoppingCartMain.EditModel();
         private List<ProductList> productListInfo = new List<ProductList>(); // 商品列表info
         private List<Model.ResellerShoppingCartMainOK.ProductShow> productShowsList = new List<Model.ResellerShoppingCartMainOK.ProductShow>();
         private List<ResellerShoppingCart> resellerShoppingCartList = new List<ResellerShoppingCart>(); // 选中内容集合
@@ -39,7 +39,7 @@ namespace WindowsFormsApp1.SupplierOrderReject
         /// Initializes a new instance of the <see cref="FrmEntry"/> class.
         /// </summary>
         /// <param name="info">info.</param>
-        public FrmEntry(ResellerShoppingCartMain.EditModel info)
+        public FrmEntry(Model.ResellerShoppingCartMain.EditModel info)
         {
             this.InitializeComponent();
             this.GetEditModel = info;
@@ -713,7 +713,7 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                 resellerShoppingCart.ProductId = productListInfos[0].productId; // 产品ID
                                 resellerShoppingCart.BrandId = productListInfos[0].BrandId;
                                 resellerShoppingCart.ProductName = productListInfos[0].ProductName; // 产品名称
-                                resellerShoppingCart.Specification = productListInfos[0].ProductSpec; // 规格
+                                resellerShoppingCart.Specification = productListInfos[0].Specification; // 规格
                                 resellerShoppingCart.SellUnit = productListInfos[0].PurchasingUnit; // 大单位
                                 resellerShoppingCart.MaxUnit = productListInfos[0].PurchasingUnit; // 大单位
 
@@ -848,7 +848,7 @@ namespace WindowsFormsApp1.SupplierOrderReject
             // form closes with OK only if the dialog does.
             if (this.resellerShoppingCartList.Count > 0)
             {
-                FrmEntry_Save frm = new FrmEntry_Save(this.GetEditModel, this.resellerShoppingCartList);
+                SupplierOEMOrderReject.FrmEntry_Save frm = new SupplierOEMOrderReject.FrmEntry_Save(this.GetEditModel, this.resellerShoppingCartList);
                 frm.ShowDialog();
 
                 if (frm.DialogResult == DialogResult.OK)

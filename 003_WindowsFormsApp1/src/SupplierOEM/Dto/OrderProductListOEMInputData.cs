@@ -40,5 +40,6 @@ namespace WindowsFormsApp1.SupplierOEM.Dto
         public bool IsStop { get; set; }
         public int stauts { get; set; }
         public bool PurchaseApprove { get; set; }
+        public string freight { get; set; }
     }
 }

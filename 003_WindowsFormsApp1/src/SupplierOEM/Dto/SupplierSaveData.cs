@@ -20,6 +20,6 @@ namespace WindowsFormsApp1.SupplierOEM.Dto
         /// <summary>
         /// Items taken from the reseller's shopping cart that make up this supplier order.
         /// </summary>
-        public List<ResellerShoppingCart> PlaceAndOrderCartList { get; set; }
+        public List<Model.Supplier.ResellerShoppingCart> PlaceAndOrderCartList { get; set; }
     }
 }
