@@ -22,7 +22,7 @@ namespace WindowsFormsApp1
     public class FListOK : UIPage
     {
         /// <summary>
-        /// Raw product rows, which are passed to FListOKEdit. The column order set in the
+        /// Raw product rows, which are passed to FShopEdit. The column order set in the
         /// constructor must match every 30-value DtList.Rows.Add call in this class.
         /// </summary>
         private DataTable DtList = new DataTable();
@@ -477,7 +477,7 @@ namespace WindowsFormsApp1
                     XZID = ProId;
                     DataRow[] dr = DtList.Select("productId='" + ProId.Trim() + "'");
 
-                    FListOKEdit From = new FListOKEdit(dr);
+                    FShopEdit From = new FShopEdit(dr);
                     From.ShowDialog();
                     From.Dispose();
                     // The editor's result is read after Dispose. The model is taken from
@@ -628,7 +628,7 @@ namespace WindowsFormsApp1
                             XZID = ProId;
                             DataRow[] dr = DtList.Select("productId='" + ProId.Trim() + "'");
 
-                            FListOKEdit From = new FListOKEdit(dr);
+                            FShopEdit From = new FShopEdit(dr);
                             From.ShowDialog();
                             From.Dispose();
                             // The edit flow below repeats the context-menu edit step for step. A

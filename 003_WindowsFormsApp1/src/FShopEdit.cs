@@ -19,7 +19,7 @@ namespace WindowsFormsApp1
     /// product and, only if the server reports success, deletes the pending record by the id held
     /// in lblID.
     /// </summary>
-    public class FShopEdit : Sunny.UI.UIForm
+    public partial class FShopEdit : Sunny.UI.UIForm
     {
         private string _companyId = "";
         private string _companyName = "";
@@ -63,6 +63,9 @@ namespace WindowsFormsApp1
         private Sunny.UI.UILine uiLine3;
         private Sunny.UI.UISymbolButton uiSymbolButton1;
         private Sunny.UI.UISymbolButton uiSymbolButton13;
+        private Sunny.UI.UISymbolButton uiSymbolButton2;
+        private Sunny.UI.UISymbolButton uiSymbolButton3;
+        private Sunny.UI.UISymbolButton uiSymbolButton4;
         private Sunny.UI.UILine uiLine2;
         private PictureBox pictureBox1;
         private Sunny.UI.UICheckBox uiCheckBox8;
@@ -127,7 +130,9 @@ namespace WindowsFormsApp1
             
             // info must hold at least one row, and its ID must parse as an int or the form throws
             // here.
-            _ID = int.Parse(info[0]["ID"].ToString());
+            // A product in effect (a row of FListOK) carries productId and its own column names.
+            _product = info[0].Table.Columns.Contains("productId") ? info[0] : null;
+            _ID = int.Parse(info[0][_product == null ? "ID" : "productId"].ToString());
             // Paired with HideWaitForm at the end of the constructor.
             this.ShowWaitForm("系统正在处理中，请稍候...");
 
@@ -214,6 +219,12 @@ namespace WindowsFormsApp1
             this.uiComboBox6.DisplayMember = "taxRate";
             this.uiComboBox6.DataSource = DataSet_tax.Tables[0];
 
+            if (_product != null)
+            {
+                SetProduct(_product);
+                this.HideWaitForm();
+                return;
+            }
             // lblID is hidden. Its text is the id sent to DeleteProductTmp after a successful
             // save.
             lblID.Text = info[0]["ID"].ToString();
@@ -665,6 +676,11 @@ namespace WindowsFormsApp1
             role.RetailPrice = decimal.Parse(mSalePrice_End);
 
 
+            if (_product != null)
+            {
+                SaveProduct(role);
+                return;
+            }
             Model.ProductData account = new Model.ProductData();
             // The server expects the product wrapped in a data property.
             account.data = role;
@@ -949,6 +965,9 @@ namespace WindowsFormsApp1
             uiLine3 = new Sunny.UI.UILine();
             uiSymbolButton1 = new Sunny.UI.UISymbolButton();
             uiSymbolButton13 = new Sunny.UI.UISymbolButton();
+            uiSymbolButton2 = new Sunny.UI.UISymbolButton();
+            uiSymbolButton3 = new Sunny.UI.UISymbolButton();
+            uiSymbolButton4 = new Sunny.UI.UISymbolButton();
             uiLine2 = new Sunny.UI.UILine();
             uiTextBox6 = new Sunny.UI.UITextBox();
             uiLabel19 = new Sunny.UI.UILabel();
@@ -1033,6 +1052,9 @@ namespace WindowsFormsApp1
             panel1.Controls.Add(uiLine3);
             panel1.Controls.Add(uiSymbolButton1);
             panel1.Controls.Add(uiSymbolButton13);
+            panel1.Controls.Add(uiSymbolButton2);
+            panel1.Controls.Add(uiSymbolButton3);
+            panel1.Controls.Add(uiSymbolButton4);
             panel1.Controls.Add(uiLine2);
             panel1.Controls.Add(uiTextBox6);
             panel1.Controls.Add(uiLabel19);
@@ -1549,6 +1571,42 @@ namespace WindowsFormsApp1
             uiSymbolButton13.Text = "请选择图片";
             uiSymbolButton13.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             uiSymbolButton13.Click += uiSymbolButton13_Click;
+            // 
+            // uiSymbolButton2
+            // 
+            uiSymbolButton2.Cursor = System.Windows.Forms.Cursors.Hand;
+            uiSymbolButton2.Font = new System.Drawing.Font("微软雅黑", 12F);
+            uiSymbolButton2.Location = new System.Drawing.Point(478, 358);
+            uiSymbolButton2.MinimumSize = new System.Drawing.Size(1, 1);
+            uiSymbolButton2.Name = "uiSymbolButton2";
+            uiSymbolButton2.Size = new System.Drawing.Size(70, 29);
+            uiSymbolButton2.TabIndex = 228;
+            uiSymbolButton2.Text = "新增";
+            uiSymbolButton2.Click += AddType_Click;
+            // 
+            // uiSymbolButton3
+            // 
+            uiSymbolButton3.Cursor = System.Windows.Forms.Cursors.Hand;
+            uiSymbolButton3.Font = new System.Drawing.Font("微软雅黑", 12F);
+            uiSymbolButton3.Location = new System.Drawing.Point(478, 405);
+            uiSymbolButton3.MinimumSize = new System.Drawing.Size(1, 1);
+            uiSymbolButton3.Name = "uiSymbolButton3";
+            uiSymbolButton3.Size = new System.Drawing.Size(70, 29);
+            uiSymbolButton3.TabIndex = 229;
+            uiSymbolButton3.Text = "新增";
+            uiSymbolButton3.Click += AddType_Click;
+            // 
+            // uiSymbolButton4
+            // 
+            uiSymbolButton4.Cursor = System.Windows.Forms.Cursors.Hand;
+            uiSymbolButton4.Font = new System.Drawing.Font("微软雅黑", 12F);
+            uiSymbolButton4.Location = new System.Drawing.Point(478, 454);
+            uiSymbolButton4.MinimumSize = new System.Drawing.Size(1, 1);
+            uiSymbolButton4.Name = "uiSymbolButton4";
+            uiSymbolButton4.Size = new System.Drawing.Size(70, 29);
+            uiSymbolButton4.TabIndex = 230;
+            uiSymbolButton4.Text = "新增";
+            uiSymbolButton4.Click += AddType_Click;
             // 
             // uiLine2
             // 

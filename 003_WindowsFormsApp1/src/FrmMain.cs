@@ -16,7 +16,7 @@ namespace WindowsFormsApp1
         {
             Text = "商品维护及订单系统 - " + ModelServer.UserInfo.CompanyIdName;
             ClientSize = new System.Drawing.Size(1280, 800);
-            AddGroup("商品", new FListNO(), new DuiBi.FrmList());
+            AddGroup("商品", new FListNO(), new FListOK(), new DuiBi.FrmList());
             AddGroup("订单", new QuotedPrice.Fapprove());
             Controls.Add(host);
             Controls.Add(menu);

@@ -135,53 +135,29 @@ public static class ProductEndpoints
         // E16 validate and create a product for the supplier CompanyId (FShopEdit save).
         app.MapApi("api/ResellerApp/OffLine/AddProduct", r =>
         {
-            var d = r.Data;
-            string name = d.Str("ProductName")?.Trim() ?? "";
-            string barcode = d.Str("ProductBarCode")?.Trim() ?? "";
-            var company = store.Live("companies").FirstOrDefault(c => c.Int("id") == d.Int("CompanyId"));
-            JsonObject Type(string key, int level, int parent) => store.Live("productTypes").FirstOrDefault(t =>
-                t.Int("id") == d.Int(key) && t.Int("level") == level && (level == 1 || t.Int("parentId") == parent));
-            var one = Type("ProductTypeOneId", 1, 0);
-            var two = one == null ? null : Type("ProductTypeTwoId", 2, one.Int("id"));
-            var three = two == null ? null : Type("ProductTypeThreeId", 3, two.Int("id"));
-            int packing = d.Int("PackingType");
-
-            string error =
-                name == "" ? "商品名称不能为空"
-                : company == null ? "供应商不存在"
-                : store.Find("brands", d.Int("BrandId")) is not { } brand || brand.Bool("isDeleted") ? "品牌不存在"
-                : three == null ? "商品分类不存在"
-                : packing is < 1 or > 3 ? "请选择计量方式"
-                : d.Dec("StepLength") <= 0 ? "包装规格必须大于0"
-                : !Regex.IsMatch(barcode, "^[0-9]{13}$") ? "商品条码必须是13位数字"
-                : barcode != "0000000000000" && store.Live("products").Any(p =>
-                    p.Int("companyId") == company.Int("id") && p.Str("productBarCode") == barcode) ? "该供应商已有相同条码的商品"
-                : null;
+            var row = ProductRow(store, r.Data, 0, out string error);
             if (error != null) return Api.Write(false, error);
-
-            int OneOrTwo(string key) => d.Int(key, 1) == 2 ? 2 : 1;
-            bool foundry = company.Bool("isFoundry");
-            store.Add("products", new JsonObject
-            {
-                ["companyId"] = company.Int("id"), ["brandId"] = d.Int("BrandId"), ["productName"] = name,
-                ["productTypeOneId"] = one.Int("id"), ["productTypeTwoId"] = two.Int("id"), ["productTypeThreeId"] = three.Int("id"),
-                ["purchasingPrice"] = J.N(d.Dec("PurchasingPrice")), ["purchasingUnit"] = d.Str("PurchasingUnit") ?? "",
-                ["minUnit"] = d.Str("MinUnit") ?? "", ["stepLength"] = J.N(d.Dec("StepLength")),
-                ["provinceCode"] = d.Str("ProvinceCode") ?? "", ["cityCode"] = d.Str("CityCode") ?? "",
-                ["regionCode"] = d.Str("RegionCode") ?? "", ["productBarCode"] = barcode,
-                ["qualityGuaranteeType"] = OneOrTwo("QualityGuaranteeType"),
-                ["qualityDays"] = OneOrTwo("QualityGuaranteeType") == 2 ? 0 : d.Int("QualityDays"),
-                ["manufacturer"] = d.Str("Manufacturer") ?? "", ["taxReceiptType"] = OneOrTwo("TaxReceiptType"),
-                ["tate"] = OneOrTwo("TaxReceiptType") == 2 ? 0 : J.N(d.Dec("Tate")),
-                ["remarks"] = d.Str("Remarks") ?? "", ["thumbs"] = d.Str("Thumbs") ?? "/Content/upload/product.jpg",
-                ["type"] = OneOrTwo("Type"), ["packingType"] = packing, ["sourceType"] = OneOrTwo("SourceType"),
-                ["specification"] = d.Str("Specification") ?? "",
-                ["provisionalPrice"] = J.N(d.Dec("ProvisionalPrice")), ["retailPrice"] = J.N(d.Dec("RetailPrice")),
-                ["productType"] = 1, ["isFoundry"] = foundry ? 1 : 0, ["foundryCompanyID"] = foundry ? company.Int("id") : 0,
-                ["quantity"] = 0, ["productUnit"] = d.Str("PurchasingUnit") ?? "", ["isDeleted"] = false,
-                ["createdByCompanyId"] = r.CompanyId,
-            });
+            row["quantity"] = 0;
+            row["isDeleted"] = false;
+            row["createdByCompanyId"] = r.CompanyId;
+            store.Add("products", row);
             return Api.Write(true, "新增成功");
+        });
+
+        // Edit of a product in effect (FShopEdit opened from FListOK): body Model.ProductEditData,
+        // the same fields as E16 plus productId; the product keeps its id, stock and quotation lines.
+        app.MapApi("api/ResellerApp/OffLine/EditProduct", r =>
+        {
+            var p = store.Live("products").FirstOrDefault(x => x.Int("id") == r.Data.Int("productId"));
+            if (p == null) return Api.Write(false, "商品不存在");
+            var row = ProductRow(store, r.Data, p.Int("id"), out string error);
+            if (error != null) return Api.Write(false, error);
+            foreach (var (key, value) in row.ToList())
+            {
+                row.Remove(key);
+                p[key] = value;
+            }
+            return Api.Write(true, "修改成功");
         });
 
         // E17 brands for the brand combos (key "brandID", capital D, as the client reads it).
@@ -256,7 +232,7 @@ public static class ProductEndpoints
         });
 
         // E25 the company's customer shops (one row per cooperation) for bulk-quoting a product;
-        // quotation = that cooperation already has a quotation line for the product.
+        // quotation = the product is not yet quoted to that cooperation (Flist: "默认选中的是该商品未报价").
         app.MapApi("api/ResellerApp/QuotationInfoNews/PriceShopList", r =>
         {
             int productId = r.Data.Int("ProductID");
@@ -268,13 +244,65 @@ public static class ProductEndpoints
                 {
                     ["id"] = x.Shop.Int("id"),
                     ["shopName"] = x.Shop.Str("shopName") ?? "",
-                    ["quotation"] = store.Live("quotationLines").Any(q =>
+                    ["quotation"] = !store.Live("quotationLines").Any(q =>
                         q.Int("cooperationId") == x.Coop.Int("id") && q.Int("productId") == productId),
                     ["cTypes"] = x.Coop.Str("cTypes") ?? "",
                     ["cooperationId"] = x.Coop.Int("id"),
                     ["cooperationType"] = x.Coop.Int("cooperationType"),
                 })));
         });
+    }
+
+    /// <summary>
+    /// The stored fields of a product from an E16/edit body (Model.Product / Model.ProductEdit);
+    /// error is the tip for the first invalid field. exceptId: the edited product (its own barcode is no duplicate).
+    /// </summary>
+    static JsonObject ProductRow(Store store, JsonObject d, int exceptId, out string error)
+    {
+        string name = d.Str("ProductName")?.Trim() ?? "";
+        string barcode = d.Str("ProductBarCode")?.Trim() ?? "";
+        var company = store.Live("companies").FirstOrDefault(c => c.Int("id") == d.Int("CompanyId"));
+        JsonObject Type(string key, int level, int parent) => store.Live("productTypes").FirstOrDefault(t =>
+            t.Int("id") == d.Int(key) && t.Int("level") == level && (level == 1 || t.Int("parentId") == parent));
+        var one = Type("ProductTypeOneId", 1, 0);
+        var two = one == null ? null : Type("ProductTypeTwoId", 2, one.Int("id"));
+        var three = two == null ? null : Type("ProductTypeThreeId", 3, two.Int("id"));
+        int packing = d.Int("PackingType");
+
+        error =
+            name == "" ? "商品名称不能为空"
+            : company == null ? "供应商不存在"
+            : store.Find("brands", d.Int("BrandId")) is not { } brand || brand.Bool("isDeleted") ? "品牌不存在"
+            : three == null ? "商品分类不存在"
+            : packing is < 1 or > 3 ? "请选择计量方式"
+            : d.Dec("StepLength") <= 0 ? "包装规格必须大于0"
+            : !Regex.IsMatch(barcode, "^[0-9]{13}$") ? "商品条码必须是13位数字"
+            : barcode != "0000000000000" && store.Live("products").Any(p =>
+                p.Int("id") != exceptId && p.Int("companyId") == company.Int("id") && p.Str("productBarCode") == barcode) ? "该供应商已有相同条码的商品"
+            : null;
+        if (error != null) return null;
+
+        int OneOrTwo(string key) => d.Int(key, 1) == 2 ? 2 : 1;
+        bool foundry = company.Bool("isFoundry");
+        return new JsonObject
+        {
+            ["companyId"] = company.Int("id"), ["brandId"] = d.Int("BrandId"), ["productName"] = name,
+            ["productTypeOneId"] = one.Int("id"), ["productTypeTwoId"] = two.Int("id"), ["productTypeThreeId"] = three.Int("id"),
+            ["purchasingPrice"] = J.N(d.Dec("PurchasingPrice")), ["purchasingUnit"] = d.Str("PurchasingUnit") ?? "",
+            ["minUnit"] = d.Str("MinUnit") ?? "", ["stepLength"] = J.N(d.Dec("StepLength")),
+            ["provinceCode"] = d.Str("ProvinceCode") ?? "", ["cityCode"] = d.Str("CityCode") ?? "",
+            ["regionCode"] = d.Str("RegionCode") ?? "", ["productBarCode"] = barcode,
+            ["qualityGuaranteeType"] = OneOrTwo("QualityGuaranteeType"),
+            ["qualityDays"] = OneOrTwo("QualityGuaranteeType") == 2 ? 0 : d.Int("QualityDays"),
+            ["manufacturer"] = d.Str("Manufacturer") ?? "", ["taxReceiptType"] = OneOrTwo("TaxReceiptType"),
+            ["tate"] = OneOrTwo("TaxReceiptType") == 2 ? 0 : J.N(d.Dec("Tate")),
+            ["remarks"] = d.Str("Remarks") ?? "", ["thumbs"] = d.Str("Thumbs") ?? "/Content/upload/product.jpg",
+            ["type"] = OneOrTwo("Type"), ["packingType"] = packing, ["sourceType"] = OneOrTwo("SourceType"),
+            ["specification"] = d.Str("Specification") ?? "",
+            ["provisionalPrice"] = J.N(d.Dec("ProvisionalPrice")), ["retailPrice"] = J.N(d.Dec("RetailPrice")),
+            ["productType"] = 1, ["isFoundry"] = foundry ? 1 : 0, ["foundryCompanyID"] = foundry ? company.Int("id") : 0,
+            ["productUnit"] = d.Str("PurchasingUnit") ?? "",
+        };
     }
 
     /// <summary>Brand ids from ["3","5"], [3,5] or "3,5"; entries that are not numbers are skipped.</summary>

@@ -96,7 +96,7 @@ namespace WindowsFormsApp1.Product.Price
                     }
                     if (modellis["packingType"].ToString() == "3")
                     {
-                        _ProductInfo.PackingType = Model.Packing.Bulk;
+                        _ProductInfo.PackingType = Model.Packing.GiftBox;
                     }
                     _ProductInfo.Specification = modellis["specification"].ToString();
                     _ProductInfo.ProvisionalPrice = decimal.Parse(modellis["provisionalPrice"].ToString());
@@ -393,7 +393,7 @@ namespace WindowsFormsApp1.Product.Price
                             shopAdd.MaxProvisionalPrice = _ProductInfo.ProvisionalPrice * _ProductInfo.StepLength;
                             shopAdd.MinProvisionalPrice = _ProductInfo.ProvisionalPrice;
                             shopAdd.RetailPrice = _ProductInfo.RetailPrice;
-                            shopAdd.PackingType = _ProductInfo.ProductType;
+                            shopAdd.PackingType = (int)_ProductInfo.PackingType;
                             // QuoteType records which cell the user typed into: 1 means a
                             // whole-package price and 2 means a unit price. The other price is
                             // always derived from StepLength.
@@ -915,6 +915,7 @@ namespace WindowsFormsApp1.Product.Price
             dgv_Conveyancer.TabIndex = 114;
             dgv_Conveyancer.CellContentClick += dgv_Conveyancer_CellContentClick;
             dgv_Conveyancer.CellLeave += dgv_Conveyancer_CellLeave;
+            dgv_Conveyancer.EditingControlShowing += dgv_Conveyancer_EditingControlShowing;
             // 
             // panel3
             // 
