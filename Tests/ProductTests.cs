@@ -230,7 +230,7 @@ namespace Tests
             WhenShown<WindowsFormsApp1.Product.Price.Flist>(f =>
             {
                 var grid = Ui.Field<DataGridView>(f, "dgv_Conveyancer");
-                foreach (var price in new[] { new { Shop = 3, Column = "MaxPrice", Value = "220" }, new { Shop = 4, Column = "MinPrice", Value = "55" } })
+                foreach (var price in new[] { new { Shop = 2, Column = "MaxPrice", Value = "220" }, new { Shop = 3, Column = "MinPrice", Value = "55" } })
                 {
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ShopID"].Value.ToString() == price.Shop.ToString());
                     grid.CurrentCell = row.Cells[price.Column];
@@ -251,9 +251,9 @@ namespace Tests
 
             Assert.Equal(2, saved.Count);
             Assert.All(saved, q => Assert.Equal(3, q.PackingType));
-            Assert.Equal(55m * 4, saved.Single(q => q.shopId == 4).MaxPrice);
-            Assert.DoesNotContain(unquoted, p => p.ShopID == 3 || p.ShopID == 4);
-            Assert.Contains(unquoted, p => p.ShopID == 1);
+            Assert.Equal(55m * 4, saved.Single(q => q.shopId == 3).MaxPrice);
+            Assert.DoesNotContain(unquoted, p => p.ShopID == 2 || p.ShopID == 3);
+            Assert.Contains(unquoted, p => p.ShopID == 4);
         }
 
         [Fact]
