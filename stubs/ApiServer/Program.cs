@@ -34,6 +34,7 @@ LoginEndpoints.Map(app, store);
 ProductEndpoints.Map(app, store);
 QuotationEndpoints.Map(app, store);
 OrderEndpoints.Map(app, store);
+ContractEndpoints.Map(app, store);
 
 // Unknown routes: the envelope with success false, and the path on the console.
 app.MapFallback(async ctx =>

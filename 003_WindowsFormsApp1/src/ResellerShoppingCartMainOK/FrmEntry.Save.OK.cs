@@ -101,11 +101,11 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 // text. A value outside 1 to 3 leaves the earlier invoice type on the order.
                 if (OrderContractInfo.InvoiceType.ToString() == "1")
                 {
-                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专用发票;
+                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税普通发票;
                 }
                 if (OrderContractInfo.InvoiceType.ToString() == "2")
                 {
-                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税普通发票;
+                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专用发票;
                 }
                 if (OrderContractInfo.InvoiceType.ToString() == "3")
                 {
@@ -114,15 +114,15 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
                 OrderInPutDto.InvoiceTax = OrderContractInfo.InvoiceTax;
 
-                // "1" means the reseller bears freight, "2" the supplier. Any other value keeps
+                // "1" means the supplier bears freight, "2" the reseller. Any other value keeps
                 // the earlier setting.
                 if (OrderContractInfo.Freight.ToString() == "1")
                 {
-                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.经销商承担;
+                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供应商承担;
                 }
                 if (OrderContractInfo.Freight.ToString() == "2")
                 {
-                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供应商承担;
+                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.经销商承担;
                 }
 
                 OrderInPutDto.resellerShoppingCartMainContractImgs = OrderContractInfo.resellerShoppingCartMainContractImgs;
@@ -353,11 +353,11 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 OrderInPutDto.ContractName = OrderContractInfo.ContractName;
                 if (OrderContractInfo.InvoiceType.ToString() == "1")
                 {
-                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专用发票;
+                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税普通发票;
                 }
                 if (OrderContractInfo.InvoiceType.ToString() == "2")
                 {
-                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税普通发票;
+                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专用发票;
                 }
                 if (OrderContractInfo.InvoiceType.ToString() == "3")
                 {
@@ -368,11 +368,11 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
                 if (OrderContractInfo.Freight.ToString() == "1")
                 {
-                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.经销商承担;
+                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供应商承担;
                 }
                 if (OrderContractInfo.Freight.ToString() == "2")
                 {
-                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供应商承担;
+                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.经销商承担;
                 }
 
                 OrderInPutDto.resellerShoppingCartMainContractImgs = OrderContractInfo.resellerShoppingCartMainContractImgs;
@@ -456,11 +456,11 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
                 if (OrderContractInfo.InvoiceType.ToString() == "1")
                 {
-                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专用发票;
+                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税普通发票;
                 }
                 if (OrderContractInfo.InvoiceType.ToString() == "2")
                 {
-                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税普通发票;
+                    OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专用发票;
                 }
                 if (OrderContractInfo.InvoiceType.ToString() == "3")
                 {
@@ -471,11 +471,11 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
                 if (OrderContractInfo.Freight.ToString() == "1")
                 {
-                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.经销商承担;
+                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供应商承担;
                 }
                 if (OrderContractInfo.Freight.ToString() == "2")
                 {
-                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供应商承担;
+                    OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.经销商承担;
                 }
                 OrderInPutDto.resellerShoppingCartMainContractImgs = OrderContractInfo.resellerShoppingCartMainContractImgs;
             }

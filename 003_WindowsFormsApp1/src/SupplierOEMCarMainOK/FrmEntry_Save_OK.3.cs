@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Model.ResellerShoppingCartMainOK.Contract;
-using WindowsFormsApp1.SupplierOEMCarMainOK.Contract;
-using WindowsFormsApp1.SupplierOEMCarMainOK.NoneContract;
-using WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract;
+using WindowsFormsApp1.ResellerShoppingCartMainOK.Contract;
+using WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract;
+using WindowsFormsApp1.ResellerShoppingCartMainOK.SpecialContract;
 
 namespace WindowsFormsApp1.SupplierOEMCarMainOK
 {
@@ -20,7 +20,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             uiCheckBox3.Checked = true;
             uiCheckBox5.Checked = false;
             uiCheckBox4.Checked = false;
-            WindowsFormsApp1.SupplierOEMCarMainOK.Contract.FrmList frm = new WindowsFormsApp1.SupplierOEMCarMainOK.Contract.FrmList(OrderContractAdd);
+            WindowsFormsApp1.ResellerShoppingCartMainOK.Contract.FrmList frm = new WindowsFormsApp1.ResellerShoppingCartMainOK.Contract.FrmList(OrderContractAdd);
             frm.Owner = this;
             DialogResult diag = frm.ShowDialog();
             // The order changes only when the dialog returns OK. On cancel the order keeps its
@@ -266,7 +266,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             uiCheckBox3.Checked = false;
             uiCheckBox5.Checked = true;
             uiCheckBox4.Checked = false;
-            WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract.Add frm = new WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract.Add(OrderContractAdd);
+            WindowsFormsApp1.ResellerShoppingCartMainOK.SpecialContract.Add frm = new WindowsFormsApp1.ResellerShoppingCartMainOK.SpecialContract.Add(OrderContractAdd);
             frm.Owner = this;
             DialogResult diag = frm.ShowDialog();
             if (diag == System.Windows.Forms.DialogResult.OK)
@@ -356,7 +356,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             uiCheckBox3.Checked = false;
             uiCheckBox5.Checked = false;
             uiCheckBox4.Checked = true;
-            WindowsFormsApp1.SupplierOEMCarMainOK.NoneContract.Add frm = new WindowsFormsApp1.SupplierOEMCarMainOK.NoneContract.Add(OrderContractAdd);
+            WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract.Add frm = new WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract.Add(OrderContractAdd);
             frm.Owner = this;
             DialogResult diag = frm.ShowDialog();
             if (diag == System.Windows.Forms.DialogResult.OK)

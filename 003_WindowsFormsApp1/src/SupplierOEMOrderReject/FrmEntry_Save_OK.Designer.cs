@@ -74,8 +74,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (OrderContractInfo.InvoiceType.ToString() == "2") {  OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专票; }
                 if (OrderContractInfo.InvoiceType.ToString() == "3") { OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.无票; }
                 OrderInPutDto.InvoiceTax = OrderContractInfo.InvoiceTax;
-                if (OrderContractInfo.Freight.ToString() == "1") {OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.需方承担; }
-                if (OrderContractInfo.Freight.ToString() == "2") {OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供方承担;}  
+                if (OrderContractInfo.Freight.ToString() == "1") {OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供方承担; }
+                if (OrderContractInfo.Freight.ToString() == "2") {OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.需方承担;}  
                 OrderInPutDto.resellerShoppingCartMainContractImgs = OrderContractInfo.resellerShoppingCartMainContractImgs;
             }
         }
@@ -262,8 +262,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (OrderContractInfo.InvoiceType.ToString() == "2") { OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专票; }
                 if (OrderContractInfo.InvoiceType.ToString() == "3") { OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.无票; }
                 OrderInPutDto.InvoiceTax = OrderContractInfo.InvoiceTax;
-                if (OrderContractInfo.Freight.ToString() == "1") { OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.需方承担; }
-                if (OrderContractInfo.Freight.ToString() == "2") { OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供方承担; }
+                if (OrderContractInfo.Freight.ToString() == "1") { OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供方承担; }
+                if (OrderContractInfo.Freight.ToString() == "2") { OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.需方承担; }
                 OrderInPutDto.resellerShoppingCartMainContractImgs = OrderContractInfo.resellerShoppingCartMainContractImgs;
             }
         }
@@ -331,8 +331,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (OrderContractInfo.InvoiceType.ToString() == "2") { OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.增值税专票; }
                 if (OrderContractInfo.InvoiceType.ToString() == "3") { OrderInPutDto.InvoiceType = Model.ResellerShoppingCartMainOK.Contract.Invoice.无票; }
                 OrderInPutDto.InvoiceTax = OrderContractInfo.InvoiceTax;
-                if (OrderContractInfo.Freight.ToString() == "1") { OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.需方承担; }
-                if (OrderContractInfo.Freight.ToString() == "2") { OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供方承担; }
+                if (OrderContractInfo.Freight.ToString() == "1") { OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.供方承担; }
+                if (OrderContractInfo.Freight.ToString() == "2") { OrderInPutDto.Freight = Model.ResellerShoppingCartMainOK.Contract.Undertaker.需方承担; }
                 OrderInPutDto.resellerShoppingCartMainContractImgs = OrderContractInfo.resellerShoppingCartMainContractImgs;
             }
         }

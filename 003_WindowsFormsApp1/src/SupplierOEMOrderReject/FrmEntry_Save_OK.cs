@@ -130,7 +130,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
             //订单编号
             OrderInPutDto.OrderNo = DateTime.Now.ToString("yyyyMMddhhmmssff");
             //订单类型
-            OrderInPutDto.Type = OrderInPutDto.Type;
+            OrderInPutDto.Type = _GetEditModel.Type;
         }
         private void FrmEntry_Save_OK_Load(object sender, EventArgs e)
         {
