@@ -25,7 +25,7 @@ public static class ContractEndpoints
     }
 
     static JsonArray Images(JsonNode list, string title, string path) => Api.List(((list as JsonArray)?.OfType<JsonObject>() ?? new JsonObject[0])
-        .Select(i => (JsonNode)new JsonObject { [title] = i.Str("Title") ?? i.Str("title") ?? "", [path] = i.Str("Path") ?? i.Str("path") ?? "" }));
+        .Select(i => (JsonNode)new JsonObject { [title] = i.Str("title") ?? "", [path] = i.Str("path") ?? "" }));
 
     static JsonObject ContractJson(JsonObject c) => new()
     {
