@@ -59,9 +59,11 @@ public static class ContractEndpoints
     static JsonNode SaveOrder(Store store, Req r, JsonObject order)
     {
         JsonObject d = r.Data;
-        JsonObject cart = store.Find("carts", d.Int("ResellerShoppingCartMainID"));
-        if (cart == null || cart.Int("companyId") != r.CompanyId) return Api.Write(false, "采购单不存在");
-        if (order == null && cart.Int("status") != 0) return Api.Write(false, "该采购单已下单");
+        // ResellerShoppingCartMainID 0: an order placed straight from order entry, with no saved cart.
+        int cartId = d.Int("ResellerShoppingCartMainID");
+        JsonObject cart = cartId == 0 ? null : store.Find("carts", cartId);
+        if (cartId != 0 && (cart == null || cart.Int("companyId") != r.CompanyId)) return Api.Write(false, "采购单不存在");
+        if (order == null && cart != null && cart.Int("status") != 0) return Api.Write(false, "该采购单已下单");
         if (order == null && (d.Int("ContractType") < 1 || d.Int("ContractType") > 3)) return Api.Write(false, "请选择本单适用的合同");
         JsonObject address = store.Live("addresses").FirstOrDefault(a => a.Int("id") == d.Int("ResellerAddressId") && a.Int("companyId") == r.CompanyId);
         if (address == null) return Api.Write(false, "请添加收货地址");
@@ -78,9 +80,9 @@ public static class ContractEndpoints
                 ["maxUnit"] = f[11], ["amount"] = J.N(amount) });
         }
         if (lines.Count == 0) return Api.Write(false, "请选择下单商品");
-        order ??= store.Add("orders", new JsonObject { ["companyId"] = r.CompanyId, ["cartMainId"] = cart.Int("id"), ["createTime"] = DateTime.Now.ToString("s") });
+        order ??= store.Add("orders", new JsonObject { ["companyId"] = r.CompanyId, ["cartMainId"] = cartId, ["createTime"] = DateTime.Now.ToString("s") });
         foreach (string f in OrderFields) order[f] = d.Node(f)?.DeepClone();
-        order["supplierId"] = cart.Int("supplierId");
+        order["supplierId"] = cart?.Int("supplierId") ?? d.Int("AffiliatedCompanyId");
         order["userId"] = r.UserId;
         order["status"] = 0;
         order["TotalAmount"] = J.N(lines.Sum(l => l.Dec("amount")));
@@ -89,7 +91,7 @@ public static class ContractEndpoints
         order["images"] = Images(d.Node("resellerShoppingCartMainContractImgs"), "title", "path");
         foreach (JsonObject old in store.All("orderLines").Where(l => l.Int("orderId") == order.Int("id")).ToList()) store.Remove("orderLines", old.Int("id"));
         foreach (JsonObject l in lines) { l["orderId"] = order.Int("id"); store.Add("orderLines", l); }
-        cart["status"] = 1;
+        if (cart != null) cart["status"] = 1;
         return Api.Ok(new JsonObject { ["states"] = true, ["tips"] = "", ["id"] = order.Int("id") });
     }
 
