@@ -159,7 +159,7 @@ namespace Tests
 
         /// <summary>Rows without purchase approval open the order form of an EditModel (the grid now hands on freight).</summary>
         [Fact]
-        public void J28_OrderFromASupplierWithoutApprovalIsEnteredByPackingAndReviewed()
+        public void J28_OrderFromASupplierWithoutApprovalIsEnteredReviewedAndGoesToTheOrderForm()
         {
             var list = OpenPage<WindowsFormsApp1.SupplierOEM.FrmList>("发起订货单");
             Ui.Call(list, "uiSymbolButton2_Click");
@@ -167,6 +167,7 @@ namespace Tests
             int row = Row(grid, "companyName", "三亚椰林食品代工有限公司（在线）");
 
             var groups = new List<string>();
+            string orderTotal = null;
             var entry = WhenShown<WindowsFormsApp1.SupplierOrderReject.FrmEntry>(form =>
             {
                 ClickBrand(form, "椰林");
@@ -181,7 +182,10 @@ namespace Tests
                     {
                         groups.Add(Ui.Field<UIDataGridViewFooter>(s, "uiDataGridViewFooter" + i)["金额(元)"]);
                     }
-                    Ui.Call(s, "btnError_Click");
+                    var order = WhenShown<WindowsFormsApp1.ResellerShoppingCartMainOK.FrmEntry_Save_OK>(o => { orderTotal = Ui.Field<UILabel>(o, "lblMoney1").Text; o.Close(); });
+                    Ui.Call(s, "uiSymbolButton2_Click");
+                    order.Check();
+                    s.Close();
                 });
                 Ui.Call(form, "uiButton4_Click");
                 save.Check();
@@ -191,6 +195,7 @@ namespace Tests
             entry.Check();
 
             Assert.Equal(new[] { (2 * 160m).ToString("N3"), (3 * 220m).ToString("N3"), (4 * 192m).ToString("N3") }, groups);
+            Assert.Contains((2 * 160m + 3 * 220m + 4 * 192m).ToString("N3"), orderTotal);
         }
 
         /// <summary>An uncompleted order (a saved cart) is loaded by its id and its quantities changed.</summary>
