@@ -45,37 +45,13 @@ namespace Sunny.UI
 
     /// <summary>
     /// A Form meant to be hosted inside another window (the host sets TopLevel = false,
-    /// FormBorderStyle None and Dock Fill). Same helpers as UIForm.
+    /// FormBorderStyle None and Dock Fill), with the same helpers as UIForm.
     /// </summary>
-    public class UIPage : Form
+    public class UIPage : UIForm
     {
-        MessageWindow wait;
-
         public bool AllowShowTitle { get; set; }
         public bool ShowTitle { get; set; }
         public int Symbol { get; set; }
-
-        public void ShowWaitForm(string desc) => wait = UIMessages.ShowWait(this, wait, desc);
-        public void HideWaitForm() => UIMessages.HideWait(ref wait);
-        public void ShowErrorTip(string text, int delay = 1000, bool floating = false) => UIMessages.Tip(this, "ErrorTip", text, delay);
-        public void ShowWarningTip(string text, int delay = 1000, bool floating = false) => UIMessages.Tip(this, "WarningTip", text, delay);
-        public void ShowSuccessTip(string text, int delay = 1000, bool floating = false) => UIMessages.Tip(this, "SuccessTip", text, delay);
-        public void ShowErrorDialog(string msg, bool showMask = false) => UIMessages.Dialog(this, "ErrorDialog", msg, "错误", MessageBoxIcon.Error);
-        public void ShowWarningDialog(string msg, bool showMask = false) => UIMessages.Dialog(this, "WarningDialog", msg, "警告", MessageBoxIcon.Warning);
-        public void ShowSuccessDialog(string msg, bool showMask = false) => UIMessages.Dialog(this, "SuccessDialog", msg, "提示", MessageBoxIcon.Information);
-        public bool ShowAskDialog(string msg) => UIMessages.Ask(this, msg);
-
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            HideWaitForm();
-            base.OnFormClosed(e);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) HideWaitForm();
-            base.Dispose(disposing);
-        }
     }
 
     public static class UIInputDialog
