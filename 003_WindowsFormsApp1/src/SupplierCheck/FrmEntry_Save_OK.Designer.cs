@@ -6,15 +6,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-namespace WindowsFormsApp1.SupplierCheck
+namespace WindowsFormsApp1.SupplierOEMOrderReject
 {
     partial class FrmEntry_Save_OK
     {
-        /// <summary>
-        /// 必需的设计器变量。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows 窗体设计器生成的代码
 
         /// <summary>
@@ -25,11 +20,23 @@ namespace WindowsFormsApp1.SupplierCheck
         {
             panel1 = new Panel();
             uiPanel9 = new UIPanel();
-            panel7 = new Panel();
+            panel6 = new Panel();
             uiLabel25 = new UILabel();
             uiSymbolButton1 = new UISymbolButton();
             uiCheckBox6 = new UICheckBox();
             panel5 = new Panel();
+            uiLabel49 = new UILabel();
+            uiLabel46 = new UILabel();
+            uiTextBox26 = new UITextBox();
+            uiLabel45 = new UILabel();
+            uiTextBox24 = new UITextBox();
+            uiLabel44 = new UILabel();
+            uiLabel47 = new UILabel();
+            uiTextBox25 = new UITextBox();
+            uiLabel48 = new UILabel();
+            uiLabel42 = new UILabel();
+            uiTextBox15 = new UITextBox();
+            uiLabel43 = new UILabel();
             uiLabel39 = new UILabel();
             panel4 = new Panel();
             uiLabel41 = new UILabel();
@@ -43,6 +50,7 @@ namespace WindowsFormsApp1.SupplierCheck
             btnInfo = new UISymbolButton();
             uiLabel3 = new UILabel();
             uiPanel1 = new UIPanel();
+            lblAddressID = new UILabel();
             uiSymbolButton6 = new UISymbolButton();
             uiLine2 = new UILine();
             uiTextBox2 = new UITextBox();
@@ -144,7 +152,7 @@ namespace WindowsFormsApp1.SupplierCheck
             uiLine1 = new UILine();
             panel1.SuspendLayout();
             uiPanel9.SuspendLayout();
-            panel7.SuspendLayout();
+            panel6.SuspendLayout();
             panel5.SuspendLayout();
             panel4.SuspendLayout();
             panel2.SuspendLayout();
@@ -180,7 +188,7 @@ namespace WindowsFormsApp1.SupplierCheck
             // 
             // uiPanel9
             // 
-            uiPanel9.Controls.Add(panel7);
+            uiPanel9.Controls.Add(panel6);
             uiPanel9.Controls.Add(panel5);
             uiPanel9.Controls.Add(panel4);
             uiPanel9.Dock = DockStyle.Top;
@@ -189,21 +197,21 @@ namespace WindowsFormsApp1.SupplierCheck
             uiPanel9.Margin = new Padding(4, 5, 4, 5);
             uiPanel9.MinimumSize = new Size(1, 1);
             uiPanel9.Name = "uiPanel9";
-            uiPanel9.Size = new Size(802, 678);
+            uiPanel9.Size = new Size(802, 767);
             uiPanel9.TabIndex = 249;
             uiPanel9.Text = null;
             uiPanel9.TextAlignment = ContentAlignment.MiddleCenter;
             // 
-            // panel7
+            // panel6
             // 
-            panel7.Controls.Add(uiLabel25);
-            panel7.Controls.Add(uiSymbolButton1);
-            panel7.Controls.Add(uiCheckBox6);
-            panel7.Dock = DockStyle.Top;
-            panel7.Location = new Point(0, 545);
-            panel7.Name = "panel7";
-            panel7.Size = new Size(802, 130);
-            panel7.TabIndex = 240;
+            panel6.Controls.Add(uiLabel25);
+            panel6.Controls.Add(uiSymbolButton1);
+            panel6.Controls.Add(uiCheckBox6);
+            panel6.Dock = DockStyle.Top;
+            panel6.Location = new Point(0, 634);
+            panel6.Name = "panel6";
+            panel6.Size = new Size(802, 130);
+            panel6.TabIndex = 240;
             // 
             // uiLabel25
             // 
@@ -246,11 +254,23 @@ namespace WindowsFormsApp1.SupplierCheck
             // 
             // panel5
             // 
+            panel5.Controls.Add(uiLabel49);
+            panel5.Controls.Add(uiLabel46);
+            panel5.Controls.Add(uiTextBox26);
+            panel5.Controls.Add(uiLabel45);
+            panel5.Controls.Add(uiTextBox24);
+            panel5.Controls.Add(uiLabel44);
+            panel5.Controls.Add(uiLabel47);
+            panel5.Controls.Add(uiTextBox25);
+            panel5.Controls.Add(uiLabel48);
+            panel5.Controls.Add(uiLabel42);
+            panel5.Controls.Add(uiTextBox15);
+            panel5.Controls.Add(uiLabel43);
             panel5.Controls.Add(uiLabel39);
             panel5.Dock = DockStyle.Top;
             panel5.Location = new Point(0, 502);
             panel5.Name = "panel5";
-            panel5.Size = new Size(802, 43);
+            panel5.Size = new Size(802, 132);
             panel5.TabIndex = 236;
             // 
             // uiLabel39
@@ -263,6 +283,166 @@ namespace WindowsFormsApp1.SupplierCheck
             uiLabel39.TabIndex = 229;
             uiLabel39.Text = "您选择的是标准合同：";
             uiLabel39.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel49
+            // 
+            uiLabel49.AutoSize = true;
+            uiLabel49.Font = new Font("微软雅黑", 12F);
+            uiLabel49.Location = new Point(356, 87);
+            uiLabel49.Name = "uiLabel49";
+            uiLabel49.Size = new Size(57, 27);
+            uiLabel49.TabIndex = 250;
+            uiLabel49.Text = "金额:";
+            uiLabel49.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel46
+            // 
+            uiLabel46.AutoSize = true;
+            uiLabel46.Font = new Font("微软雅黑", 12F);
+            uiLabel46.Location = new Point(356, 46);
+            uiLabel46.Name = "uiLabel46";
+            uiLabel46.Size = new Size(57, 27);
+            uiLabel46.TabIndex = 249;
+            uiLabel46.Text = "金额:";
+            uiLabel46.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox26
+            // 
+            uiTextBox26.Cursor = Cursors.IBeam;
+            uiTextBox26.Font = new Font("微软雅黑", 12F);
+            uiTextBox26.Location = new Point(416, 84);
+            uiTextBox26.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox26.MinimumSize = new Size(1, 1);
+            uiTextBox26.Name = "uiTextBox26";
+            uiTextBox26.Padding = new Padding(5);
+            uiTextBox26.ShowText = false;
+            uiTextBox26.Size = new Size(142, 34);
+            uiTextBox26.TabIndex = 247;
+            uiTextBox26.Text = "0.00";
+            uiTextBox26.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox26.Type = UITextBox.UIEditType.Double;
+            uiTextBox26.Watermark = "1.00";
+            uiTextBox26.KeyUp += uiTextBox26_KeyUp;
+            // 
+            // uiLabel45
+            // 
+            uiLabel45.AutoSize = true;
+            uiLabel45.Font = new Font("微软雅黑", 12F);
+            uiLabel45.Location = new Point(561, 87);
+            uiLabel45.Name = "uiLabel45";
+            uiLabel45.Size = new Size(32, 27);
+            uiLabel45.TabIndex = 248;
+            uiLabel45.Text = "元";
+            uiLabel45.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox24
+            // 
+            uiTextBox24.Cursor = Cursors.IBeam;
+            uiTextBox24.Font = new Font("微软雅黑", 12F);
+            uiTextBox24.Location = new Point(416, 44);
+            uiTextBox24.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox24.MinimumSize = new Size(1, 1);
+            uiTextBox24.Name = "uiTextBox24";
+            uiTextBox24.Padding = new Padding(5);
+            uiTextBox24.ShowText = false;
+            uiTextBox24.Size = new Size(142, 34);
+            uiTextBox24.TabIndex = 245;
+            uiTextBox24.Text = "0.00";
+            uiTextBox24.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox24.Type = UITextBox.UIEditType.Double;
+            uiTextBox24.Watermark = "1.00";
+            uiTextBox24.KeyUp += uiTextBox24_KeyUp;
+            // 
+            // uiLabel44
+            // 
+            uiLabel44.AutoSize = true;
+            uiLabel44.Font = new Font("微软雅黑", 12F);
+            uiLabel44.Location = new Point(561, 47);
+            uiLabel44.Name = "uiLabel44";
+            uiLabel44.Size = new Size(32, 27);
+            uiLabel44.TabIndex = 246;
+            uiLabel44.Text = "元";
+            uiLabel44.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel47
+            // 
+            uiLabel47.AutoSize = true;
+            uiLabel47.Font = new Font("微软雅黑", 12F);
+            uiLabel47.Location = new Point(298, 88);
+            uiLabel47.Name = "uiLabel47";
+            uiLabel47.Size = new Size(30, 27);
+            uiLabel47.TabIndex = 244;
+            uiLabel47.Text = "%";
+            uiLabel47.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox25
+            // 
+            uiTextBox25.Cursor = Cursors.IBeam;
+            uiTextBox25.Font = new Font("微软雅黑", 12F);
+            uiTextBox25.Location = new Point(194, 84);
+            uiTextBox25.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox25.MinimumSize = new Size(1, 1);
+            uiTextBox25.Name = "uiTextBox25";
+            uiTextBox25.Padding = new Padding(5);
+            uiTextBox25.ShowText = false;
+            uiTextBox25.Size = new Size(97, 34);
+            uiTextBox25.TabIndex = 243;
+            uiTextBox25.Text = "0.00";
+            uiTextBox25.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox25.Type = UITextBox.UIEditType.Double;
+            uiTextBox25.Watermark = "1.00";
+            uiTextBox25.KeyUp += uiTextBox25_KeyUp;
+            // 
+            // uiLabel48
+            // 
+            uiLabel48.AutoSize = true;
+            uiLabel48.Font = new Font("微软雅黑", 12F);
+            uiLabel48.Location = new Point(43, 88);
+            uiLabel48.Name = "uiLabel48";
+            uiLabel48.Size = new Size(144, 27);
+            uiLabel48.TabIndex = 242;
+            uiLabel48.Text = "2、到货后付款";
+            uiLabel48.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiLabel42
+            // 
+            uiLabel42.AutoSize = true;
+            uiLabel42.Font = new Font("微软雅黑", 12F);
+            uiLabel42.Location = new Point(299, 48);
+            uiLabel42.Name = "uiLabel42";
+            uiLabel42.Size = new Size(30, 27);
+            uiLabel42.TabIndex = 241;
+            uiLabel42.Text = "%";
+            uiLabel42.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // uiTextBox15
+            // 
+            uiTextBox15.Cursor = Cursors.IBeam;
+            uiTextBox15.Font = new Font("微软雅黑", 12F);
+            uiTextBox15.Location = new Point(195, 44);
+            uiTextBox15.Margin = new Padding(4, 5, 4, 5);
+            uiTextBox15.MinimumSize = new Size(1, 1);
+            uiTextBox15.Name = "uiTextBox15";
+            uiTextBox15.Padding = new Padding(5);
+            uiTextBox15.ShowText = false;
+            uiTextBox15.Size = new Size(97, 34);
+            uiTextBox15.TabIndex = 240;
+            uiTextBox15.Text = "0.00";
+            uiTextBox15.TextAlignment = ContentAlignment.MiddleLeft;
+            uiTextBox15.Type = UITextBox.UIEditType.Double;
+            uiTextBox15.Watermark = "1.00";
+            uiTextBox15.KeyUp += uiTextBox15_KeyUp;
+            // 
+            // uiLabel43
+            // 
+            uiLabel43.AutoSize = true;
+            uiLabel43.Font = new Font("微软雅黑", 12F);
+            uiLabel43.Location = new Point(44, 48);
+            uiLabel43.Name = "uiLabel43";
+            uiLabel43.Size = new Size(144, 27);
+            uiLabel43.TabIndex = 239;
+            uiLabel43.Text = "1、发货前付款";
+            uiLabel43.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // panel4
             // 
@@ -420,6 +600,7 @@ namespace WindowsFormsApp1.SupplierCheck
             // 
             // uiPanel1
             // 
+            uiPanel1.Controls.Add(lblAddressID);
             uiPanel1.Controls.Add(uiSymbolButton6);
             uiPanel1.Dock = DockStyle.Top;
             uiPanel1.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, 134);
@@ -457,6 +638,18 @@ namespace WindowsFormsApp1.SupplierCheck
             uiSymbolButton6.Text = "添加新地址";
             uiSymbolButton6.TipsFont = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             uiSymbolButton6.Click += uiSymbolButton6_Click;
+            // 
+            // lblAddressID
+            // 
+            lblAddressID.AutoSize = true;
+            lblAddressID.Font = new Font("微软雅黑", 12F);
+            lblAddressID.Location = new Point(359, 9);
+            lblAddressID.Name = "lblAddressID";
+            lblAddressID.Size = new Size(24, 27);
+            lblAddressID.TabIndex = 222;
+            lblAddressID.Text = "0";
+            lblAddressID.TextAlign = ContentAlignment.MiddleLeft;
+            lblAddressID.Visible = false;
             // 
             // uiLine2
             // 
@@ -496,6 +689,7 @@ namespace WindowsFormsApp1.SupplierCheck
             uiCheckBox5.Size = new Size(123, 35);
             uiCheckBox5.TabIndex = 231;
             uiCheckBox5.Text = "专项合同";
+            uiCheckBox5.Click += uiCheckBox5_Click;
             // 
             // uiLabel26
             // 
@@ -520,6 +714,7 @@ namespace WindowsFormsApp1.SupplierCheck
             uiCheckBox3.Size = new Size(161, 35);
             uiCheckBox3.TabIndex = 229;
             uiCheckBox3.Text = "适用标准合同";
+            uiCheckBox3.Click += uiCheckBox3_Click;
             // 
             // uiCheckBox4
             // 
@@ -532,6 +727,7 @@ namespace WindowsFormsApp1.SupplierCheck
             uiCheckBox4.Size = new Size(123, 35);
             uiCheckBox4.TabIndex = 230;
             uiCheckBox4.Text = "无需合同";
+            uiCheckBox4.Click += uiCheckBox4_Click;
             // 
             // uiCheckBox2
             // 
@@ -1974,6 +2170,7 @@ namespace WindowsFormsApp1.SupplierCheck
             uiTextBox14.TextAlignment = ContentAlignment.MiddleLeft;
             uiTextBox14.Type = UITextBox.UIEditType.Double;
             uiTextBox14.Watermark = "1.00";
+            uiTextBox14.TextChanged += uiTextBox14_TextChanged;
             // 
             // uiLabel40
             // 
@@ -2065,8 +2262,8 @@ namespace WindowsFormsApp1.SupplierCheck
             Load += FrmEntry_Save_OK_Load;
             panel1.ResumeLayout(false);
             uiPanel9.ResumeLayout(false);
-            panel7.ResumeLayout(false);
-            panel7.PerformLayout();
+            panel6.ResumeLayout(false);
+            panel6.PerformLayout();
             panel5.ResumeLayout(false);
             panel5.PerformLayout();
             panel4.ResumeLayout(false);
