@@ -36,6 +36,9 @@ namespace Tests
             }
             ResetLocalDatabase();
             Sunny.UI.UIMessages.AutoAnswer = true;
+            // Mono's file dialogs open on these folders and stop with a message box where they are missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures, Environment.SpecialFolderOption.DoNotVerify));
         }
 
         public static void ResetLocalDatabase()
