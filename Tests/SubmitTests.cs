@@ -312,9 +312,49 @@ namespace Tests
 
             Assert.Equal("海南省海口市美兰区" + street, Ui.Field<UILabel>(form, "uiLabel3").Text);
             NoContract(form, "uiCheckBox8_Click");
+            Ui.Field<UITextBox>(form, "uiTextBox2").Text = "周五前送到";
             Ui.Call(form, "uiSymbolButton1_Click");
             Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal(int.Parse(Ui.Field<UILabel>(form, "lblAddressID").Text), Ui.Field<OrderInPutDto>(form, "OrderInPutDto").ResellerAddressId);
+            var order = Ui.Field<OrderInPutDto>(form, "OrderInPutDto");
+            Assert.Equal(int.Parse(Ui.Field<UILabel>(form, "lblAddressID").Text), order.ResellerAddressId);
+            Assert.Equal("海南省海口市美兰区" + street, order.DeliveryAddress);
+            Assert.Equal("周五前送到", order.BuyerRemark);
+        }
+
+        /// <summary>
+        /// The payable of each order form: 656 discounted to 600, less a 100 voucher in the second slot, is 500; a staged
+        /// split typed by amount before or after delivery is taken from it; the voucher keeps its own slot's remark, and
+        /// closing the first slot shows no message. The loaded address is stored as the label shows it.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(WindowsFormsApp1.ResellerShoppingCartMainOK.FrmEntry_Save_OK))]
+        [InlineData(typeof(WindowsFormsApp1.SupplierOEMCarMainOK.FrmEntry_Save_OK))]
+        [InlineData(typeof(WindowsFormsApp1.SupplierOEMOrderReject.FrmEntry_Save_OK))]
+        public void PayableFollowsDiscountAndVouchersAndIsSplitByAmount(Type type)
+        {
+            var form = (Form)Activator.CreateInstance(type, Cart(5), Lines(5));
+            form.Show();
+            var order = Ui.Field<OrderInPutDto>(form, "OrderInPutDto");
+            Assert.Equal(Ui.Field<UILabel>(form, "uiLabel3").Text, order.DeliveryAddress);
+
+            Ui.Field<UITextBox>(form, "uiTextBox14").Text = "600";
+            Assert.Equal(600m, order.TotalActualAmount);
+            Ui.Field<UITextBox>(form, "uiTextBox5").Text = "满减券";
+            Ui.Field<UITextBox>(form, "uiTextBox1").Text = "100";
+            Assert.Equal(500m, order.TotalActualAmount);
+            Assert.Equal("满减券", Ui.Field<List<voucher>>(form, "voucherList").Single().voucherRemark);
+
+            Ui.Field<UITextBox>(form, "uiTextBox24").Text = "125";
+            Ui.Call(form, "uiTextBox24_KeyUp", null, new KeyEventArgs(Keys.D5));
+            Assert.Equal(new[] { 25m, 75m, 375m }, new[] { "uiTextBox15", "uiTextBox25", "uiTextBox26" }.Select(b => decimal.Parse(Ui.Field<UITextBox>(form, b).Text)));
+            Ui.Field<UITextBox>(form, "uiTextBox26").Text = "400";
+            Ui.Call(form, "uiTextBox26_KeyUp", null, new KeyEventArgs(Keys.D0));
+            Assert.Equal(new[] { 20m, 80m, 100m }, new[] { "uiTextBox15", "uiTextBox25", "uiTextBox24" }.Select(b => decimal.Parse(Ui.Field<UITextBox>(form, b).Text)));
+
+            UIMessages.Reset();
+            Ui.Call(form, "uiSymbolButton10_Click");
+            Assert.Null(UIMessages.LastMessage);
+            form.Close();
         }
 
         [Fact]

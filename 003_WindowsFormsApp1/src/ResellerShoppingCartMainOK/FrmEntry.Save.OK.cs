@@ -213,13 +213,13 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
             try
             {
                 decimal b = decimal.Parse(uiTextBox24.Text);
-                if (b >= 0 && b <= OrderInPutDto.TotalAmountMoney)
+                if (b >= 0 && b <= OrderInPutDto.TotalActualAmount)
                 {
-                    uiTextBox26.Text = (OrderInPutDto.TotalAmountMoney - b).ToString("N3");
-                    // With a zero TotalAmountMoney only 0 passes the range check, and this
+                    uiTextBox26.Text = (OrderInPutDto.TotalActualAmount - b).ToString("N3");
+                    // With a zero TotalActualAmount only 0 passes the range check, and this
                     // division then throws after uiTextBox26 has already been set. The catch
                     // leaves both percentage boxes as they were.
-                    uiTextBox15.Text = (b / OrderInPutDto.TotalAmountMoney * 100).ToString();
+                    uiTextBox15.Text = (b / OrderInPutDto.TotalActualAmount * 100).ToString();
                     // Remaining percentage is derived from the text just written to uiTextBox15,
                     // so it follows whatever that box now shows.
                     uiTextBox25.Text = (100 - double.Parse(uiTextBox15.Text)).ToString();
@@ -251,8 +251,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (b >= 0 && b <= OrderInPutDto.TotalActualAmount)
                 {
                     uiTextBox24.Text = (OrderInPutDto.TotalActualAmount - b).ToString("N3");
-                    uiTextBox15.Text = (b / OrderInPutDto.TotalActualAmount * 100).ToString();
-                    uiTextBox25.Text = (100 - double.Parse(uiTextBox15.Text)).ToString();
+                    uiTextBox25.Text = (b / OrderInPutDto.TotalActualAmount * 100).ToString();
+                    uiTextBox15.Text = (100 - double.Parse(uiTextBox25.Text)).ToString();
                 }
                 else
                 {

@@ -20,7 +20,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         {
             // Removes one voucher slot. It clears the amount, hides the slot's panel, shrinks the
             // flow panel, then recomputes the payable amount from what is left in voucherList.
-            uiTextBox10.Text = "0";
+            uiTextBox10.Text = "";
             uiPanel7.Visible = false;
             // The 100 subtracted here must match the 100 added by the add handlers, so the flow
             // panel returns to its earlier height.
@@ -71,7 +71,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         private void uiSymbolButton14_Click(object sender, EventArgs e)
         {
             // Same steps as uiSymbolButton12_Click, for uiTextBox12 and uiPanel8.
-            uiTextBox12.Text = "0";
+            uiTextBox12.Text = "";
             uiPanel8.Visible = false;
             flowLayoutPanel1.Height -= 100; ;
 
@@ -110,7 +110,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         private void uiSymbolButton16_Click(object sender, EventArgs e)
         {
             // Same steps as uiSymbolButton12_Click, for uiTextBox16 and uiPanel10.
-            uiTextBox16.Text = "0";
+            uiTextBox16.Text = "";
             uiPanel10.Visible = false;
             flowLayoutPanel1.Height -= 100; ;
 
@@ -149,7 +149,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         private void uiSymbolButton18_Click(object sender, EventArgs e)
         {
             // Same steps as uiSymbolButton12_Click, for uiTextBox18 and uiPanel11.
-            uiTextBox18.Text = "0";
+            uiTextBox18.Text = "";
             uiPanel11.Visible = false;
             flowLayoutPanel1.Height -= 100; ;
 
@@ -188,7 +188,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         private void uiSymbolButton20_Click(object sender, EventArgs e)
         {
             // Same steps as uiSymbolButton12_Click, for uiTextBox20 and uiPanel12.
-            uiTextBox20.Text = "0";
+            uiTextBox20.Text = "";
             uiPanel12.Visible = false;
             flowLayoutPanel1.Height -= 100; ;
 
@@ -213,7 +213,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         private void uiSymbolButton22_Click(object sender, EventArgs e)
         {
             // Same steps as uiSymbolButton12_Click, for uiTextBox22 and uiPanel13.
-            uiTextBox22.Text = "0";
+            uiTextBox22.Text = "";
             uiPanel13.Visible = false;
             flowLayoutPanel1.Height -= 100;
 
@@ -324,7 +324,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox5.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -373,7 +373,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox7.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -422,7 +422,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox9.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -472,7 +472,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox11.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -523,7 +523,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox13.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -573,7 +573,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox17.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -623,7 +623,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox19.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -673,7 +673,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox21.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -723,7 +723,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
                 voucherModel.voucherAmount = Value;
-                voucherModel.voucherRemark = uiTextBox4.Text;
+                voucherModel.voucherRemark = uiTextBox23.Text;
                 voucherModel.TextName = uITextBox.Name;
                 voucherList.Add(voucherModel);
 
@@ -778,9 +778,9 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                     return;
                 }
                 OrderInPutDto.TotalAmountMoney = decimal.Parse(value);
-                // Only the label follows TotalAmountMoney here. TotalActualAmount and any voucher
-                // deduction are applied when a voucher box or a delete button next recalculates.
-                lblMoney2.Text = OrderInPutDto.TotalAmountMoney.ToString("N3") + "元";
+                // The payable is the new total less the vouchers already entered.
+                OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
+                lblMoney2.Text = OrderInPutDto.TotalActualAmount.ToString("N3") + "元";
 
 
             }

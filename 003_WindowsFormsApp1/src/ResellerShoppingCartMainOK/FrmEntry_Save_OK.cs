@@ -308,8 +308,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                             REGION_NAME = dsarea.Tables[0].Rows[0]["PName"].ToString();
                         }
 
-                        // On load the stored address includes the province, city and region names.
-                        // The two re-query handlers store only the street part.
+                        // The stored address includes the province, city and region names.
                         OrderInPutDto.DeliveryAddress = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
 
 
@@ -386,6 +385,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 OrderInPutDto.Voucher += item.voucherAmount;
             }
             OrderInPutDto.voucherList = voucherList;
+            OrderInPutDto.BuyerRemark = uiTextBox2.Text;
 
 
             //商品类型
@@ -509,9 +509,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                             REGION_NAME = dsarea.Tables[0].Rows[0]["PName"].ToString();
                         }
 
-                        // Only the street part is stored here, while the label shows the full
-                        // name.
-                        OrderInPutDto.DeliveryAddress = jsonObjectdr["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
 
                         uiLabel3.Text = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
                         lblAddressID.Text = jsonObjectdr["id"].ToString();
@@ -574,7 +572,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                             REGION_NAME = dsarea.Tables[0].Rows[0]["PName"].ToString();
                         }
 
-                        OrderInPutDto.DeliveryAddress = jsonObjectdr["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
 
                         uiLabel3.Text = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
                         lblAddressID.Text = jsonObjectdr["id"].ToString();
@@ -604,7 +602,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
         private void uiSymbolButton10_Click(object sender, EventArgs e)
         {
-            uiTextBox3.Text = "0";
+            uiTextBox3.Text = "";
             uiPanel3.Visible = false;
             // The 100 taken off here matches the 100 added when the row was shown.
             flowLayoutPanel1.Height -= 100;
@@ -639,7 +637,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         {
             // This button clears uiTextBox1 and hides uiPanel4; the control numbers do not match
             // one to one.
-            uiTextBox1.Text = "0";
+            uiTextBox1.Text = "";
             uiPanel4.Visible = false;
             flowLayoutPanel1.Height -= 100;
             List<voucher> vouchers = voucherList.Where(x => x.TextName == "uiTextBox1").ToList();
@@ -667,7 +665,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
         private void uiSymbolButton7_Click(object sender, EventArgs e)
         {
-            uiTextBox6.Text = "0";
+            uiTextBox6.Text = "";
             uiPanel5.Visible = false;
             flowLayoutPanel1.Height -= 100;
             List<voucher> vouchers = voucherList.Where(x => x.TextName == "uiTextBox6").ToList();
@@ -695,7 +693,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
         private void uiSymbolButton9_Click(object sender, EventArgs e)
         {
-            uiTextBox8.Text = "0";
+            uiTextBox8.Text = "";
             uiPanel6.Visible = false;
             flowLayoutPanel1.Height -= 100;
             List<voucher> vouchers = voucherList.Where(x => x.TextName == "uiTextBox8").ToList();

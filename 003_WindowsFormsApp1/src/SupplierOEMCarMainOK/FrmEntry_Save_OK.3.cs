@@ -194,15 +194,15 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 // The N3 text written by the other handlers carries group separators, as in
                 // 1,234.500. decimal.Parse accepts these under the current culture.
                 decimal amount = decimal.Parse(this.uiTextBox24.Text);
-                // The advance amount is bounded by TotalAmountMoney, and the percentages below are
+                // The advance amount is bounded by TotalActualAmount, and the percentages below are
                 // derived from that same total.
-                if (amount >= 0 && amount <= OrderInPutDto.TotalAmountMoney)
+                if (amount >= 0 && amount <= OrderInPutDto.TotalActualAmount)
                 {
-                    this.uiTextBox26.Text = (OrderInPutDto.TotalAmountMoney - amount).ToString("N3");
+                    this.uiTextBox26.Text = (OrderInPutDto.TotalActualAmount - amount).ToString("N3");
                     // When the total is zero, the decimal division throws and the catch leaves the
                     // percent fields unchanged. The quotient is not rounded: 250 of 1000 gives 25
                     // and 75, but 1 of 3 gives a long repeating fraction.
-                    this.uiTextBox15.Text = (amount / OrderInPutDto.TotalAmountMoney * 100).ToString();
+                    this.uiTextBox15.Text = (amount / OrderInPutDto.TotalActualAmount * 100).ToString();
                     // The balance percent is read back from the text just written, so it follows
                     // whatever the previous line produced.
                     this.uiTextBox25.Text = (100 - double.Parse(this.uiTextBox15.Text)).ToString();
@@ -230,8 +230,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (amount >= 0 && amount <= OrderInPutDto.TotalActualAmount)
                 {
                     this.uiTextBox24.Text = (OrderInPutDto.TotalActualAmount - amount).ToString("N3");
-                    this.uiTextBox15.Text = (amount / OrderInPutDto.TotalActualAmount * 100).ToString();
-                    this.uiTextBox25.Text = (100 - double.Parse(this.uiTextBox15.Text)).ToString();
+                    this.uiTextBox25.Text = (amount / OrderInPutDto.TotalActualAmount * 100).ToString();
+                    this.uiTextBox15.Text = (100 - double.Parse(this.uiTextBox25.Text)).ToString();
                 }
                 else
                 {

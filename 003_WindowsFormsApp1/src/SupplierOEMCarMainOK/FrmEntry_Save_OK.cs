@@ -367,6 +367,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             }
 
             OrderInPutDto.voucherList = voucherList;
+            OrderInPutDto.BuyerRemark = uiTextBox2.Text;
 
 
             // If neither box is checked, PType keeps its default; if both are, Oem wins.
@@ -483,9 +484,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                         {
                             RegionName = _dsRegion.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        // Unlike Load, DeliveryAddress here holds only the street part, while the
-                        // label still shows the full joined text.
-                        OrderInPutDto.DeliveryAddress = (_jArray["address"].ToString());
+                        OrderInPutDto.DeliveryAddress = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
                         uiLabel3.Text = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
                         lblAddressID.Text = _jArray["id"].ToString();
                     }
@@ -542,7 +541,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                         {
                             RegionName = _dsRegion.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = (_jArray["address"].ToString());
+                        OrderInPutDto.DeliveryAddress = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
                         uiLabel3.Text = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
                         lblAddressID.Text = _jArray["id"].ToString();
                     }
@@ -569,13 +568,13 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
 
         }
         /// <summary>
-        /// This resets the box to "0", hides the row, shrinks the flow panel by 100 and drops the
+        /// This clears the box, hides the row, shrinks the flow panel by 100 and drops the
         /// row's voucher. It then recomputes the payable from TotalAmountMoney. Example: total 1000
         /// with remaining vouchers 200 and 50 gives "750.000 元".
         /// </summary>
         private void uiSymbolButton10_Click(object sender, EventArgs e)
         {
-            uiTextBox3.Text = "0";
+            uiTextBox3.Text = "";
             uiPanel3.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             // Vouchers are matched by TextName, the name of the box they came from. Only the first
@@ -613,7 +612,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
         /// </summary>
         private void uiSymbolButton4_Click(object sender, EventArgs e)
         {
-            uiTextBox1.Text = "0";
+            uiTextBox1.Text = "";
             uiPanel4.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             List<Model.SupplierCheck.voucher> list1 = voucherList.Where(x => x.TextName == "uiTextBox1").ToList();
@@ -648,7 +647,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
         /// </summary>
         private void uiSymbolButton7_Click(object sender, EventArgs e)
         {
-            uiTextBox6.Text = "0";
+            uiTextBox6.Text = "";
             uiPanel5.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             List<Model.SupplierCheck.voucher> list1 = voucherList.Where(x => x.TextName == "uiTextBox6").ToList();
@@ -684,7 +683,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
         /// </summary>
         private void uiSymbolButton9_Click(object sender, EventArgs e)
         {
-            uiTextBox8.Text = "0";
+            uiTextBox8.Text = "";
             uiPanel6.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             List<Model.SupplierCheck.voucher> list1 = voucherList.Where(x => x.TextName == "uiTextBox8").ToList();

@@ -22,7 +22,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             // Closes the voucher row uiPanel7 and drops the entry stored under "uiTextBox10".
             // Panel and box names do not share a number, so keep each close button's panel, box
             // and key string matched when editing.
-            uiTextBox10.Text = "0";
+            uiTextBox10.Text = "";
             uiPanel7.Visible = false;
             // Must stay equal to the +100 applied by the add button for this row, so the list
             // returns to its earlier height.
@@ -75,7 +75,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
         {
             // Follows the same steps as uiSymbolButton12_Click, for row uiPanel8 and key
             // "uiTextBox12".
-            uiTextBox12.Text = "0";
+            uiTextBox12.Text = "";
             uiPanel8.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             var vochers = this.voucherList.Where(x => x.TextName == "uiTextBox12").ToList();
@@ -117,7 +117,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
         {
             // Follows the same steps as uiSymbolButton12_Click, for row uiPanel10 and key
             // "uiTextBox16".
-            uiTextBox16.Text = "0";
+            uiTextBox16.Text = "";
             uiPanel10.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             var vochers = this.voucherList.Where(x => x.TextName == "uiTextBox16").ToList();
@@ -159,7 +159,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
         {
             // Follows the same steps as uiSymbolButton12_Click, for row uiPanel11 and key
             // "uiTextBox18".
-            uiTextBox18.Text = "0";
+            uiTextBox18.Text = "";
             uiPanel11.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             var vochers = this.voucherList.Where(x => x.TextName == "uiTextBox18").ToList();
@@ -202,7 +202,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
         {
             // Follows the same steps as uiSymbolButton12_Click, for row uiPanel12 and key
             // "uiTextBox20".
-            uiTextBox20.Text = "0";
+            uiTextBox20.Text = "";
             uiPanel12.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             var vochers = this.voucherList.Where(x => x.TextName == "uiTextBox20").ToList();
@@ -230,7 +230,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
         {
             // Follows the same steps as uiSymbolButton12_Click, for row uiPanel13 and key
             // "uiTextBox22".
-            uiTextBox22.Text = "0";
+            uiTextBox22.Text = "";
             uiPanel13.Visible = false;
             flowLayoutPanel1.Height = flowLayoutPanel1.Height - 100;
             var vochers = this.voucherList.Where(x => x.TextName == "uiTextBox22").ToList();
@@ -350,7 +350,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox5.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -397,7 +397,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox7.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -444,7 +444,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox9.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -492,7 +492,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox11.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -540,7 +540,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox13.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -588,7 +588,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox17.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -635,7 +635,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox19.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -683,7 +683,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox21.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -730,7 +730,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     return;
                 }
                 v.voucherAmount = money;
-                v.voucherRemark = this.uiTextBox4.Text;
+                v.voucherRemark = this.uiTextBox23.Text;
                 v.TextName = tb.Name;
                 this.voucherList.Add(v);
                 decimal amount = 0m;
@@ -778,11 +778,10 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     this.lblMoney2.Text = "0.00元";
                     return;
                 }
-                // The label shows the new total without subtracting vouchers already in
-                // voucherList, and TotalActualAmount is not set here. It is recomputed only when a
-                // voucher box changes or a voucher row is closed.
+                // The payable is the new total less the vouchers already in voucherList.
                 this.OrderInPutDto.TotalAmountMoney = decimal.Parse(money);
-                this.lblMoney2.Text = this.OrderInPutDto.TotalAmountMoney.ToString("N3") + "元";
+                this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
+                this.lblMoney2.Text = this.OrderInPutDto.TotalActualAmount.ToString("N3") + "元";
 
 
             }

@@ -17,13 +17,13 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
         #region 
        
         /// <summary>
-        /// Removes one voucher row: it zeroes uiTextBox12, hides uiPanel8 and takes back the 100
+        /// Removes one voucher row: it clears uiTextBox12, hides uiPanel8 and takes back the 100
         /// pixels the layout grew by when a row was shown. The explicit Remove by TextName is what
         /// takes the amount out of voucherList, and the total is then recomputed from what is left.
         /// </summary>
         private void uiSymbolButton14_Click(object sender, EventArgs e)
         {
-            uiTextBox12.Text = "0";
+            uiTextBox12.Text = "";
             uiPanel8.Visible = false;
             // Height stays in step with the shown rows only while each row is removed once after
             // being shown. The show handlers add 100 only for a hidden panel, but this line
@@ -65,7 +65,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
         /// </summary>
         private void uiSymbolButton16_Click(object sender, EventArgs e)
         {
-            uiTextBox16.Text = "0";
+            uiTextBox16.Text = "";
             uiPanel10.Visible = false;
             flowLayoutPanel1.Height -= 100;
 
@@ -98,7 +98,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
         /// </summary>
         private void uiSymbolButton18_Click(object sender, EventArgs e)
         {
-            uiTextBox18.Text = "0";
+            uiTextBox18.Text = "";
             uiPanel11.Visible = false;
             flowLayoutPanel1.Height -= 100;
 
@@ -131,7 +131,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
         /// </summary>
         private void uiSymbolButton20_Click(object sender, EventArgs e)
         {
-            uiTextBox20.Text = "0";
+            uiTextBox20.Text = "";
             uiPanel12.Visible = false;
             flowLayoutPanel1.Height -= 100;
 
@@ -155,7 +155,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
         /// </summary>
         private void uiSymbolButton22_Click(object sender, EventArgs e)
         {
-            uiTextBox22.Text = "0";
+            uiTextBox22.Text = "";
             uiPanel13.Visible = false;
             flowLayoutPanel1.Height -= 100;
 
@@ -265,7 +265,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox5.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -309,7 +309,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox7.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -353,7 +353,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox9.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -397,7 +397,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox11.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -441,7 +441,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox13.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -485,7 +485,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox17.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -529,7 +529,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox19.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -573,7 +573,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox21.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -617,7 +617,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     return;
                 }
                 voucher.voucherAmount = voucherAmount;
-                voucher.voucherRemark = uiTextBox4.Text;
+                voucher.voucherRemark = uiTextBox23.Text;
                 voucher.TextName = UITextBox.Name;
                 voucherList.Add(voucher);
 
@@ -684,7 +684,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 // Only a value that passed both checks reaches TotalAmountMoney, and the voucher
                 // handlers compare their sum against it.
                 OrderInPutDto.TotalAmountMoney = decimal.Parse(money);
-                this.lblMoney2.Text = OrderInPutDto.TotalAmountMoney.ToString("N3")+"元";
+                OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
+                this.lblMoney2.Text = OrderInPutDto.TotalActualAmount.ToString("N3")+"元";
             }
             catch
             {

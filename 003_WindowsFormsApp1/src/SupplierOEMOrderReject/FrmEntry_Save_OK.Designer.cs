@@ -176,8 +176,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (value >= 0 && value <= OrderInPutDto.TotalActualAmount)
                 {
                     uiTextBox24.Text = (OrderInPutDto.TotalActualAmount - value).ToString("N3");
-                    uiTextBox15.Text = (value / OrderInPutDto.TotalActualAmount * 100).ToString();
-                    uiTextBox25.Text = (100 - double.Parse(uiTextBox15.Text)).ToString();
+                    uiTextBox25.Text = (value / OrderInPutDto.TotalActualAmount * 100).ToString();
+                    uiTextBox15.Text = (100 - double.Parse(uiTextBox25.Text)).ToString();
                 }
                 else
                 {

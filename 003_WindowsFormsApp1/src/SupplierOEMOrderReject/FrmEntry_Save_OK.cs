@@ -176,7 +176,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     {
                         RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                     }
-                    OrderInPutDto.DeliveryAddress = dezgd1["address"].ToString();
+                    OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
                     uiLabel3.Text = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
                     // The submit handler parses this text back as ResellerAddressId.
                     lblAddressID.Text = dezgd1["id"].ToString();
@@ -206,6 +206,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 OrderInPutDto.AfterMoney = decimal.Parse(uiTextBox26.Text);
                 OrderInPutDto.AfterMoneyTage = uiTextBox25.Text;
                 OrderInPutDto.voucherList = voucherList;
+                OrderInPutDto.BuyerRemark = uiTextBox2.Text;
                 // If both boxes are checked, uiCheckBox2 wins because it is assigned last. If
                 // neither is checked, PType keeps its current value.
                 if (uiCheckBox1.Checked)
@@ -317,7 +318,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                         {
                             RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = dezgd1["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
                         uiLabel3.Text = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
                         lblAddressID.Text = dezgd1["id"].ToString();
                     }
@@ -370,7 +371,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                         {
                             RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = dezgd1["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
                         uiLabel3.Text = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
                         lblAddressID.Text = dezgd1["id"].ToString();
                     }
@@ -398,7 +399,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
         {
             // Clears the text box, hides the panel and shrinks the list by the 100 pixels its add
             // button added.
-            uiTextBox3.Text = "0";
+            uiTextBox3.Text = "";
             uiPanel3.Visible = false;
             flowLayoutPanel1.Height -= 100;
             // A voucher belongs to a panel when its TextName equals the text box name. Only the
@@ -433,7 +434,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
 
         private void uiSymbolButton4_Click(object sender, EventArgs e)
         {
-            uiTextBox1.Text = "0";
+            uiTextBox1.Text = "";
             uiPanel4.Visible = false;
             flowLayoutPanel1.Height -= 100;
             var VoucherListed = voucherList.Where(x => x.TextName == "uiTextBox1").ToList();
@@ -462,7 +463,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
 
         private void uiSymbolButton7_Click(object sender, EventArgs e)
         {
-            uiTextBox6.Text = "0";
+            uiTextBox6.Text = "";
             uiPanel5.Visible = false;
             flowLayoutPanel1.Height -= 100;
             var VoucherListed = voucherList.Where(x => x.TextName == "uiTextBox6").ToList();
@@ -491,7 +492,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
 
         private void uiSymbolButton9_Click(object sender, EventArgs e)
         {
-            uiTextBox8.Text = "0";
+            uiTextBox8.Text = "";
             uiPanel6.Visible = false;
             flowLayoutPanel1.Height -= 100;
             var VoucherListed = voucherList.Where(x => x.TextName == "uiTextBox8").ToList();
@@ -520,7 +521,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
 
         private void uiSymbolButton12_Click(object sender, EventArgs e)
         {
-            uiTextBox10.Text = "0";
+            uiTextBox10.Text = "";
             uiPanel7.Visible = false;
             flowLayoutPanel1.Height -= 100;
             var VoucherListed = voucherList.Where(x => x.TextName == "uiTextBox10").ToList();
