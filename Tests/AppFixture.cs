@@ -21,24 +21,40 @@ namespace Tests
         public AppFixture()
         {
             int port = FreePort();
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs", "ApiServer")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            string dll = Directory.GetFiles(Path.Combine(root, "stubs", "ApiServer", "bin"), "ApiServer.dll", SearchOption.AllDirectories)[0];
-            server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(dll) });
-            server.BeginOutputReadLine();
+            server = StartServer(port, "");
             SetAppSetting("ApiUrl", "http://127.0.0.1:" + port + "/");
-            for (int i = 0; i < 100 && !Listening(port); i++)
-            {
-                Thread.Sleep(200);
-            }
             ResetLocalDatabase();
             Sunny.UI.UIMessages.AutoAnswer = true;
             // Mono's file dialogs open on these folders and stop with a message box where they are missing.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures, Environment.SpecialFolderOption.DoNotVerify));
+        }
+
+        /// <summary>The built server stand-in; its seed.json is beside it.</summary>
+        public static string ServerDll
+        {
+            get
+            {
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(root, "stubs", "ApiServer")))
+                {
+                    root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+                }
+                return Directory.GetFiles(Path.Combine(root, "stubs", "ApiServer", "bin"), "ApiServer.dll", SearchOption.AllDirectories)[0];
+            }
+        }
+
+        /// <summary>Starts the server stand-in on the port, with more arguments (e.g. --seed=file), and waits until it listens.</summary>
+        public static Process StartServer(int port, string args)
+        {
+            string dll = ServerDll;
+            var p = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " " + args) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetDirectoryName(dll) });
+            p.BeginOutputReadLine();
+            for (int i = 0; i < 100 && !Listening(port); i++)
+            {
+                Thread.Sleep(200);
+            }
+            return p;
         }
 
         public static void ResetLocalDatabase()
@@ -49,7 +65,7 @@ namespace Tests
         /// <summary>
         /// Mono reads the configuration file once per process, so the loaded appSettings section itself is changed.
         /// </summary>
-        private static void SetAppSetting(string key, string value)
+        public static void SetAppSetting(string key, string value)
         {
             object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             var loaded = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(system);
@@ -71,7 +87,7 @@ namespace Tests
             }
         }
 
-        private static int FreePort()
+        public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -1,3 +1,10 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using ModelServer;
 using Sunny.UI;
@@ -45,6 +52,63 @@ namespace Tests
             Assert.Equal(DialogResult.OK, next.DialogResult);
             Assert.Equal(units, new DAL.ProductUnit().GetList("").Tables[0].Rows.Count);
             next.Close();
+        }
+
+        [DllImport("libc")] private static extern int dup(int fd);
+        [DllImport("libc")] private static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] private static extern int close(int fd);
+
+        [Fact]
+        public void NewerVersionOnTheServerEndsTheProgramOnOkAndStartsTheUpdater()
+        {
+            // The server stand-in with another edition than the login's V1.0.8.
+            string seed = Path.GetTempFileName();
+            File.WriteAllText(seed, File.ReadAllText(Path.Combine(Path.GetDirectoryName(AppFixture.ServerDll), "seed.json")).Replace("\"V1.0.8\"", "\"V1.0.9\""));
+            int port = AppFixture.FreePort();
+            Process server = AppFixture.StartServer(port, "--seed=" + seed);
+            string apiUrl = ConfigurationManager.AppSettings["ApiUrl"];
+            AppFixture.SetAppSetting("ApiUrl", "http://127.0.0.1:" + port + "/");
+            // OK on the question; a login window, should the program go on to it, is closed so that the test ends.
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.Text == "询问") f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK")?.PerformClick();
+                    else if (f is Login) f.Close();
+                }
+            };
+            // The updater inherits the program's console: it goes to a file here.
+            string console = Path.GetTempFileName();
+            int saved = dup(1);
+            try
+            {
+                answer.Start();
+                using (var file = new FileStream(console, FileMode.Create))
+                {
+                    dup2(file.SafeFileHandle.DangerousGetHandle().ToInt32(), 1);
+                    typeof(Login).Assembly.EntryPoint.Invoke(null, null);
+                }
+            }
+            finally
+            {
+                // Mono leaves Application.Exit's quit message queued, where it would end the next test's dialog.
+                Application.DoEvents();
+                dup2(saved, 1);
+                close(saved);
+                answer.Dispose();
+                AppFixture.SetAppSetting("ApiUrl", apiUrl);
+                server.Kill();
+                File.Delete(seed);
+            }
+
+            for (int i = 0; i < 50 && File.ReadAllText(console) == ""; i++)
+            {
+                Thread.Sleep(100);
+            }
+            string output = File.ReadAllText(console);
+            File.Delete(console);
+            Assert.Contains("WinUpdate stand-in", output);
         }
 
         [Fact]

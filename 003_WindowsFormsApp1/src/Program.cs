@@ -15,8 +15,16 @@ namespace WindowsFormsApp1
             Application.SetCompatibleTextRenderingDefault(false);
             using (Login login = new Login())
             {
-                if (login.ShowDialog() != DialogResult.OK)
+                try
                 {
+                    if (login.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
+                }
+                catch (ObjectDisposedException) when (login.IsDisposed)
+                {
+                    //版本更新：登录窗口加载时 Application.Exit() 已关闭并释放了登录窗口（Mono 的 ShowDialog 随后抛出此异常），程序结束
                     return;
                 }
             }
