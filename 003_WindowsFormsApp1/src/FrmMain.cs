@@ -18,7 +18,7 @@ namespace WindowsFormsApp1
             ClientSize = new System.Drawing.Size(1280, 800);
             AddGroup("商品", new FListNO(), new FListOK(), new DuiBi.FrmList());
             AddGroup("报价", new FrmShopList(), new FrmShopQuoteContinue(), new FrmShopListOK());
-            AddGroup("订单", new SupplierOEM.FrmList(), new QuotedPrice.Fapprove());
+            AddGroup("订单", new SupplierOEM.FrmList(), new QuotedPrice.Fapprove(), new ResellerShoppingCartMain.FrmList());
             Controls.Add(host);
             Controls.Add(menu);
             MainMenuStrip = menu;

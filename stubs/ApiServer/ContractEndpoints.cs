@@ -80,9 +80,13 @@ public static class ContractEndpoints
                 ["maxUnit"] = f[11], ["amount"] = J.N(amount) });
         }
         if (lines.Count == 0) return Api.Write(false, "请选择下单商品");
-        order ??= store.Add("orders", new JsonObject { ["companyId"] = r.CompanyId, ["cartMainId"] = cartId, ["createTime"] = DateTime.Now.ToString("s") });
+        // With no saved cart the order is placed from the company's approved cart with the supplier, else from a new
+        // cart main: the id by which the order list and the re-editing screens (E37, E41) know the order.
+        cart ??= OrderEndpoints.ApprovedCart(store, r.CompanyId, d.Int("AffiliatedCompanyId")) ?? store.Add("carts", new JsonObject { ["companyId"] = r.CompanyId,
+            ["supplierId"] = d.Int("AffiliatedCompanyId"), ["isFoundry"] = d.Int("IsFoundry"), ["userId"] = r.UserId, ["createTime"] = DateTime.Now.ToString("s") });
+        order ??= store.Add("orders", new JsonObject { ["companyId"] = r.CompanyId, ["cartMainId"] = cart.Int("id"), ["createTime"] = DateTime.Now.ToString("s") });
         foreach (string f in OrderFields) order[f] = d.Node(f)?.DeepClone();
-        order["supplierId"] = cart?.Int("supplierId") ?? d.Int("AffiliatedCompanyId");
+        order["supplierId"] = cart.Int("supplierId");
         order["userId"] = r.UserId;
         order["status"] = 0;
         order["TotalAmount"] = J.N(lines.Sum(l => l.Dec("amount")));
@@ -91,7 +95,19 @@ public static class ContractEndpoints
         order["images"] = Images(d.Node("resellerShoppingCartMainContractImgs"), "title", "path");
         foreach (JsonObject old in store.All("orderLines").Where(l => l.Int("orderId") == order.Int("id")).ToList()) store.Remove("orderLines", old.Int("id"));
         foreach (JsonObject l in lines) { l["orderId"] = order.Int("id"); store.Add("orderLines", l); }
-        if (cart != null) cart["status"] = 1;
+        // The cart's lines follow the order's final quantities (ShopCarCount), as E37 gives them back for re-editing.
+        var cartLines = OrderEndpoints.Lines(store, cart.Int("id")).ToList();
+        foreach (JsonObject old in cartLines.Where(c => !lines.Any(l => l.Int("productId") == c.Int("ProductId")))) store.Remove("cartLines", old.Int("id"));
+        foreach (JsonObject l in lines)
+        {
+            JsonObject p = store.Find("products", l.Int("productId")), c = cartLines.FirstOrDefault(x => x.Int("ProductId") == l.Int("productId"));
+            c ??= store.Add("cartLines", new JsonObject { ["cartMainId"] = cart.Int("id"), ["ProductId"] = l.Int("productId"), ["BrandId"] = p?.Int("brandId") ?? 0,
+                ["ProductCode"] = l.Str("productCode"), ["ProductName"] = l.Str("productName"), ["SellUnit"] = l.Str("sellUnit"), ["MaxUnit"] = l.Str("maxUnit"),
+                ["MinUnit"] = l.Str("minUnit"), ["StepLength"] = l.Node("stepLength").DeepClone(), ["Price"] = l.Node("price").DeepClone(),
+                ["InitialShopCarCount"] = l.Node("count").DeepClone(), ["PackingType"] = p?.Int("packingType") ?? 1, ["Specification"] = l.Str("specification") });
+            c["ShopCarCount"] = l.Node("count").DeepClone();
+        }
+        cart["status"] = 1;
         return Api.Ok(new JsonObject { ["states"] = true, ["tips"] = "", ["id"] = order.Int("id") });
     }
 
@@ -141,6 +157,16 @@ public static class ContractEndpoints
                 && o.Int("cartMainId") == r.Data.Int("ResellerShoppingCartMainID"));
             return order == null ? Api.Write(false, "订单不存在") : SaveOrder(store, r, order);
         });
+
+        // The company's orders (采购单 list, Model.ResellerShoppingCartMain.ResellerShoppingCartMainModel), newest first; id = the cart main.
+        app.MapApi("api/ResellerApp/PlaceAndOrder/GetResellerShoppingCartMainList", r => Api.Ok(Api.List(store.Live("orders")
+            .Where(o => o.Int("companyId") == r.CompanyId).OrderByDescending(o => o.Int("id"))
+            .Select(o => (JsonNode)new JsonObject
+            {
+                ["id"] = o.Int("cartMainId"), ["createTime"] = o.Str("createTime"), ["supplierID"] = o.Int("supplierId"),
+                ["supplierName"] = store.Find("companies", o.Int("supplierId"))?.Str("companyName") ?? "",
+                ["userName"] = store.Find("accounts", o.Int("userId"))?.Str("fullName") ?? "", ["type"] = o.Int("Type"),
+            }))));
 
         // E43/E45 create and change a contract; E44 one contract; the list of a supplier's contracts (Contract.FrmList).
         app.MapApi("api/ResellerApp/OrderContractInfo/OrderContractAdd", r =>

@@ -1,7 +1,8 @@
 // Stand-in for the remote server the WinForms client talks to (NOT the real server).
 // Purchasing (E31-E38, E42) and the purchase-approval chain (E46-E48) of /work/shared/spec/server-api.md.
 // The reseller's carts with its suppliers. A cart ("carts": companyId, supplierId, supplierName,
-// isFoundry, status 0 open / 1 ordered) holds lines ("cartLines": cartMainId + the ResellerShoppingCart fields).
+// isFoundry, status 0 open / 1 ordered / 2 approved by the company's approvers, outside the client) holds lines
+// ("cartLines": cartMainId + the ResellerShoppingCart fields).
 using System.Text.Json.Nodes;
 
 public static class OrderEndpoints
@@ -25,6 +26,9 @@ public static class OrderEndpoints
 
     public static JsonObject OpenCart(Store store, int companyId, int supplierId) => store.Live("carts")
         .LastOrDefault(c => c.Int("companyId") == companyId && c.Int("supplierId") == supplierId && c.Int("status") == 0);
+
+    public static JsonObject ApprovedCart(Store store, int companyId, int supplierId) => store.Live("carts")
+        .LastOrDefault(c => c.Int("companyId") == companyId && c.Int("supplierId") == supplierId && c.Int("status") == 2);
 
     public static IEnumerable<JsonObject> Lines(Store store, int cartMainId) =>
         store.Live("cartLines").Where(l => l.Int("cartMainId") == cartMainId).OrderBy(l => l.Int("id"));
@@ -66,7 +70,8 @@ public static class OrderEndpoints
             Products(store, SupplierProducts(store, r.Data.Int("customerID"), r.Data.Int("brandID"))));
 
         // E42 the company's OEM suppliers (IsFoundry 1) whose name holds Keyword, one row per supplier with its
-        // brands and products; stauts 2 ("编辑") while an open cart with the supplier exists, else the relation's.
+        // brands and products; stauts 2 ("编辑") while an open cart with the supplier exists, 3 while an approved one
+        // does, else the relation's.
         app.MapApi("api/ResellerApp/ProductOwnInfo/OrderProductListOEM", r =>
         {
             bool foundry = r.Data.Int("IsFoundry") == 1;
@@ -88,7 +93,8 @@ public static class OrderEndpoints
                         ["detailedAddress"] = x.Co.Str("detailedAddress") ?? "",
                         ["type"] = x.Co.Int("type"),
                         ["isStop"] = x.Rel.Bool("isStop") || x.Co.Bool("isStop"),
-                        ["stauts"] = OpenCart(store, r.CompanyId, x.Co.Int("id")) != null ? 2 : x.Rel.Int("stauts"),
+                        ["stauts"] = OpenCart(store, r.CompanyId, x.Co.Int("id")) != null ? 2
+                            : ApprovedCart(store, r.CompanyId, x.Co.Int("id")) != null ? 3 : x.Rel.Int("stauts"),
                         ["purchaseApprove"] = x.Co.Bool("purchaseApprove"),
                         ["freight"] = x.Rel.Str("freight") ?? "",
                     };

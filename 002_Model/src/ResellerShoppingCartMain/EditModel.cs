@@ -30,6 +30,11 @@ namespace Model.ResellerShoppingCartMain
         /// 操作
         /// </summary>
         public int Type { set; get; }
+
+        /// <summary>
+        /// 是否需采购审批（采购单已审批）
+        /// </summary>
+        public bool PurchaseApprove { set; get; }
     }
 
 }

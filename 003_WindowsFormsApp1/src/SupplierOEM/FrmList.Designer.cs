@@ -28,6 +28,7 @@ namespace WindowsFormsApp1.SupplierOEM
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -50,6 +51,8 @@ namespace WindowsFormsApp1.SupplierOEM
             this.stauts = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PurchaseApprove = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.parentCompanyId = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.仓库核对ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.uiPanel1.SuspendLayout();
             this.uiPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Conveyancer)).BeginInit();
@@ -187,6 +190,7 @@ namespace WindowsFormsApp1.SupplierOEM
             this.dgv_Conveyancer.Size = new System.Drawing.Size(1055, 441);
             this.dgv_Conveyancer.TabIndex = 80;
             this.dgv_Conveyancer.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Conveyancer_CellClick);
+            this.dgv_Conveyancer.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_Conveyancer_CellMouseUp);
             // 
             // ID
             // 
@@ -305,6 +309,18 @@ namespace WindowsFormsApp1.SupplierOEM
             this.parentCompanyId.Visible = false;
             this.parentCompanyId.Width = 125;
             // 
+            // contextMenuStrip1
+            // 
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.仓库核对ToolStripMenuItem});
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            // 
+            // 仓库核对ToolStripMenuItem
+            // 
+            this.仓库核对ToolStripMenuItem.Name = "仓库核对ToolStripMenuItem";
+            this.仓库核对ToolStripMenuItem.Text = "仓库核对";
+            this.仓库核对ToolStripMenuItem.Click += new System.EventHandler(this.仓库核对ToolStripMenuItem_Click);
+            // 
             // FrmList
             // 
             this.AllowShowTitle = true;
@@ -344,5 +360,7 @@ namespace WindowsFormsApp1.SupplierOEM
         private System.Windows.Forms.DataGridViewTextBoxColumn stauts;
         private System.Windows.Forms.DataGridViewTextBoxColumn PurchaseApprove;
         private System.Windows.Forms.DataGridViewTextBoxColumn parentCompanyId;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem 仓库核对ToolStripMenuItem;
     }
 }

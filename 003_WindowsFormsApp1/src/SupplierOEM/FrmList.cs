@@ -16,6 +16,7 @@ namespace WindowsFormsApp1.SupplierOEM
         /// last successful response.
         /// </summary>
         private List<OrderProductListOEMOutput> OrderProductListOEMOutput = new List<OrderProductListOEMOutput>(); 
+        private int RowIndex;
         public FrmList()
         {
             InitializeComponent();
@@ -196,6 +197,8 @@ namespace WindowsFormsApp1.SupplierOEM
                                         chuanzhi.SupplierName = dgv_Conveyancer.Rows[e.RowIndex].Cells["companyName"].Value.ToString();
                                         chuanzhi.freight = dgv_Conveyancer.Rows[e.RowIndex].Cells["freight"].Value.ToString();
                                         chuanzhi.Type = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["type"].Value.ToString());
+                                        // The approved cart is ordered with the OEM order form.
+                                        chuanzhi.PurchaseApprove = Supplier.PurchaseApprove;
                                         var frm = new SupplierOrderReject.FrmEntry(chuanzhi);
 
                                         frm.ShowDialog();
@@ -249,6 +252,36 @@ namespace WindowsFormsApp1.SupplierOEM
             catch
             {
 
+            }
+        }
+
+        /// <summary>
+        /// A right click on a row with a saved cart (编辑) opens the menu 仓库核对 for that row.
+        /// </summary>
+        private void dgv_Conveyancer_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && dgv_Conveyancer.Rows[e.RowIndex].Cells["添加"].Value.ToString() == "编辑")
+            {
+                RowIndex = e.RowIndex;
+                dgv_Conveyancer.Rows[e.RowIndex].Selected = true;
+                this.contextMenuStrip1.Show(Cursor.Position);//以鼠标为左上角显示右键菜单
+            }
+        }
+
+        /// <summary>
+        /// Warehouse check of the row's saved cart; OK reloads the list.
+        /// </summary>
+        private void 仓库核对ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GetSupplierOut Supplier = new GetSupplierOut();
+            Supplier.SupplierId = int.Parse(dgv_Conveyancer.Rows[RowIndex].Cells["ID"].Value.ToString());
+            Supplier.SupplierName = dgv_Conveyancer.Rows[RowIndex].Cells["companyName"].Value.ToString();
+            Supplier.Edit = 1;
+            var frm = new Storehouse.FrmEntry(Supplier);
+            frm.ShowDialog();
+            if (frm.DialogResult == DialogResult.OK)
+            {
+                BingDing(uiTextBox1.Text.Trim());
             }
         }
     }

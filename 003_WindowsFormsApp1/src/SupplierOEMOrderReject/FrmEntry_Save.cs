@@ -259,10 +259,11 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
         private void uiSymbolButton2_Click(object sender, EventArgs e)
         {
             // The confirm dialog gets the same model and cart list this form was built with: a new
-            // order (no cart main yet, ID 0) is placed with the order form, a rejected one resubmitted.
-            UIForm frmEntry_Save_OK = this.GetEditModel.ID == 0
-                ? (UIForm)new ResellerShoppingCartMainOK.FrmEntry_Save_OK(this.GetEditModel, this.resellerShoppingCartList)
-                : new FrmEntry_Save_OK(this.GetEditModel,this.resellerShoppingCartList);
+            // order (no cart main yet, ID 0) is placed with the order form (the OEM one for an approved
+            // cart), a rejected one resubmitted.
+            UIForm frmEntry_Save_OK = this.GetEditModel.ID != 0 ? new FrmEntry_Save_OK(this.GetEditModel, this.resellerShoppingCartList)
+                : this.GetEditModel.PurchaseApprove ? new SupplierOEMCarMainOK.FrmEntry_Save_OK(this.GetEditModel, this.resellerShoppingCartList)
+                : (UIForm)new ResellerShoppingCartMainOK.FrmEntry_Save_OK(this.GetEditModel, this.resellerShoppingCartList);
             frmEntry_Save_OK.ShowDialog();
             // The form closes with OK only when the confirm dialog returns OK. Otherwise it stays
             // open on this screen.
