@@ -13,18 +13,20 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 5: the approval chain, starting an OEM order, order entry, the warehouse check and the order
-    /// forms (jobs J21-J25, J28), driven through the program's own pages and dialogs.
+    /// The approval chain, starting an OEM order, order entry, the warehouse check, the order forms and
+    /// re-editing a placed order (jobs J21-J29), driven through the program's own pages and dialogs.
     /// </summary>
     [Collection("app")]
     public class OrderTests : IDisposable
     {
         private const int OemSupplier = 5;   // 海南岛韵食品代工有限公司: purchase approval, brand 岛韵, products 11 and 12
+        // 海南椰乡食品代工有限公司 (8): purchase approval, an approved cart in the seed, brand 椰乡, products 16 and 17
         private readonly List<Form> opened = new List<Form>();
 
         public OrderTests()
         {
             LogIn("demo", "demo123");
+            UIMessages.Reset();
         }
 
         public void Dispose()
@@ -124,37 +126,87 @@ namespace Tests
             Assert.Equal(8m, (decimal)cart[12]["initialShopCarCount"]);
         }
 
-        /// <summary>Storehouse.FrmEntry is opened by no screen of the first commit: built here as a warehouse list would.</summary>
         [Fact]
-        public void J24_WarehouseCheckStoresTheCheckedQuantitiesOfTheSavedCart()
+        public void J24_WarehouseCheckFromTheRightClickMenuStoresTheCheckedQuantitiesOfTheSavedCart()
         {
             SaveCart(OemSupplier, 4, 6);
-            var form = Show(new WindowsFormsApp1.Storehouse.FrmEntry(new GetSupplierOut { SupplierId = OemSupplier, SupplierName = "海南岛韵食品代工有限公司", Edit = 1 }));
-            ClickBrand(form, "岛韵");
-            Assert.Equal("4", Cell(form, 11, "录入员录入数据"));
-            DataGridView grid = Ui.Field<UIDataGridView>(form, "dgv_Conveyancer");
-            int row = Row(grid, "ProductId", 11);
-            grid.CurrentCell = grid.Rows[row].Cells["录入员录入数据"];
-            Ui.Call(form, "dgv_Conveyancer_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["录入员录入数据"].Index, row));
-            Assert.Equal("4", Cell(form, 11, "Num"));
-            Enter(form, 11, "Num", "4");
-            Enter(form, 12, "Num", "5");
+            var list = OpenPage<WindowsFormsApp1.SupplierOEM.FrmList>("发起订货单");
+            Ui.Call(list, "uiSymbolButton2_Click");
+            DataGridView grid = Ui.Field<DataGridView>(list, "dgv_Conveyancer");
+            int row = Row(grid, "companyName", "海南岛韵食品代工有限公司（离线）");
+            Ui.Call(list, "dgv_Conveyancer_CellMouseUp", grid, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            var menu = Ui.Field<ContextMenuStrip>(list, "contextMenuStrip1");
+            Assert.True(menu.Visible);
 
-            string label = null;
-            var save = WhenShown<WindowsFormsApp1.SupplierOEMCarMain.FrmEntry_Save>(s =>
+            var check = WhenShown<WindowsFormsApp1.Storehouse.FrmEntry>(form =>
             {
-                label = Ui.Field<UILabel>(s, "uiLabel3").Text;
-                Ui.Call(s, "uiSymbolButton2_Click");
+                ClickBrand(form, "岛韵");
+                Assert.Equal("4", Cell(form, 11, "录入员录入数据"));
+                DataGridView g = Ui.Field<UIDataGridView>(form, "dgv_Conveyancer");
+                int r = Row(g, "ProductId", 11);
+                g.CurrentCell = g.Rows[r].Cells["录入员录入数据"];
+                Ui.Call(form, "dgv_Conveyancer_CellContentClick", g, new DataGridViewCellEventArgs(g.Columns["录入员录入数据"].Index, r));
+                Assert.Equal("4", Cell(form, 11, "Num"));
+                Enter(form, 11, "Num", "4");
+                Enter(form, 12, "Num", "5");
+                var save = WhenShown<WindowsFormsApp1.SupplierOEMCarMain.FrmEntry_Save>(s =>
+                {
+                    Assert.Equal("当前商品条数：2条", Ui.Field<UILabel>(s, "uiLabel3").Text);
+                    Ui.Call(s, "uiSymbolButton2_Click");
+                });
+                Ui.Call(form, "uiButton4_Click");
+                save.Check();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
             });
-            Ui.Call(form, "uiButton4_Click");
-            save.Check();
+            menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "仓库核对").PerformClick();
+            menu.Close();
+            check.Check();
 
-            Assert.Equal("当前商品条数：2条", label);
-            Assert.Equal(DialogResult.OK, form.DialogResult);
             var cart = OpenCart(OemSupplier);
             Assert.Equal(4m, (decimal)cart[11]["checkedShopCarCount"]);
             Assert.Equal(5m, (decimal)cart[12]["checkedShopCarCount"]);
             Assert.True((bool)cart[12]["isChecked"]);
+        }
+
+        /// <summary>A supplier with purchase approval shows status 3 for its approved cart; that row's order goes to the OEM order form.</summary>
+        [Fact]
+        public void J27_ApprovedOemCartIsEnteredReviewedAndPlacedWithTheOemOrderForm()
+        {
+            EnsureApprovalChain();
+            UIMessages.Reset();
+            var list = OpenPage<WindowsFormsApp1.SupplierOEM.FrmList>("发起订货单");
+            Ui.Field<UITextBox>(list, "uiTextBox1").Text = "椰乡";
+            Ui.Call(list, "uiSymbolButton1_Click");
+            DataGridView grid = Ui.Field<DataGridView>(list, "dgv_Conveyancer");
+            Assert.Equal("3", grid.Rows[0].Cells["stauts"].Value.ToString());
+
+            Model.SupplierCheck.OrderInPutDto order = null;
+            var entry = WhenShown<WindowsFormsApp1.SupplierOrderReject.FrmEntry>(form =>
+            {
+                ClickBrand(form, "椰乡");
+                Enter(form, 16, "Num", "6");
+                Enter(form, 17, "Num", "10");
+                var save = WhenShown<WindowsFormsApp1.SupplierOEMOrderReject.FrmEntry_Save>(s =>
+                {
+                    var submit = WhenShown<WindowsFormsApp1.SupplierOEMCarMainOK.FrmEntry_Save_OK>(o =>
+                    {
+                        NoContract(o);
+                        Ui.Call(o, "uiSymbolButton1_Click");
+                        order = Ui.Field<Model.SupplierCheck.OrderInPutDto>(o, "OrderInPutDto");
+                    });
+                    Ui.Call(s, "uiSymbolButton2_Click");
+                    submit.Check();
+                });
+                Ui.Call(form, "uiButton4_Click");
+                save.Check();
+            });
+            Ui.Call(list, "dgv_Conveyancer_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["添加"].Index, 0));
+            entry.Check();
+
+            Assert.Equal("成功", UIMessages.LastMessage);
+            Assert.Equal(1, order.IsFoundry);
+            Assert.Equal(3, order.ContractType);
+            Assert.Equal(6 * 180m + 10 * 66m, order.TotalAmount);
         }
 
         /// <summary>Rows without purchase approval open the order form of an EditModel (the grid now hands on freight).</summary>
@@ -198,26 +250,43 @@ namespace Tests
             Assert.Contains((2 * 160m + 3 * 220m + 4 * 192m).ToString("N3"), orderTotal);
         }
 
-        /// <summary>An uncompleted order (a saved cart) is loaded by its id and its quantities changed.</summary>
+        /// <summary>A placed order is opened from the 采购单 page, a quantity changed and the order resubmitted.</summary>
         [Fact]
-        public void J28_UncompletedOrderIsLoadedByIdAndChanged()
+        public void J28_J29_PlacedOrderIsReEditedFromThePurchaseOrderPageAndResubmitted()
         {
-            int cartId = SaveCart(OemSupplier, 4, 6);
-            var form = Show(new WindowsFormsApp1.SupplierOrderReject.FrmEntry(new Model.ResellerShoppingCartMain.EditModel { ID = cartId, SupplierID = OemSupplier, SupplierName = "海南岛韵食品代工有限公司", Type = 0 }));
-            ClickBrand(form, "岛韵");
-            Assert.Equal("4(箱)", Cell(form, 11, "录入数据"));
-            Enter(form, 12, "Num", "9");
+            PlaceOrder(4, 6);
+            var page = OpenPage<WindowsFormsApp1.ResellerShoppingCartMain.FrmList>("采购单");
+            DataGridView grid = Ui.Field<DataGridView>(page, "dgv_Conveyancer");
+            Assert.Equal("海南岛韵食品代工有限公司", grid.Rows[0].Cells["SupplierName"].Value);
+            int cartId = (int)grid.Rows[0].Cells["ID"].Value;
 
-            string count = null;
-            var save = WhenShown<WindowsFormsApp1.SupplierOEMOrderReject.FrmEntry_Save>(s =>
+            var entry = WhenShown<WindowsFormsApp1.SupplierOrderReject.FrmEntry>(form =>
             {
-                count = Ui.Field<UIDataGridViewFooter>(s, "uiDataGridViewFooter1")["最终核对数量"];
-                Ui.Call(s, "btnError_Click");
+                ClickBrand(form, "岛韵");
+                Assert.Equal("4(箱)", Cell(form, 11, "录入数据"));
+                Enter(form, 12, "Num", "9");
+                var save = WhenShown<WindowsFormsApp1.SupplierOEMOrderReject.FrmEntry_Save>(s =>
+                {
+                    Assert.Equal("13", Ui.Field<UIDataGridViewFooter>(s, "uiDataGridViewFooter1")["最终核对数量"]);
+                    var resubmit = WhenShown<WindowsFormsApp1.SupplierOEMOrderReject.FrmEntry_Save_OK>(o =>
+                    {
+                        Assert.Equal((4 * 120m + 9 * 28m).ToString("N3") + "元", Ui.Field<UILabel>(o, "lblMoney1").Text);
+                        NoContract(o);
+                        Ui.Call(o, "uiSymbolButton1_Click");
+                    });
+                    Ui.Call(s, "uiSymbolButton2_Click");
+                    resubmit.Check();
+                });
+                Ui.Call(form, "uiButton4_Click");
+                save.Check();
             });
-            Ui.Call(form, "uiButton4_Click");
-            save.Check();
+            Ui.Call(page, "dgv_Conveyancer_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Edit"].Index, 0));
+            entry.Check();
 
-            Assert.Equal("13", count);
+            Assert.Equal("成功", UIMessages.LastMessage);
+            string reply = Common.APIService.HttpPost("api/ResellerApp/PlaceAndOrder/GetUnCompletedOrderDetail", "{\"data\":{\"id\":" + cartId + "}}", ModelServer.UserInfo.token);
+            var lines = JArray.Parse(JObject.Parse(reply)["result"].ToString()).ToDictionary(l => (int)l["productId"]);
+            Assert.Equal(9m, (decimal)lines[12]["shopCarCount"]);
         }
 
         [Fact]
@@ -341,6 +410,23 @@ namespace Tests
             JObject reply = JObject.Parse(Common.APIService.HttpPost("/api/ResellerApp/PlaceAndOrder/PlaceAndOrderShoppingCartEdit", JsonConvert.SerializeObject(body), ModelServer.UserInfo.token));
             Assert.True((bool)reply["result"]["states"]);
             return (int)reply["result"]["id"];
+        }
+
+        /// <summary>Places an order of products 11 and 12 of the OEM supplier through E40, as the order form does with no saved cart (setup).</summary>
+        private static void PlaceOrder(decimal qty11, decimal qty12)
+        {
+            var order = new Model.SupplierCheck.OrderInPutDto { CompanyId = OemSupplier, AffiliatedCompanyId = OemSupplier, ContractType = 3, ResellerAddressId = 1, IsFoundry = 1,
+                BookIngs = "11|6972345600018|岛韵椰香薄脆饼干200g|箱|200g|120|120|" + qty11 + "||15|盒|箱,12|6972345600025|岛韵天然矿泉水550ml|箱|550ml|28|28|" + qty12 + "||24|瓶|箱," };
+            string reply = Common.APIService.HttpPost("/api/ResellerApp/PlaceAndOrder/PlaceAndOrderNewOrderSave", JsonConvert.SerializeObject(new Model.SupplierCheck.OrderInPutDtoData { data = order }), ModelServer.UserInfo.token);
+            Assert.True((bool)JObject.Parse(reply)["result"]["states"]);
+        }
+
+        /// <summary>无需合同 on an order form, with the no-contract dialog's defaults.</summary>
+        private static void NoContract(Form orderForm)
+        {
+            var dialog = WhenShown<WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract.Add>(d => Ui.Call(d, "uiSymbolButton1_Click"));
+            Ui.Call(orderForm, "uiCheckBox4_Click");
+            dialog.Check();
         }
 
         /// <summary>The open cart with a supplier (E36) by product id.</summary>

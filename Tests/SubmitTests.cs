@@ -22,8 +22,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Order submission (J26, J27, J29) and the contract dialogs (J30-J32). Each order is made from a cart
-    /// saved through E38 and opened the way the order-entry screens open it: new FrmEntry_Save_OK(cart main, cart lines).
+    /// Order submission (J26) and the contract dialogs (J30-J32). Each order is made from a cart saved through E38
+    /// and handed to the order form as order entry hands it on: new FrmEntry_Save_OK(cart main, cart lines).
     /// Modal dialogs are driven from a timer once they are shown.
     /// </summary>
     [Collection("app")]
@@ -42,24 +42,20 @@ namespace Tests
             UIMessages.Reset();
         }
 
-        /// <summary>Cart lines of supplier 2 (椰风, 720 + 48 = 768 元) or of the OEM supplier 5 (岛韵, 600 + 56 = 656 元).</summary>
+        /// <summary>Cart lines of supplier 2 (椰风, 720 + 48 = 768 元).</summary>
         private static List<ResellerShoppingCart> Lines(int supplier)
         {
-            return supplier == 2
-                ? new List<ResellerShoppingCart> {
-                    new ResellerShoppingCart { ProductId = 1, BrandId = 1, ProductCode = "6921168500017", ProductName = "椰风椰子汁245ml", SellUnit = "箱", MaxUnit = "箱", MinUnit = "瓶", StepLength = 24, Price = 72, ShopCarCount = 10, SupplierId = 2, PackingType = 1, Specification = "245ml" },
-                    new ResellerShoppingCart { ProductId = 2, BrandId = 1, ProductCode = "6921168500024", ProductName = "椰风椰子汁1L", SellUnit = "瓶", MaxUnit = "箱", MinUnit = "瓶", StepLength = 12, Price = 96, ShopCarCount = 6, SupplierId = 2, PackingType = 1, Specification = "1L" } }
-                : new List<ResellerShoppingCart> {
-                    new ResellerShoppingCart { ProductId = 11, BrandId = 4, ProductCode = "6972345600018", ProductName = "岛韵椰香薄脆饼干200g", SellUnit = "箱", MaxUnit = "箱", MinUnit = "盒", StepLength = 15, Price = 120, ShopCarCount = 5, SupplierId = 5, PackingType = 1, Specification = "200g" },
-                    new ResellerShoppingCart { ProductId = 12, BrandId = 4, ProductCode = "6972345600025", ProductName = "岛韵天然矿泉水550ml", SellUnit = "瓶", MaxUnit = "箱", MinUnit = "瓶", StepLength = 24, Price = 28, ShopCarCount = 48, SupplierId = 5, PackingType = 1, Specification = "550ml" } };
+            return new List<ResellerShoppingCart> {
+                    new ResellerShoppingCart { ProductId = 1, BrandId = 1, ProductCode = "6921168500017", ProductName = "椰风椰子汁245ml", SellUnit = "箱", MaxUnit = "箱", MinUnit = "瓶", StepLength = 24, Price = 72, ShopCarCount = 10, SupplierId = supplier, PackingType = 1, Specification = "245ml" },
+                    new ResellerShoppingCart { ProductId = 2, BrandId = 1, ProductCode = "6921168500024", ProductName = "椰风椰子汁1L", SellUnit = "瓶", MaxUnit = "箱", MinUnit = "瓶", StepLength = 12, Price = 96, ShopCarCount = 6, SupplierId = supplier, PackingType = 1, Specification = "1L" } };
         }
 
         /// <summary>Saves the cart through E38 and returns its cart main as the order-entry screens hand it on.</summary>
         private static EditModel Cart(int supplier)
         {
-            string name = supplier == 2 ? "海口椰风饮品有限公司" : "海南岛韵食品代工有限公司";
+            string name = "海口椰风饮品有限公司";
             string reply = APIService.HttpPost("/api/ResellerApp/PlaceAndOrder/PlaceAndOrderShoppingCartEdit", JsonConvert.SerializeObject(new { data = new {
-                supplierId = supplier, supplierName = name, ResellerShoppingCartMainID = 0, IsFoundry = supplier == 5 ? 1 : 0, PlaceAndOrderCartList = Lines(supplier) } }), UserInfo.token);
+                supplierId = supplier, supplierName = name, ResellerShoppingCartMainID = 0, IsFoundry = 0, PlaceAndOrderCartList = Lines(supplier) } }), UserInfo.token);
             return new EditModel { ID = (int)JObject.Parse(reply)["result"]["id"], SupplierID = supplier, SupplierName = name };
         }
 
@@ -163,30 +159,11 @@ namespace Tests
         }
 
         [Fact]
-        public void OemOrderWithoutContractIsSubmitted()
+        public void StandardContractIsAddedInTheListAndChosenForAnOrder()
         {
-            var form = new WindowsFormsApp1.SupplierOEMCarMainOK.FrmEntry_Save_OK(Cart(5), Lines(5));
+            var form = new WindowsFormsApp1.ResellerShoppingCartMainOK.FrmEntry_Save_OK(Cart(2), Lines(2));
             form.Show();
-            NoContract(form, "uiCheckBox9_Click"); // 货到后付款
-
-            Ui.Call(form, "uiSymbolButton1_Click");
-
-            Assert.Equal(DialogResult.OK, form.DialogResult);
-            var order = Ui.Field<OrderInPutDto>(form, "OrderInPutDto");
-            Assert.Equal(3, order.ContractType);
-            Assert.Equal(1, order.IsFoundry);
-            Assert.Equal(Payment.GoodsBeforePayment, order.PaymentType);
-            Assert.Equal(656m, order.AfterMoney);
-            Assert.Equal(Invoice.Nothing, order.InvoiceType);
-            Assert.Equal(Undertaker.Seller, order.Freight);
-        }
-
-        [Fact]
-        public void StandardContractIsAddedInTheListAndChosenForAnOemOrder()
-        {
-            var form = new WindowsFormsApp1.SupplierOEMCarMainOK.FrmEntry_Save_OK(Cart(5), Lines(5));
-            form.Show();
-            string name = "岛韵标准合同" + DateTime.Now.Ticks;
+            string name = "椰风标准合同" + DateTime.Now.Ticks;
             When<FrmList>(list =>
             {
                 When<Add>(add =>
@@ -208,7 +185,7 @@ namespace Tests
             Assert.Equal(1, order.ContractType);
             Assert.Equal(name, order.ContractName);
             Assert.Equal(Payment.FullPayment, order.PaymentType);
-            Assert.Equal(656m, order.BeforeMoney);
+            Assert.Equal(768m, order.BeforeMoney);
         }
 
         [Fact]
@@ -257,36 +234,6 @@ namespace Tests
             {
                 Assert.Equal(40, image.Width);
             }
-        }
-
-        [Fact]
-        public void RejectedOemOrderIsResubmittedWithAnotherContract()
-        {
-            EditModel cart = Cart(5);
-            var first = new WindowsFormsApp1.SupplierOEMCarMainOK.FrmEntry_Save_OK(cart, Lines(5));
-            first.Show();
-            NoContract(first, "uiCheckBox8_Click");
-            Ui.Call(first, "uiSymbolButton1_Click");
-            Assert.Equal(DialogResult.OK, first.DialogResult);
-
-            var form = new WindowsFormsApp1.SupplierOEMOrderReject.FrmEntry_Save_OK(cart, Lines(5));
-            form.Show();
-            When<WindowsFormsApp1.ResellerShoppingCartMainOK.SpecialContract.Add>(dialog =>
-            {
-                Ui.Field<UITextBox>(dialog, "uiTextBox23").Text = "岛韵补充合同";
-                Ui.Call(dialog, "uiCheckBox11_Click"); // 普票
-                Ui.Call(dialog, "uiSymbolButton1_Click");
-            });
-            Ui.Call(form, "uiCheckBox5_Click");
-            Rethrow();
-            Ui.Call(form, "uiSymbolButton1_Click");
-
-            Assert.Equal(DialogResult.OK, form.DialogResult);
-            var order = Ui.Field<OrderInPutDto>(form, "OrderInPutDto");
-            Assert.Equal(cart.ID, order.ID);
-            Assert.Equal("岛韵补充合同", order.ContractName);
-            Assert.Equal(Invoice.Ordinary, order.InvoiceType);
-            Assert.Equal(Undertaker.Seller, order.Freight);
         }
 
         [Fact]
