@@ -47,13 +47,13 @@ namespace WindowsFormsApp1.ResellerShoppingCartMain
                     }
                     dgv_Conveyancer.DataSource = mainList;
                 }
+                HideWaitForm();
             }
             catch
             {
                 HideWaitForm();
                 ShowErrorTip("系统异常，请联系管理员 - 错误", 1000, true);
             }
-            HideWaitForm();
         }
 
         /// <summary>
