@@ -152,6 +152,8 @@ namespace Tests
                 var save = WhenShown<WindowsFormsApp1.SupplierOEMCarMain.FrmEntry_Save>(s =>
                 {
                     Assert.Equal("当前商品条数：2条", Ui.Field<UILabel>(s, "uiLabel3").Text);
+                    Assert.Equal("9", Ui.Field<UIDataGridViewFooter>(s, "uiDataGridViewFooter1")["下单数量"]);
+                    Assert.Equal((4 * 120m + 5 * 28m).ToString("N3"), Ui.Field<UIDataGridViewFooter>(s, "uiDataGridViewFooter1")["金额（元）"]);
                     Ui.Call(s, "uiSymbolButton2_Click");
                 });
                 Ui.Call(form, "uiButton4_Click");

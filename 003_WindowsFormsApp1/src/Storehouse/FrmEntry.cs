@@ -778,7 +778,7 @@ namespace WindowsFormsApp1.Storehouse
             // passed to the save form.
             if(resellerShoppingCartList.Count > 0)
             {
-                SupplierOEMCarMain.FrmEntry_Save FormInfo = new SupplierOEMCarMain.FrmEntry_Save(GetSupplierOut, resellerShoppingCartList.Where(x => x.CheckedShopCarCount > 0).ToList());
+                SupplierOEMCarMain.FrmEntry_Save FormInfo = new SupplierOEMCarMain.FrmEntry_Save(GetSupplierOut, resellerShoppingCartList.Where(x => x.CheckedShopCarCount > 0).ToList()) { ShowCheckedCount = true };
                 FormInfo.ShowDialog();
                
                 // This form closes with OK only when the save form returns OK.

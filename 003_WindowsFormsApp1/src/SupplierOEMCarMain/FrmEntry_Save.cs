@@ -20,6 +20,11 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
     {
         Model.Supplier.GetSupplierOut GetSupplierOut = new Model.Supplier.GetSupplierOut();
         List<Model.Supplier.ResellerShoppingCart> resellerShoppingCartList = new List<Model.Supplier.ResellerShoppingCart>();
+        /// <summary>
+        /// Set by the warehouse check: the grids then list and total the checked quantities
+        /// instead of the clerk's.
+        /// </summary>
+        public bool ShowCheckedCount;
 
         /// <summary>
         /// With this constructor no columns are added and the cart is empty, so Load hides all
@@ -99,16 +104,17 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                 // The amount follows the unit the item is sold in: whole cases use the case price,
                 // anything else uses the derived per-unit price. Example: 3 cases at 120 gives
                 // 360.000, and 10 units at 5 gives 50.000.
+                var ShopCarCount = ShowCheckedCount ? PriceInfoList[i].CheckedShopCarCount : PriceInfoList[i].InitialShopCarCount;
                 if (PriceInfoList[i].SellUnit ==PriceInfoList[i].MaxUnit)
                 {
-                    priceInfo.InitialShopCarCount =  PriceInfoList[i].InitialShopCarCount +"("+ PriceInfoList[i].MaxUnit +")";
-                    priceInfo.Money = (PriceInfoList[i].InitialShopCarCount * decimal.Parse(PriceInfoList[i].Price.ToString())).ToString("N3");
+                    priceInfo.InitialShopCarCount =  ShopCarCount +"("+ PriceInfoList[i].MaxUnit +")";
+                    priceInfo.Money = (ShopCarCount * decimal.Parse(PriceInfoList[i].Price.ToString())).ToString("N3");
 
                 }
                 else
                 {
-                    priceInfo.InitialShopCarCount = PriceInfoList[i].InitialShopCarCount + "(" + PriceInfoList[i].MinUnit + ")";
-                    priceInfo.Money = (decimal.Parse(PriceInfoList[i].InitialShopCarCount.ToString())* MinPurchasingPrice ).ToString("N3");
+                    priceInfo.InitialShopCarCount = ShopCarCount + "(" + PriceInfoList[i].MinUnit + ")";
+                    priceInfo.Money = (decimal.Parse(ShopCarCount.ToString())* MinPurchasingPrice ).ToString("N3");
 
                 }
            
