@@ -86,7 +86,8 @@ namespace DAL
             try
             {
                 string connStr = System.Configuration.ConfigurationSettings.AppSettings["ConnStringAccess"].ToString();
-                using (OleDbCommand command = new OleDbCommand("Way", new OleDbConnection(connStr)))
+                using (OleDbConnection conn = new OleDbConnection(connStr))
+                using (OleDbCommand command = new OleDbCommand("Way", conn))
                 {
                     command.CommandType = CommandType.StoredProcedure;
                     command.Connection.Open();
