@@ -93,9 +93,8 @@ namespace WindowsFormsApp1.DuiBi
         }
 
         /// <summary>
-        /// Returns null for an unsupported extension. Any exception is swallowed and yields
-        /// whatever columns and rows were built so far, e.g. a duplicate header name stops with no
-        /// rows.
+        /// Returns null for an unsupported extension, or when the file cannot be read or parsed,
+        /// e.g. it is locked, has a duplicate header name, or a row has more cells than headers.
         /// </summary>
         public DataTable ImportToTable(string fileName)
         {
@@ -161,7 +160,7 @@ namespace WindowsFormsApp1.DuiBi
             }
             catch
             {
-
+                return null;
             }
             return dt;
         }
@@ -195,8 +194,8 @@ namespace WindowsFormsApp1.DuiBi
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string upload = openFileDialog.FileName;
-                // DT is null when the extension is neither .xlsx nor .xls, and the catch below
-                // handles that. A file that cannot be opened comes back as an empty table instead.
+                // DT is null when the extension is neither .xlsx nor .xls or the file cannot be
+                // read, and the catch below handles that.
                 DT = ImportToTable(upload);
                 try
                 {
