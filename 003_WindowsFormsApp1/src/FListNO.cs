@@ -144,9 +144,9 @@ namespace WindowsFormsApp1
                 {
                     if (ShowAskDialog("您确定删除吗？"))
                     {
-                        // The reply is not checked; the row is removed and success shown even when
-                        // the request fails.
+                        // The row is removed and success shown only when the reply reports success.
                         string result = APIService.HttpPost("api/ResellerApp/OffLine/DeleteProductTmp/" + rowid, "", UserInfo.token);
+                        if (!IsSuccess(result)) { ShowErrorTip("删除失败"); return; }
                         DataRow[] drr = DtList.Select("ID='" + rowid.Trim() + "'");
                         foreach (DataRow r in drr)
                         {
@@ -220,6 +220,7 @@ namespace WindowsFormsApp1
                             {
 
                                 string result = APIService.HttpPost("api/ResellerApp/OffLine/DeleteProductTmp/" + xzid, "", UserInfo.token);
+                                if (!IsSuccess(result)) { ShowErrorTip("删除失败"); return; }
                                 DataRow[] drr = DtList.Select("ID='" + xzid.Trim() + "'");
                                 foreach (DataRow r in drr)
                                 {
@@ -255,66 +256,84 @@ namespace WindowsFormsApp1
         private void BingDing()
         {
             ShowWaitForm("系统正在处理中，请稍候...");
-            // The table is cleared before the reload so a refresh never doubles rows; its columns
-            // survive Clear and Dispose, so later Rows.Add calls still fit the schema built in the
-            // constructor.
-            DtList.Clear();
-            DtList.Dispose();
-            // Only this page's token goes with the request; an empty response skips parsing,
-            // leaves the table empty and still hides the wait form.
-            string result = APIService.HttpPost("/api/ResellerApp/OffLine/GetOffLineProductTmpList?ctype=0", "".ToString(), UserInfo.token);
-            if (result != "")
+            try
             {
-                JObject o = JObject.Parse(result);
-
-
-
-                // The flag is compared as text, so a JSON true becomes "True" and passes once
-                // lowered; a missing "success" key throws here.
-                if (o["success"].ToString().ToLower() == "true")
+                // The table is cleared before the reload so a refresh never doubles rows; its columns
+                // survive Clear and Dispose, so later Rows.Add calls still fit the schema built in the
+                // constructor.
+                DtList.Clear();
+                DtList.Dispose();
+                // Only this page's token goes with the request; an empty response skips parsing,
+                // leaves the table empty and still hides the wait form.
+                string result = APIService.HttpPost("/api/ResellerApp/OffLine/GetOffLineProductTmpList?ctype=0", "".ToString(), UserInfo.token);
+                if (result != "")
                 {
-                    // Every field below is read with ToString, so a missing key throws, while a
-                    // JSON null gives an empty string.
-                    JArray jsonArrayModel = JArray.Parse(o["result"].ToString());
-                    for (int i = 0; i < jsonArrayModel.Count; i++)
+                    JObject o = JObject.Parse(result);
+
+
+
+                    // The flag is compared as text, so a JSON true becomes "True" and passes once
+                    // lowered; a missing "success" key throws here.
+                    if (o["success"].ToString().ToLower() == "true")
                     {
-                        // The row number is position plus one, so the third product shows 3; it is
-                        // not recalculated after a row is removed, so numbers can skip.
-                        string id1 = (i + 1).ToString();
-                        string id = jsonArrayModel[i]["productId"].ToString();
-                        string five = jsonArrayModel[i]["companyName"].ToString();
-                        string cmid = jsonArrayModel[i]["companyId"].ToString();
-                        string two = jsonArrayModel[i]["brandName"].ToString();
-                        string bid = jsonArrayModel[i]["brandId"].ToString();
-                        string twos = jsonArrayModel[i]["productName"].ToString();
-                        string four = jsonArrayModel[i]["productBarCode"].ToString();
-                        string three = jsonArrayModel[i]["purchasingPrice"].ToString();
-                        string six = jsonArrayModel[i]["specification"].ToString();
-                        string seven = jsonArrayModel[i]["provisionalPrice"].ToString();
-                        string eight = jsonArrayModel[i]["retailPrice"].ToString();
-                        string nine = jsonArrayModel[i]["qualityDays"].ToString();
-
-
-                        // Values must follow the column order set in the constructor: ID, the two
-                        // link texts, row number, supplier, brand, barcode, name, purchase price,
-                        // provisional price, retail price, specification, shelf life, CompanyId,
-                        // BrandId. Swapping an entry shifts data into the wrong header.
-                        DtList.Rows.Add(new object[]
+                        // Every field below is read with ToString, so a missing key throws, while a
+                        // JSON null gives an empty string.
+                        JArray jsonArrayModel = JArray.Parse(o["result"].ToString());
+                        for (int i = 0; i < jsonArrayModel.Count; i++)
                         {
-                            id, "修改","删除", id1, five, two, four, twos, three, seven, eight, six,nine,cmid,bid
-                                   });
-                        // Rebinding inside the loop redraws per row; the count label ends at the
-                        // number of products received.
-                        this.dgv_Conveyancer.DataBindings.Clear();
-                        this.dgv_Conveyancer.DataSource = DtList;
-                        this.dgv_Conveyancer.Update();
-                        uiLabel5.Text = "当前总条数：" + DtList.Rows.Count.ToString() + "条";
-                    }
+                            // The row number is position plus one, so the third product shows 3; it is
+                            // not recalculated after a row is removed, so numbers can skip.
+                            string id1 = (i + 1).ToString();
+                            string id = jsonArrayModel[i]["productId"].ToString();
+                            string five = jsonArrayModel[i]["companyName"].ToString();
+                            string cmid = jsonArrayModel[i]["companyId"].ToString();
+                            string two = jsonArrayModel[i]["brandName"].ToString();
+                            string bid = jsonArrayModel[i]["brandId"].ToString();
+                            string twos = jsonArrayModel[i]["productName"].ToString();
+                            string four = jsonArrayModel[i]["productBarCode"].ToString();
+                            string three = jsonArrayModel[i]["purchasingPrice"].ToString();
+                            string six = jsonArrayModel[i]["specification"].ToString();
+                            string seven = jsonArrayModel[i]["provisionalPrice"].ToString();
+                            string eight = jsonArrayModel[i]["retailPrice"].ToString();
+                            string nine = jsonArrayModel[i]["qualityDays"].ToString();
 
+
+                            // Values must follow the column order set in the constructor: ID, the two
+                            // link texts, row number, supplier, brand, barcode, name, purchase price,
+                            // provisional price, retail price, specification, shelf life, CompanyId,
+                            // BrandId. Swapping an entry shifts data into the wrong header.
+                            DtList.Rows.Add(new object[]
+                            {
+                                id, "修改","删除", id1, five, two, four, twos, three, seven, eight, six,nine,cmid,bid
+                                       });
+                            // Rebinding inside the loop redraws per row; the count label ends at the
+                            // number of products received.
+                            this.dgv_Conveyancer.DataBindings.Clear();
+                            this.dgv_Conveyancer.DataSource = DtList;
+                            this.dgv_Conveyancer.Update();
+                            uiLabel5.Text = "当前总条数：" + DtList.Rows.Count.ToString() + "条";
+                        }
+
+                    }
                 }
             }
-            HideWaitForm();
+            finally
+            {
+                HideWaitForm();
+            }
 
+        }
+
+        private static bool IsSuccess(string result)
+        {
+            try
+            {
+                return !string.IsNullOrEmpty(result) && JObject.Parse(result)["success"].ToString().ToLower() == "true";
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         protected override void Dispose(bool disposing)
