@@ -423,6 +423,12 @@ namespace WindowsFormsApp1
                         ShowWaitForm("系统正在处理中，请稍候...");
                         string Json = "";
                         string result = APIService.HttpPost("/api/ResellerApp/OffLine/DeleteProduct/" + ProId, Json, UserInfo.token);
+                        if (result == "" || JObject.Parse(result)["success"].ToString().ToLower() != "true")
+                        {
+                            HideWaitForm();
+                            ShowErrorTip("删除失败 - 错误");
+                            return;
+                        }
 
                         // Values are trimmed and quoted because productId is a string column in
                         // both tables.
@@ -607,8 +613,7 @@ namespace WindowsFormsApp1
 
         /// <summary>
         /// Handles the link columns by column name: 修改 edits, 删除 deletes and 批量报价 opens bulk
-        /// quoting. Any exception in these actions is swallowed, so a failure leaves the grid
-        /// unchanged with no message.
+        /// quoting. Any exception in these actions closes the wait form and shows an error tip.
         /// </summary>
         private void dgv_Conveyancer_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -739,9 +744,15 @@ namespace WindowsFormsApp1
                                 {
                                     ShowWaitForm("系统正在处理中，请稍候...");
                                     string Json = "";
-                                    // The local rows are removed without checking the service
-                                    // result.
+                                    // The local rows are removed only after the service reports
+                                    // success.
                                     string result = APIService.HttpPost("/api/ResellerApp/OffLine/DeleteProduct/" + ProId, Json, UserInfo.token);
+                                    if (result == "" || JObject.Parse(result)["success"].ToString().ToLower() != "true")
+                                    {
+                                        HideWaitForm();
+                                        ShowErrorTip("删除失败 - 错误");
+                                        return;
+                                    }
                                     DataRow[] dr1 = DTListShow.Select("productId='" + ProId.Trim() + "'");
                                     foreach (DataRow row in dr1)
                                     {
@@ -779,8 +790,8 @@ namespace WindowsFormsApp1
             }
             catch
             {
-
-
+                HideWaitForm();
+                ShowErrorTip("系统异常，请联系管理员 - 错误", 1000, true);
             }
         }
 
