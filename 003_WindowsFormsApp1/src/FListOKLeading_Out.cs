@@ -260,7 +260,7 @@ namespace WindowsFormsApp1
 			showOutList.RemoveAll((ShowOut x) => x.brandName == text);
 			if (isChecked)
 			{
-				List<ProductInfo> list = productInfoList.Where((ProductInfo x) => x.brandName.Contains(text.Trim())).ToList();
+				List<ProductInfo> list = productInfoList.Where((ProductInfo x) => x.brandName == text).ToList();
 				for (int i = 0; i < list.Count; i++)
 				{
 					ShowOut showOut = new ShowOut();
@@ -483,7 +483,7 @@ namespace WindowsFormsApp1
 				// The list is keyed by the check box text, which is the brand name added in
 				// BrandList.
 				string _productName = uiCheckBoxGroup1.Items[item].ToString();
-				List<ProductInfo> list = productInfoList.Where((ProductInfo x) => x.brandName.Contains(_productName.Trim())).ToList();
+				List<ProductInfo> list = productInfoList.Where((ProductInfo x) => x.brandName == _productName).ToList();
 				for (int i = 0; i < list.Count; i++)
 				{
 					ShowOut showOut = new ShowOut();
