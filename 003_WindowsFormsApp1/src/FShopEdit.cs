@@ -468,6 +468,11 @@ namespace WindowsFormsApp1
                                 return;
                             }
                         }
+                        else
+                        {
+                            this.HideWaitForm();
+                            this.ShowErrorDialog("请重新上传图片", false);
+                        }
                     }
                     catch
                     {
@@ -536,6 +541,11 @@ namespace WindowsFormsApp1
             role.ProductTypeTwoId = int.Parse(this.uiComboBox1.SelectedValue.ToString());
 
             //商品类型-商品类型（三级类型）Id  必填
+            if (uiComboBox3.SelectedValue == null)
+            {
+                this.ShowErrorDialog("请选择商品三级分类", false);
+                return;
+            }
             role.ProductTypeThreeId = int.Parse(uiComboBox3.SelectedValue.ToString());
 
             //计量方式
