@@ -230,7 +230,7 @@ namespace WindowsFormsApp1
                 GetQuoteShopListOut model = new GetQuoteShopListOut();
                 // Every click parses all hidden fields before checking which action was chosen. A
                 // non-numeric ID, CardinalNumber, ExpenseAmount or CooperationId throws and is
-                // silently swallowed by the outer catch, so no action happens.
+                // reported by the outer catch, so no action happens.
                 model.ShopId =int.Parse( dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString());
                 model.ShopName= dgv_Conveyancer.Rows[e.RowIndex].Cells["客户名称"].Value.ToString();
                 model.CardinalNumber = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["CardinalNumber"].Value.ToString());
@@ -613,7 +613,8 @@ namespace WindowsFormsApp1
             }
             catch
             {
-
+                HideWaitForm();
+                ShowErrorTip("系统异常，请联系管理员 - 错误", 1000, true);
             }
 
             
