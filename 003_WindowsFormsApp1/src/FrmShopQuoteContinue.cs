@@ -362,9 +362,9 @@ namespace WindowsFormsApp1
                                         SaveFileDialog sfd = new SaveFileDialog();
                                         sfd.Title = "请选择保存文件路径";
                                         // The filter's display text and its pattern are the two
-                                        // halves of the pipe. Only "*.xls" is actually applied as
-                                        // the pattern, while the bytes are always xlsx.
-                                        sfd.Filter = "*.xlsx|*.xls";
+                                        // halves of the pipe. The pattern "*.xlsx" matches the
+                                        // xlsx bytes that are written.
+                                        sfd.Filter = "*.xlsx|*.xlsx";
                                         sfd.OverwritePrompt = true;
                                         sfd.RestoreDirectory = true;
                                         if (sfd.ShowDialog() == DialogResult.OK)
@@ -471,7 +471,7 @@ namespace WindowsFormsApp1
 
                                         SaveFileDialog sfd = new SaveFileDialog();
                                         sfd.Title = "请选择保存文件路径";
-                                        sfd.Filter = "*.xlsx|*.xls";
+                                        sfd.Filter = "*.xlsx|*.xlsx";
                                         sfd.OverwritePrompt = true;
                                         sfd.RestoreDirectory = true;
                                         if (sfd.ShowDialog() == DialogResult.OK)
@@ -513,7 +513,8 @@ namespace WindowsFormsApp1
             }
             catch
             {
-
+                this.HideWaitForm();
+                this.ShowErrorTip("系统异常，请联系管理员 - 错误");
             }
         }
 
