@@ -248,6 +248,9 @@ namespace WindowsFormsApp1
             catch
             {
                 HideWaitForm();
+                shopAddList.Clear();
+                ShowErrorDialog("数据异常，请联系管理员", false);
+                Close();
             }
         }
 
@@ -576,10 +579,15 @@ namespace WindowsFormsApp1
                                     return;
                                 }
 
-                                // An empty entry or "0" clears the quote instead of computing
+                                // An empty entry or a zero value clears the quote instead of computing
                                 // margins. Any value from 0 up to 100000 (not included) is
                                 // accepted.
-                                if (price.Length != 0 && price != "0")
+                                decimal priceValue = 0;
+                                if (price.Length != 0 && !decimal.TryParse(price, out priceValue))
+                                {
+                                    ShowErrorTip("请正确输入数字 - 错误");
+                                }
+                                else if (price.Length != 0 && priceValue != 0)
                                 {
                                     if (Convert.ToDouble(price.ToString()) < 100000)
                                     {
