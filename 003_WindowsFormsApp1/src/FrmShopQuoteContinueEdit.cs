@@ -559,7 +559,7 @@ namespace WindowsFormsApp1
         /// product list has been loaded. Formal rows are only recoloured red. A value that is
         /// non-empty, not "0" and below 100000 creates or replaces the entry. An empty or "0" value
         /// clears the entry only when the other price cell is empty too. Any exception, such as
-        /// unparsable text, is swallowed.
+        /// unparsable text, cancels the edit and shows an error tip.
         /// </summary>
         private void dgv_Conveyancer_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
@@ -588,7 +588,7 @@ namespace WindowsFormsApp1
                                 }
 
                                 // Only the literal "0" counts as zero; "0.0" passes and would
-                                // divide by zero in the margin below, which the catch swallows.
+                                // divide by zero in the margin below, which the catch rejects.
                                 if (_MaxPrice.Length > 0 && _MaxPrice != "0")
                                 {
                                     // Values of 100000 or more are dropped: no entry is written,
@@ -745,6 +745,8 @@ namespace WindowsFormsApp1
                             }
                             catch
                             {
+                                dgv.CancelEdit();
+                                this.ShowErrorTip("请正确输入数字 - 错误");
                             }
                         }
 
