@@ -86,7 +86,7 @@ namespace WindowsFormsApp1.Product
                 if (uiTextBox3.Text.Length > 0)
                 {
                     ProductOneName = uiTextBox3.Text;
-                    string strUrl = "api/Common/Sys/AddProductTypeOne?title=" + uiTextBox3.Text;
+                    string strUrl = "api/Common/Sys/AddProductTypeOne?title=" + Uri.EscapeDataString(uiTextBox3.Text);
                     string ret = APIService.HttpPost(strUrl, "", ModelServer.UserInfo.token);
                     JObject jsonObject = JObject.Parse(ret);
                     // Success is recognised only by this exact remark text. Any other remark is
@@ -124,7 +124,7 @@ namespace WindowsFormsApp1.Product
                 else if (uiTextBox3.Text.Length > 0)
                 {
                     ProductTwoName = uiTextBox3.Text;
-                    string strUrl = "api/Common/Sys/AddProductTypeTwo?title=" + uiTextBox3.Text + "&TypeId=" + ProductTypeOneId;
+                    string strUrl = "api/Common/Sys/AddProductTypeTwo?title=" + Uri.EscapeDataString(uiTextBox3.Text) + "&TypeId=" + ProductTypeOneId;
                     string ret = APIService.HttpPost(strUrl, "", ModelServer.UserInfo.token);
                     JObject jsonObject = JObject.Parse(ret);
                     if (jsonObject["result"]["remark"].ToString() == "新增成功")
@@ -161,7 +161,7 @@ namespace WindowsFormsApp1.Product
                 else if (uiTextBox3.Text.Length > 0)
                 {
                     ProductThreeName = uiTextBox3.Text;
-                    string strUrl = "api/Common/Sys/AddProductTypeThree?title=" + uiTextBox3.Text + "&TypeId=" + ProductTypeTwoId + "&CompanyId=" + 0;
+                    string strUrl = "api/Common/Sys/AddProductTypeThree?title=" + Uri.EscapeDataString(uiTextBox3.Text) + "&TypeId=" + ProductTypeTwoId + "&CompanyId=" + 0;
                     string ret = APIService.HttpPost(strUrl, "", ModelServer.UserInfo.token);
                     JObject jsonObject = JObject.Parse(ret);
                     if (jsonObject["result"]["remark"].ToString() == "新增成功")
