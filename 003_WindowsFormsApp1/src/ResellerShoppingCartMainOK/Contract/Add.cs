@@ -268,6 +268,12 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
                             }
 
                         }
+                        else
+                        {
+                            this.HideWaitForm();
+                            ShowErrorDialog("请重新上传图片", false);
+                            return;
+                        }
                     }
                     catch
                     {
