@@ -113,6 +113,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
             catch
             {
                 HideWaitForm();
+                uiSymbolButton1.Enabled = false;
+                ShowErrorDialog("系统异常");
             }
             HideWaitForm();
         }
@@ -343,6 +345,12 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
                                         ShowErrorDialog("请重新上传图片");
                                         return;
                                     }
+                                }
+                                else
+                                {
+                                    HideWaitForm();
+                                    ShowErrorDialog("请重新上传图片");
+                                    return;
                                 }
                             }
                             catch
