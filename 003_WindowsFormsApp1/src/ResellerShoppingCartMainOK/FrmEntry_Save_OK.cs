@@ -265,10 +265,20 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
             ShowWaitForm("系统正在处理中，请稍候...");
 
-            // This call sits outside the try, so a failed request or a reply that is not JSON is
-            // not caught here.
-            string result = APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
-            JObject jsonObject = JObject.Parse(result);
+            // A failed request or a reply that is not JSON hides the wait form and leaves the
+            // add-address panel shown.
+            string result;
+            JObject jsonObject;
+            try
+            {
+                result = APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
+                jsonObject = JObject.Parse(result);
+            }
+            catch
+            {
+                HideWaitForm();
+                return;
+            }
             if (jsonObject["success"].ToString().ToLower() == "true")
             {
 
@@ -372,7 +382,13 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
            // This parses the raw box text, not the comma-stripped value checked above.
            OrderInPutDto.BeforeMoney = decimal.Parse(uiTextBox24.Text);
            OrderInPutDto.BeforeMoneyTage = uiTextBox15.Text;
-           OrderInPutDto.AfterMoney = decimal.Parse(uiTextBox26.Text);
+           decimal afterMoney;
+           if (!decimal.TryParse(uiTextBox26.Text, out afterMoney))
+           {
+               ShowErrorDialog("请正确输入付款金额");
+               return;
+           }
+           OrderInPutDto.AfterMoney = afterMoney;
             OrderInPutDto.AfterMoneyTage = uiTextBox25.Text;
            // uiTextBox14 starts as the N3 total, for example "1,234.500". decimal.Parse accepts
            // the group separator because its default style allows thousands.
@@ -380,6 +396,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
 
             //代金券
+            OrderInPutDto.Voucher = 0;
             foreach (var item in voucherList)
             {
                 OrderInPutDto.Voucher += item.voucherAmount;
