@@ -280,6 +280,13 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract
                                 return;
                             }
                         }
+                        else
+                        {
+                            //关闭加载层
+                            HideWaitForm();
+                            ShowErrorDialog("请重新上传图片");
+                            return;
+                        }
                     }
                     catch (Exception)
                     {
