@@ -389,14 +389,21 @@ namespace WindowsFormsApp1.Storehouse
                                         model.Num = json2.ToList()[0].CheckedShopCarCount.ToString();
                                     }
 
-                                    // Products already in the server cart are re-added to the
-                                    // local cart even when their packing type is not the one
-                                    // shown. The brand counts therefore cover all packing types.
+                                    var localEntry = resellerShoppingCartList.FirstOrDefault(j => j.ProductId == model.ProductId);
+                                    if (localEntry != null && localEntry.CheckedShopCarCount != 0)
+                                    {
+                                        model.Num = localEntry.CheckedShopCarCount.ToString();
+                                    }
+
+                                    // Products already in the server cart are added to the local
+                                    // cart once, even when their packing type is not the one
+                                    // shown, so a quantity typed since then is kept. The brand
+                                    // counts therefore cover all packing types.
                                     Model.Supplier.ResellerShoppingCart model5 = new Model.Supplier.ResellerShoppingCart();
 
                                     var json3 = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(ProductList[i]["productId"].ToString()));
 
-                                    if (json3.ToList().Count > 0)
+                                    if (json3.ToList().Count > 0 && localEntry == null)
                                     {
                                         model5.ID = json3.ToList()[0].Id;
                                         model5.ProductId = int.Parse(ProductList[i]["productId"].ToString());
