@@ -115,6 +115,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.Contract
             catch
             {
                 HideWaitForm();
+                uiSymbolButton1.Enabled = false;
+                ShowErrorDialog("系统异常", false);
             }
             HideWaitForm();
 
