@@ -353,14 +353,21 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             }
             OrderInPutDto.BeforeMoney = decimal.Parse(uiTextBox24.Text);
             OrderInPutDto.BeforeMoneyTage = uiTextBox15.Text;
-            // uiTextBox26 and uiTextBox14 are not validated; text that is not a number makes
-            // decimal.Parse throw FormatException. This happens before the try below.
-            OrderInPutDto.AfterMoney = decimal.Parse(uiTextBox26.Text);
+            decimal afterMoney;
+            if (!decimal.TryParse(uiTextBox26.Text, out afterMoney))
+            {
+                ShowErrorDialog("请正确输入付款金额");
+                return;
+            }
+            OrderInPutDto.AfterMoney = afterMoney;
             OrderInPutDto.AfterMoneyTage = uiTextBox25.Text;
 
+            // uiTextBox14 is not validated; text that is not a number makes
+            // decimal.Parse throw FormatException. This happens before the try below.
             OrderInPutDto.PreferentialAmount = decimal.Parse(uiTextBox14.Text);
 
-            // The amounts are added onto the current Voucher value without resetting it first.
+            // Voucher is reset, then the amounts are added onto it.
+            OrderInPutDto.Voucher = 0;
             foreach (Model.SupplierCheck.voucher item in voucherList)
             {
                 OrderInPutDto.Voucher = (OrderInPutDto.Voucher + item.voucherAmount);
