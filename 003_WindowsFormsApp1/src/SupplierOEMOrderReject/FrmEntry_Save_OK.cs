@@ -199,11 +199,17 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
             }
             else
             {
-                // decimal.Parse throws on empty or non-numeric text, and these parses run before
+                // decimal.TryParse rejects empty or non-numeric text, and these parses run before
                 // the try block below.
-                OrderInPutDto.BeforeMoney = decimal.Parse(uiTextBox24.Text);
+                decimal beforeMoney, afterMoney;
+                if (!decimal.TryParse(uiTextBox24.Text, out beforeMoney) || !decimal.TryParse(uiTextBox26.Text, out afterMoney))
+                {
+                    this.ShowErrorDialog("请输入正确的金额", false);
+                    return;
+                }
+                OrderInPutDto.BeforeMoney = beforeMoney;
                 OrderInPutDto.BeforeMoneyTage = uiTextBox15.Text;
-                OrderInPutDto.AfterMoney = decimal.Parse(uiTextBox26.Text);
+                OrderInPutDto.AfterMoney = afterMoney;
                 OrderInPutDto.AfterMoneyTage = uiTextBox25.Text;
                 OrderInPutDto.voucherList = voucherList;
                 OrderInPutDto.BuyerRemark = uiTextBox2.Text;
@@ -217,9 +223,15 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 {
                     OrderInPutDto.PType = (ProductType)2;
                 }
-                // The chosen address id is kept only in lblAddressID. int.Parse throws unless a
+                // The chosen address id is kept only in lblAddressID. int.TryParse fails unless a
                 // default address has been loaded into it.
-                OrderInPutDto.ResellerAddressId = int.Parse(lblAddressID.Text);
+                int resellerAddressId;
+                if (!int.TryParse(lblAddressID.Text, out resellerAddressId))
+                {
+                    this.ShowErrorDialog("请先选择收货地址", false);
+                    return;
+                }
+                OrderInPutDto.ResellerAddressId = resellerAddressId;
                 OrderInPutDtoData OrderInPutDtoData = new OrderInPutDtoData()
                 {
                     data = OrderInPutDto
