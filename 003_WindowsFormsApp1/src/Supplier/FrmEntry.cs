@@ -472,8 +472,8 @@ namespace WindowsFormsApp1.Supplier
                                     //判断是否有购物车
                                     List<GetResellerShoppingCartOutDto> getResellerShoppingCartOutDtos = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(_ProductList[i]["productId"].ToString())).ToList();
                                     // The local entry is rebuilt from the server cart row and
-                                    // unchecks IsChecked. A quantity typed this session is
-                                    // replaced with the saved InitialShopCarCount on each reload.
+                                    // unchecks IsChecked. It keeps the local quantity, so one
+                                    // typed this session survives each reload.
                                     if (getResellerShoppingCartOutDtos.Count > 0)
                                     {
                                         resellerShoppingCart.ID = getResellerShoppingCartOutDtos[0].Id;
@@ -491,7 +491,7 @@ namespace WindowsFormsApp1.Supplier
                                         resellerShoppingCart.MinUnit = _ProductList[i]["minUnit"].ToString();
                                         resellerShoppingCart.StepLength = decimal.Parse(_ProductList[i]["stepLength"].ToString());
                                         resellerShoppingCart.Price = decimal.Parse(_ProductList[i]["purchasingPrice"].ToString());
-                                        resellerShoppingCart.InitialShopCarCount = getResellerShoppingCartOutDtos[0].InitialShopCarCount;
+                                        resellerShoppingCart.InitialShopCarCount = resellerShoppingCartList1[0].InitialShopCarCount;
                                         resellerShoppingCart.CheckedShopCarCount = getResellerShoppingCartOutDtos[0].CheckedShopCarCount;
                                         resellerShoppingCart.ShopCarCount = getResellerShoppingCartOutDtos[0].ShopCarCount;
                                         resellerShoppingCart.IsChecked = false;

@@ -511,16 +511,11 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         resellerShoppingCart.MinUnit = _ProductList[i]["minUnit"].ToString(); // 小单位
                                         resellerShoppingCart.StepLength = decimal.Parse(_ProductList[i]["stepLength"].ToString()); // 大转小基数
                                         resellerShoppingCart.Price = decimal.Parse(_ProductList[i]["purchasingPrice"].ToString()); // 该价格为: 大单位 1.0 = 5.0小单位的价格
-                                        resellerShoppingCart.InitialShopCarCount = AX[0].InitialShopCarCount; // 订货数量 大单位数量 该数值不等于0， 表示之前有选中过
-                                        resellerShoppingCart.CheckedShopCarCount = AX[0].CheckedShopCarCount; // 大单位数量CheckedQuantity
-                                        if (AX[0].ShopCarCount != 0)
-                                        {
-                                            resellerShoppingCart.ShopCarCount = AX[0].ShopCarCount; // 小单位数量Quantity
-                                        }
-                                        else
-                                        {
-                                            resellerShoppingCart.ShopCarCount = AX[0].InitialShopCarCount; // 修改服务端保存后的数量。
-                                        }
+                                        // The quantities come from the working cart, so one typed
+                                        // this session survives the reload.
+                                        resellerShoppingCart.InitialShopCarCount = A[0].InitialShopCarCount; // 订货数量 大单位数量 该数值不等于0， 表示之前有选中过
+                                        resellerShoppingCart.CheckedShopCarCount = A[0].CheckedShopCarCount; // 大单位数量CheckedQuantity
+                                        resellerShoppingCart.ShopCarCount = A[0].ShopCarCount; // 小单位数量Quantity
 
                                         resellerShoppingCart.IsChecked = false; // Need
                                         resellerShoppingCart.SupplierId = this.GetEditModel.SupplierID; // 供应商

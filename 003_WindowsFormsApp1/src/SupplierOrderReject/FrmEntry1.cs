@@ -448,16 +448,9 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         cartInfo.MinUnit = ((object)ProductList[i]["minUnit"]).ToString();
                                         cartInfo.StepLength = decimal.Parse(((object)ProductList[i]["stepLength"]).ToString());
                                         cartInfo.Price = decimal.Parse(((object)ProductList[i]["purchasingPrice"]).ToString());
-                                        cartInfo.InitialShopCarCount = ShoppingCarList1[0].InitialShopCarCount;
-                                        cartInfo.CheckedShopCarCount = ShoppingCarList1[0].CheckedShopCarCount;
-                                        if (ShoppingCarList1[0].ShopCarCount!=0)
-                                        {
-                                            cartInfo.ShopCarCount = ShoppingCarList1[0].ShopCarCount;
-                                        }
-                                        else
-                                        {
-                                            cartInfo.ShopCarCount = ShoppingCarList1[0].InitialShopCarCount;
-                                        }
+                                        cartInfo.InitialShopCarCount = ShoppingCarList[0].InitialShopCarCount;
+                                        cartInfo.CheckedShopCarCount = ShoppingCarList[0].CheckedShopCarCount;
+                                        cartInfo.ShopCarCount = ShoppingCarList[0].ShopCarCount;
                                         
                                         cartInfo.IsChecked = false;
                                         cartInfo.SupplierId = GetEditModel.SupplierID;
