@@ -636,7 +636,8 @@ namespace WindowsFormsApp1
                     }
                     catch
                     {
-
+                        this.dgv_Conveyancer.CancelEdit();
+                        ShowErrorTip("请正确输入数字 - 错误");
                     }
                 }
                 // Badges are recounted after every cell leave, whether or not a price changed.

@@ -536,7 +536,7 @@ namespace WindowsFormsApp1
         /// Runs whenever the grid cursor leaves a cell, and it is where a typed price becomes a
         /// quote. EndEdit is called first so the edited text is committed before it is read. Only
         /// the MaxPrice (whole case) and MinPrice (smallest unit) columns are handled. Any parse or
-        /// lookup failure is swallowed by the empty catch, which leaves the row as it was.
+        /// lookup failure leaves the stored quote as it was and shows an error tip.
         /// </summary>
         private void dgv_Conveyancer_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
@@ -802,7 +802,7 @@ namespace WindowsFormsApp1
                         }
                         catch
                         {
-
+                            ShowErrorTip("请正确输入数字 - 错误");
                         }
                     }
                     // The brand buttons are refreshed after every cell leave, so their counts
