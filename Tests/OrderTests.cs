@@ -112,6 +112,8 @@ namespace Tests
                 ClickBrand(form, "岛韵");
                 shown = Cell(form, 11, "Num");
                 Enter(form, 12, "Num", "8");
+                ClickBrand(form, "岛韵");
+                Assert.Equal("8", Cell(form, 12, "Num"));
                 var save = WhenShown<WindowsFormsApp1.SupplierOEMCarMain.FrmEntry_Save>(s => Ui.Call(s, "uiSymbolButton2_Click"));
                 Ui.Call(form, "uiButton4_Click");
                 save.Check();
@@ -149,6 +151,8 @@ namespace Tests
                 Assert.Equal("4", Cell(form, 11, "Num"));
                 Enter(form, 11, "Num", "4");
                 Enter(form, 12, "Num", "5");
+                ClickBrand(form, "岛韵");
+                Assert.Equal("5", Cell(form, 12, "Num"));
                 var save = WhenShown<WindowsFormsApp1.SupplierOEMCarMain.FrmEntry_Save>(s =>
                 {
                     Assert.Equal("当前商品条数：2条", Ui.Field<UILabel>(s, "uiLabel3").Text);
@@ -267,6 +271,8 @@ namespace Tests
                 ClickBrand(form, "岛韵");
                 Assert.Equal("4(箱)", Cell(form, 11, "录入数据"));
                 Enter(form, 12, "Num", "9");
+                ClickBrand(form, "岛韵");
+                Assert.Equal("9", Cell(form, 12, "Num"));
                 var save = WhenShown<WindowsFormsApp1.SupplierOEMOrderReject.FrmEntry_Save>(s =>
                 {
                     Assert.Equal("13", Ui.Field<UIDataGridViewFooter>(s, "uiDataGridViewFooter1")["最终核对数量"]);
