@@ -316,17 +316,21 @@ namespace Tests
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
         }
 
+        /// <summary>A second refused submission counts the voucher once.</summary>
         [Fact]
         public void SubmissionWithoutAddressShowsItsMessage()
         {
             // Not shown, so Load has loaded no delivery address: the state of a company that has none.
             var form = new WindowsFormsApp1.ResellerShoppingCartMainOK.FrmEntry_Save_OK(Cart(2), Lines(2));
             NoContract(form, "uiCheckBox8_Click");
+            Ui.Field<UITextBox>(form, "uiTextBox1").Text = "100";
 
+            Ui.Call(form, "uiSymbolButton1_Click");
             Ui.Call(form, "uiSymbolButton1_Click");
 
             Assert.Equal("请添加收货地址", UIMessages.LastMessage);
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            Assert.Equal(100m, Ui.Field<OrderInPutDto>(form, "OrderInPutDto").Voucher);
         }
     }
 }
