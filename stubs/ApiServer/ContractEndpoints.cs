@@ -1,6 +1,6 @@
 // Stand-in for the remote server the WinForms client talks to (NOT the real server).
 // Order submission: delivery addresses ("addresses"), the orders made from carts ("orders", "orderLines")
-// and the reseller's contracts with its suppliers ("contracts"; pictures are E13 upload URLs).
+// and the reseller's contracts with its suppliers ("contracts"; pictures are URLs from the picture upload).
 using System.Globalization;
 using System.Text.Json.Nodes;
 
@@ -35,7 +35,7 @@ public static class ContractEndpoints
         ["orderContractImgInfoList"] = Images(c.Node("images"), "title", "path"),
     };
 
-    /// <summary>E43/E45 body (OrderContractAddSave) into a contract row; null when valid, else the reason.</summary>
+    /// <summary>An OrderContractAdd/OrderContractUpdate body (OrderContractAddSave) into a contract row; null when valid, else the reason.</summary>
     static string SetContract(Store store, JsonObject c, JsonObject d)
     {
         string name = d.Str("ContractName")?.Trim();
@@ -53,7 +53,7 @@ public static class ContractEndpoints
     }
 
     /// <summary>
-    /// E40/E41: the order of a cart from OrderInPutDto. BookIngs holds one record per line,
+    /// PlaceAndOrderNewOrderSave/PlaceAndOrderNewOrderUpdate: the order of a cart from OrderInPutDto. BookIngs holds one record per line,
     /// "productId|code|name|sellUnit|specification|price|price|count||stepLength|minUnit|maxUnit,".
     /// </summary>
     static JsonNode SaveOrder(Store store, Req r, JsonObject order)
@@ -81,7 +81,7 @@ public static class ContractEndpoints
         }
         if (lines.Count == 0) return Api.Write(false, "请选择下单商品");
         // With no saved cart the order is placed from the company's approved cart with the supplier, else from a new
-        // cart main: the id by which the order list and the re-editing screens (E37, E41) know the order.
+        // cart main: the id by which the order list and the re-editing screens (GetUnCompletedOrderDetail, PlaceAndOrderNewOrderUpdate) know the order.
         cart ??= OrderEndpoints.ApprovedCart(store, r.CompanyId, d.Int("AffiliatedCompanyId")) ?? store.Add("carts", new JsonObject { ["companyId"] = r.CompanyId,
             ["supplierId"] = d.Int("AffiliatedCompanyId"), ["isFoundry"] = d.Int("IsFoundry"), ["userId"] = r.UserId, ["createTime"] = DateTime.Now.ToString("s") });
         order ??= store.Add("orders", new JsonObject { ["companyId"] = r.CompanyId, ["cartMainId"] = cart.Int("id"), ["createTime"] = DateTime.Now.ToString("s") });
@@ -95,7 +95,7 @@ public static class ContractEndpoints
         order["images"] = Images(d.Node("resellerShoppingCartMainContractImgs"), "title", "path");
         foreach (JsonObject old in store.All("orderLines").Where(l => l.Int("orderId") == order.Int("id")).ToList()) store.Remove("orderLines", old.Int("id"));
         foreach (JsonObject l in lines) { l["orderId"] = order.Int("id"); store.Add("orderLines", l); }
-        // The cart's lines follow the order's final quantities (ShopCarCount), as E37 gives them back for re-editing.
+        // The cart's lines follow the order's final quantities (ShopCarCount), as GetUnCompletedOrderDetail gives them back for re-editing.
         var cartLines = OrderEndpoints.Lines(store, cart.Int("id")).ToList();
         foreach (JsonObject old in cartLines.Where(c => !lines.Any(l => l.Int("productId") == c.Int("ProductId")))) store.Remove("cartLines", old.Int("id"));
         foreach (JsonObject l in lines)
@@ -113,7 +113,7 @@ public static class ContractEndpoints
 
     public static void Map(WebApplication app, Store store)
     {
-        // E39 the current company's default delivery address; [] when it has none.
+        // The current company's default delivery address; [] when it has none.
         app.MapApi("api/ResellerApp/OffLine/GetDefaultAddress", r =>
         {
             JsonObject a = store.Live("addresses").FirstOrDefault(x => x.Int("companyId") == r.CompanyId && x.Bool("isDefault"));
@@ -149,7 +149,7 @@ public static class ContractEndpoints
             return Api.Write(true);
         });
 
-        // E40 an order from an open cart; E41 replaces the order already made from that cart.
+        // An order from an open cart; PlaceAndOrderNewOrderUpdate replaces the order already made from that cart.
         app.MapApi("api/ResellerApp/PlaceAndOrder/PlaceAndOrderNewOrderSave", r => SaveOrder(store, r, null));
         app.MapApi("api/ResellerApp/PlaceAndOrder/PlaceAndOrderNewOrderUpdate", r =>
         {
@@ -168,7 +168,7 @@ public static class ContractEndpoints
                 ["userName"] = store.Find("accounts", o.Int("userId"))?.Str("fullName") ?? "", ["type"] = o.Int("Type"),
             }))));
 
-        // E43/E45 create and change a contract; E44 one contract; the list of a supplier's contracts (Contract.FrmList).
+        // Create and change a contract; one contract; the list of a supplier's contracts (Contract.FrmList).
         app.MapApi("api/ResellerApp/OrderContractInfo/OrderContractAdd", r =>
         {
             var c = new JsonObject { ["companyId"] = r.CompanyId };

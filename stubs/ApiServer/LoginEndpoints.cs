@@ -1,5 +1,5 @@
 // Stand-in for the remote server the WinForms client talks to (NOT the real server).
-// E1-E9 of /work/shared/spec/server-api.md: version check, login, rights, and the incremental
+// Version check, login, rights, and the incremental
 // base-data downloads (categories, units, tax rates, regions) the client runs at login.
 using System.Text.Json.Nodes;
 
@@ -7,7 +7,7 @@ public static class LoginEndpoints
 {
     public static void Map(WebApplication app, Store store)
     {
-        // E1 version of a client category; the client compares editionNum with its label "V1.0.8".
+        // The version of a client category; the client compares editionNum with its label "V1.0.8".
         app.MapApi("api/Common/Sys/GetTVersionInfo", r =>
         {
             int category = r.QueryInt("category", 2);
@@ -16,7 +16,7 @@ public static class LoginEndpoints
                 : Api.Ok(new JsonObject { ["category"] = category, ["editionNum"] = v.Str("editionNum") ?? "" });
         }, token: false);
 
-        // E2 login: checks the password, issues a token for the account. The client reads result
+        // Login: checks the password, issues a token for the account. The client reads result
         // without looking at success, so a failure still carries the full object with an empty token.
         app.MapApi("api/Common/Account/Login1", r =>
         {
@@ -42,7 +42,7 @@ public static class LoginEndpoints
             });
         }, token: false);
 
-        // E3 the account's menu functions under parentCode for its userCategory; none ⇒ success false
+        // The account's menu functions under parentCode for its userCategory; none ⇒ success false
         // (the client then says "您没有权限！").
         app.MapApi("api/ResellerApp/Right/GetCurrentAccountFunctionList", r =>
         {
@@ -59,7 +59,7 @@ public static class LoginEndpoints
             return rows.Count == 0 ? Api.Fail() : Api.Ok(Api.List(rows));
         });
 
-        // E4-E6 categories of one level with typeId above the client's local max, shared (companyId 0)
+        // Categories of one level with typeId above the client's local max, shared (companyId 0)
         // or of the given company. Sent with an empty token, so CompanyId comes from the query.
         foreach (var (level, word) in new[] { (1, "One"), (2, "Two"), (3, "Three") })
             app.MapApi($"api/Common/Sys/GetProductType{word}ID/{{max?}}", r =>
@@ -76,7 +76,7 @@ public static class LoginEndpoints
                     })));
             }, token: false);
 
-        // E7 units with id above the client's max; productUnitId goes out as text.
+        // Units with id above the client's max; productUnitId goes out as text.
         app.MapApi("api/ResellerApp/AppProduct/GetProductUnitListID/{max?}", r =>
         {
             int max = r.RouteInt("max");
@@ -87,7 +87,7 @@ public static class LoginEndpoints
                 })));
         });
 
-        // E8 tax rates with id above the client's max; both fields as text ("13").
+        // Tax rates with id above the client's max; both fields as text ("13").
         app.MapApi("api/ResellerApp/OffLine/GetTaxRateID/{max?}", r =>
         {
             int max = r.RouteInt("max");
@@ -98,7 +98,7 @@ public static class LoginEndpoints
                 })));
         });
 
-        // E9 regions of one level (1 province, 2 city, 3 district, 4 town) with id above the client's max.
+        // Regions of one level (1 province, 2 city, 3 district, 4 town) with id above the client's max.
         app.MapApi("api/Common/Sys/GetProvinceList/{max?}", r =>
         {
             int max = r.RouteInt("max"), level = r.QueryInt("Level");

@@ -1,5 +1,5 @@
 // Stand-in for the remote server the WinForms client talks to (NOT the real server).
-// Purchasing (E31-E38, E42) and the purchase-approval chain (E46-E48) of /work/shared/spec/server-api.md.
+// Purchasing and the purchase-approval chain.
 // The reseller's carts with its suppliers. A cart ("carts": companyId, supplierId, supplierName,
 // isFoundry, status 0 open / 1 ordered / 2 approved by the company's approvers, outside the client) holds lines
 // ("cartLines": cartMainId + the ResellerShoppingCart fields).
@@ -41,18 +41,18 @@ public static class OrderEndpoints
     static JsonNode Products(Store store, IEnumerable<JsonObject> products) =>
         Api.Ok(Api.List(products.Select(p => (JsonNode)ProductEndpoints.ProductJson(store, p))));
 
-    /// <summary>E31/E32: the brands in which the supplier has live products.</summary>
+    /// <summary>The brands in which the supplier has live products.</summary>
     static JsonNode Brands(Store store, int supplierId) => Api.Ok(Api.List(SupplierProducts(store, supplierId, 0)
         .Select(p => p.Int("brandId")).Distinct().OrderBy(id => id).Select(id => store.Find("brands", id)).Where(b => b != null)
         .Select(b => (JsonNode)new JsonObject { ["brandId"] = b.Int("id"), ["brandName"] = b.Str("brandName") ?? "" })));
 
     public static void Map(WebApplication app, Store store)
     {
-        // E31 (offline supplier) and E32 (online supplier): brand buttons of the order screens.
+        // GetBrandByCompanyId (offline supplier) and GetBrandByCompanyIdOnLine (online supplier): brand buttons of the order screens.
         app.MapApi("api/ResellerApp/OffLine/GetBrandByCompanyId", r => Brands(store, r.QueryInt("SupplierId")));
         app.MapApi("api/ResellerApp/OffLine/GetBrandByCompanyIdOnLine", r => Brands(store, r.QueryInt("CompanyId")));
 
-        // E33 products of supplier companyId and brand brandId (0 or missing = any), productTypeThreeId 0 = any,
+        // Products of supplier companyId and brand brandId (0 or missing = any), productTypeThreeId 0 = any,
         // productTitle "" = any, else part of the name or barcode.
         app.MapApi("api/ResellerApp/OffLine/GetOffLineSaleProductList", r =>
         {
@@ -63,13 +63,13 @@ public static class OrderEndpoints
                     && ((p.Str("productName") ?? "").Contains(title) || (p.Str("productBarCode") ?? "").Contains(title))));
         });
 
-        // E34/E35 what an online supplier (customerID) offers, at its purchasing price; E35 for one brand.
+        // What an online supplier (customerID) offers, at its purchasing price; QuotationInfoNewProductBrandOrder for one brand.
         app.MapApi("api/ResellerApp/QuotationInfoNews/QuotationInfoNewProductOrder", r =>
             Products(store, SupplierProducts(store, r.Data.Int("customerID"), 0)));
         app.MapApi("api/ResellerApp/QuotationInfoNews/QuotationInfoNewProductBrandOrder", r =>
             Products(store, SupplierProducts(store, r.Data.Int("customerID"), r.Data.Int("brandID"))));
 
-        // E42 the company's OEM suppliers (IsFoundry 1) whose name holds Keyword, one row per supplier with its
+        // The company's OEM suppliers (IsFoundry 1) whose name holds Keyword, one row per supplier with its
         // brands and products; stauts 2 ("编辑") while an open cart with the supplier exists, 3 while an approved one
         // does, else the relation's.
         app.MapApi("api/ResellerApp/ProductOwnInfo/OrderProductListOEM", r =>
@@ -101,7 +101,7 @@ public static class OrderEndpoints
                 })));
         });
 
-        // E46 the accounts of the current company whose full name holds fullName.
+        // The accounts of the current company whose full name holds fullName.
         app.MapApi("api/ResellerApp/SuperManagement/GetCompanyAccountList", r =>
         {
             string name = r.Data.Str("fullName") ?? "";
@@ -111,7 +111,7 @@ public static class OrderEndpoints
                 .Select(a => (JsonNode)new JsonObject { ["id"] = a.Int("id"), ["fullName"] = a.Str("fullName") ?? "" })));
         });
 
-        // E47 the company's approval chain ("reviewChains"), [] when none is set.
+        // The company's approval chain ("reviewChains"), [] when none is set.
         app.MapApi("api/ResellerApp/OrderReviews/GetOrderReviewList", r => Api.Ok(Api.List(store.Live("reviewChains")
             .Where(c => c.Int("companyId") == r.CompanyId)
             .Select(c => (JsonNode)new JsonObject
@@ -121,7 +121,7 @@ public static class OrderEndpoints
                 ["reviewContent"] = c.Node("reviewContent")?.DeepClone() ?? new JsonArray(),
             }))));
 
-        // E48 replaces the company's chain by the approvers in the posted order; each must be an account of the company.
+        // Replaces the company's chain by the approvers in the posted order; each must be an account of the company.
         app.MapApi("api/ResellerApp/OrderReviews/OrderReviewAdd", r =>
         {
             var ids = ((r.Data.Node("reviewContent") as JsonArray)?.OfType<JsonObject>() ?? new JsonObject[0]).Select(e => e.Int("Id")).ToList();
@@ -138,14 +138,14 @@ public static class OrderEndpoints
             return Api.Write(true);
         });
 
-        // E36 the lines of the current company's open cart with a supplier.
+        // The lines of the current company's open cart with a supplier.
         app.MapApi("api/ResellerApp/OffLine/GetResellerShoppingCart", r =>
         {
             JsonObject cart = OpenCart(store, r.CompanyId, r.Data.Int("supplierId"));
             return Api.Ok(Api.List(cart == null ? new JsonNode[0] : Lines(store, cart.Int("id")).Select(l => (JsonNode)LineJson(l))));
         });
 
-        // E37 the lines of one cart of the current company (re-editing an unfinished or rejected order).
+        // The lines of one cart of the current company (re-editing an unfinished or rejected order).
         app.MapApi("api/ResellerApp/PlaceAndOrder/GetUnCompletedOrderDetail", r =>
         {
             JsonObject cart = store.Find("carts", r.Data.Int("id"));
@@ -153,7 +153,7 @@ public static class OrderEndpoints
             return Api.Ok(Api.List(Lines(store, cart.Int("id")).Select(l => (JsonNode)LineJson(l))));
         });
 
-        // E38 saves a cart: ResellerShoppingCartMainID 0 opens a new cart for the supplier, else that cart;
+        // Saves a cart: ResellerShoppingCartMainID 0 opens a new cart for the supplier, else that cart;
         // its lines are replaced by the posted ones (line ID 0 = new, else that line).
         app.MapApi("api/ResellerApp/PlaceAndOrder/PlaceAndOrderShoppingCartEdit", r =>
         {
@@ -162,7 +162,7 @@ public static class OrderEndpoints
             if (posted.Count == 0) return Api.Write(false, "请选择下单商品");
             if (store.Find("companies", d.Int("supplierId")) == null) return Api.Write(false, "供应商不存在");
             // ResellerShoppingCartMainID 0 (the order-entry and warehouse screens know no cart id): the open
-            // cart with that supplier (the one E36 gives them), else a new one.
+            // cart with that supplier (the one GetResellerShoppingCart gives them), else a new one.
             JsonObject cart = d.Int("ResellerShoppingCartMainID") == 0 ? OpenCart(store, r.CompanyId, d.Int("supplierId"))
                 : store.Find("carts", d.Int("ResellerShoppingCartMainID"));
             if (cart != null && cart.Int("companyId") != r.CompanyId) return Api.Write(false, "订单不存在");

@@ -1,12 +1,12 @@
 // Stand-in for the remote server the WinForms client talks to (NOT the real server).
-// E10-E25 of /work/shared/spec/server-api.md: category creation, picture upload (and serving),
+// Category creation, picture upload (and serving),
 // pending products, products, brands, name comparison, export list, product model, PriceShopList.
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 
 public static class ProductEndpoints
 {
-    /// <summary>The common product object "P" of the spec (every field any caller reads).</summary>
+    /// <summary>The common product object (every field any caller reads).</summary>
     public static JsonObject ProductJson(Store store, JsonObject p) => new()
     {
         ["productId"] = p.Int("id"),
@@ -48,7 +48,7 @@ public static class ProductEndpoints
 
     public static void Map(WebApplication app, Store store)
     {
-        // E10-E12 create a category under a parent; the client only checks result.remark == "新增成功"
+        // Create a category under a parent; the client only checks result.remark == "新增成功"
         // and takes result.typeId. Level 1/2 belong to the caller's company, level 3 to ?CompanyId (0 = shared).
         for (int lv = 1; lv <= 3; lv++)
         {
@@ -76,7 +76,7 @@ public static class ProductEndpoints
             }, token: false);
         }
 
-        // E13 picture upload {"content":"<base64>"}: stored in memory, served at the absolute URL answered.
+        // Picture upload {"content":"<base64>"}: stored in memory, served at the absolute URL answered.
         app.MapApi("api/Common/Upload/Image", r =>
         {
             string content = r.Body.Str("content") ?? r.Data.Str("content") ?? "";
@@ -99,7 +99,7 @@ public static class ProductEndpoints
             return bytes == null ? Results.NotFound() : Results.Bytes(bytes, ContentType(name));
         });
 
-        // E14 pending products the current company must review (ctype 0 = all).
+        // Pending products the current company must review (ctype 0 = all).
         app.MapApi("api/ResellerApp/OffLine/GetOffLineProductTmpList", r =>
         {
             int ctype = r.QueryInt("ctype");
@@ -123,7 +123,7 @@ public static class ProductEndpoints
                 })));
         });
 
-        // E15 delete a pending product of the current company.
+        // Delete a pending product of the current company.
         app.MapApi("api/ResellerApp/OffLine/DeleteProductTmp/{id?}", r =>
         {
             var t = store.Find("productTmps", r.RouteInt("id"));
@@ -132,7 +132,7 @@ public static class ProductEndpoints
             return Api.Write(true);
         });
 
-        // E16 validate and create a product for the supplier CompanyId (FShopEdit save).
+        // Validate and create a product for the supplier CompanyId (FShopEdit save).
         app.MapApi("api/ResellerApp/OffLine/AddProduct", r =>
         {
             var row = ProductRow(store, r.Data, 0, out string error);
@@ -145,7 +145,7 @@ public static class ProductEndpoints
         });
 
         // Edit of a product in effect (FShopEdit opened from FListOK): body Model.ProductEditData,
-        // the same fields as E16 plus productId; the product keeps its id, stock and quotation lines.
+        // the same fields as AddProduct plus productId; the product keeps its id, stock and quotation lines.
         app.MapApi("api/ResellerApp/OffLine/EditProduct", r =>
         {
             var p = store.Live("products").FirstOrDefault(x => x.Int("id") == r.Data.Int("productId"));
@@ -160,12 +160,12 @@ public static class ProductEndpoints
             return Api.Write(true, "修改成功");
         });
 
-        // E17 brands for the brand combos (key "brandID", capital D, as the client reads it).
+        // Brands for the brand combos (key "brandID", capital D, as the client reads it).
         app.MapApi("api/ResellerApp/OffLine/GetBrandNameList", r => Api.Ok(Api.List(store.Live("brands")
             .OrderBy(b => b.Int("id"))
             .Select(b => (JsonNode)new JsonObject { ["brandName"] = b.Str("brandName"), ["brandID"] = b.Int("id") }))));
 
-        // E18 supplier companies holding at least one live product of the brand.
+        // Supplier companies holding at least one live product of the brand.
         app.MapApi("api/ResellerApp/OffLine/GetBandCompay/{brandId?}", r =>
         {
             int brandId = r.RouteInt("brandId");
@@ -174,7 +174,7 @@ public static class ProductEndpoints
                 .Select(c => (JsonNode)new JsonObject { ["id"] = c.Int("id"), ["companyName"] = c.Str("companyName") })));
         });
 
-        // E19 live products of a supplier company ("type" 1 自营 / 2 自己的 is not a product attribute here).
+        // Live products of a supplier company ("type" 1 自营 / 2 自己的 is not a product attribute here).
         app.MapApi("api/ResellerApp/OffLine/GetOffLineProductList", r =>
         {
             int companyId = r.Data.Int("companyId");
@@ -182,7 +182,7 @@ public static class ProductEndpoints
                 .OrderBy(p => p.Int("id")).Select(p => (JsonNode)ProductJson(store, p))));
         });
 
-        // E20 soft delete: the product disappears from every product list.
+        // Soft delete: the product disappears from every product list.
         app.MapApi("api/ResellerApp/OffLine/DeleteProduct/{id?}", r =>
         {
             var p = store.Find("products", r.RouteInt("id"));
@@ -191,7 +191,7 @@ public static class ProductEndpoints
             return Api.Write(true);
         });
 
-        // E21 the submitted names (verbatim, in order) that no live product of brand BanrID has.
+        // The submitted names (verbatim, in order) that no live product of brand BanrID has.
         app.MapApi("api/ResellerApp/OffLine/ProductNameDuiBi", r =>
         {
             int brandId = r.Data.Int("BanrID");
@@ -202,12 +202,12 @@ public static class ProductEndpoints
             return Api.Ok(Api.List(names.Where(n => !held.Contains(n)).Select(n => (JsonNode)new JsonObject { ["name"] = n })));
         });
 
-        // E22 brands for the export dialog and the quotation forms (covers every brand E23 can return).
+        // Brands for the export dialog and the quotation forms (covers every brand GetProductListALL can return).
         app.MapApi("api/ResellerApp/Booking/GetBrandList", r => Api.Ok(Api.List(store.Live("brands")
             .OrderBy(b => b.Int("id"))
             .Select(b => (JsonNode)new JsonObject { ["brandId"] = b.Int("id"), ["brandName"] = b.Str("brandName") }))));
 
-        // E23 live products of the given brands ({"BrandId":["3","5"]}, non-numeric entries ignored),
+        // Live products of the given brands ({"BrandId":["3","5"]}, non-numeric entries ignored),
         // PackingType 0 = every packing.
         app.MapApi("api/ResellerApp/SalesmanStore/GetProductListALL", r =>
         {
@@ -219,7 +219,7 @@ public static class ProductEndpoints
                 .Select(p => (JsonNode)ProductJson(store, p))));
         });
 
-        // E24 one product for the bulk-quote dialog, or [] when unknown/deleted.
+        // One product for the bulk-quote dialog, or [] when unknown/deleted.
         app.MapApi("api/ResellerApp/Product/GetProductModel/{id?}", r =>
         {
             var p = store.Live("products").FirstOrDefault(x => x.Int("id") == r.RouteInt("id"));
@@ -231,7 +231,7 @@ public static class ProductEndpoints
             return Api.Ok(o);
         });
 
-        // E25 the company's customer shops (one row per cooperation) for bulk-quoting a product;
+        // The company's customer shops (one row per cooperation) for bulk-quoting a product;
         // quotation = the product is not yet quoted to that cooperation (Flist: "默认选中的是该商品未报价").
         app.MapApi("api/ResellerApp/QuotationInfoNews/PriceShopList", r =>
         {
@@ -254,7 +254,7 @@ public static class ProductEndpoints
     }
 
     /// <summary>
-    /// The stored fields of a product from an E16/edit body (Model.Product / Model.ProductEdit);
+    /// The stored fields of a product from an AddProduct/EditProduct body (Model.Product / Model.ProductEdit);
     /// error is the tip for the first invalid field. exceptId: the edited product (its own barcode is no duplicate).
     /// </summary>
     static JsonObject ProductRow(Store store, JsonObject d, int exceptId, out string error)

@@ -1,5 +1,5 @@
 // Stand-in for the remote server the WinForms client talks to (NOT the real server).
-// It follows /work/shared/spec/server-api.md: every reply is HTTP 200 with {"success":..,"result":..}.
+// Every reply is HTTP 200 with {"success":..,"result":..}.
 // This file: host and port, path normalisation, the reply envelope, request reading, the token
 // and the registration of every endpoint file. Endpoints live in *Endpoints.cs, data in Store.cs.
 using System.Globalization;
@@ -29,7 +29,7 @@ app.Use(async (ctx, next) =>
 });
 app.UseRouting();
 
-// Each endpoint file registers its routes here. Add new files (E26-E48) the same way.
+// Each endpoint file registers its routes here. Add new files the same way.
 LoginEndpoints.Map(app, store);
 ProductEndpoints.Map(app, store);
 QuotationEndpoints.Map(app, store);
@@ -72,7 +72,7 @@ public static class Api
     public static readonly JsonNodeOptions CaseInsensitive = new() { PropertyNameCaseInsensitive = true };
     static readonly JsonDocumentOptions Lenient = new() { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip };
 
-    // ---- reply envelope (spec §1.2) ----
+    // ---- reply envelope ----
     public static JsonObject Ok(JsonNode result) => new() { ["success"] = true, ["result"] = result ?? new JsonArray() };
     /// <summary>success false; result defaults to [] (never null).</summary>
     public static JsonObject Fail(JsonNode result = null) => new() { ["success"] = false, ["result"] = result ?? new JsonArray() };

@@ -1,5 +1,5 @@
 // Stand-in for the remote server the WinForms client talks to (NOT the real server).
-// Customer quotations (E26-E30 of /work/shared/spec/server-api.md) and saving quotation lines
+// Customer quotations and saving quotation lines
 // (the body is Model.Shop.ShopAddTypeData). A quotation is the set of lines of one cooperation
 // (shop + cooperationId); its state qType follows from them: none 0, only in progress 2,
 // only confirmed (isFormal) 1, confirmed + in progress 3.
@@ -23,7 +23,7 @@ public static class QuotationEndpoints
 
     public static void Map(WebApplication app, Store store)
     {
-        // E26 (shopType 0: every customer) and E27 (shopType 2: customers with a confirmed quotation,
+        // The customer lists (shopType 0: every customer; shopType 2: customers with a confirmed quotation,
         // qType 1/3): one row per cooperation of the company, shopName a substring filter.
         foreach (string path in new[] { "GetQuotationInfoNewList", "GetQuotationInfoNewListPrice" })
         {
@@ -51,7 +51,7 @@ public static class QuotationEndpoints
             });
         }
 
-        // E28 (export) and E29 (the quotation forms): every line of the customer's quotation,
+        // SalesmanStore/GetQuotation (export) and QuotationInfo/GetQuotationPrice (the quotation forms): every line of the customer's quotation,
         // with the cooperation's current 扣点.
         foreach (string path in new[] { "SalesmanStore/GetQuotation", "QuotationInfo/GetQuotationPrice" })
         {
@@ -68,7 +68,7 @@ public static class QuotationEndpoints
             });
         }
 
-        // E30 the products of a brand with one packing type, for pricing ({"brandId":"3","packingType":"1"}).
+        // The products of a brand with one packing type, for pricing ({"brandId":"3","packingType":"1"}).
         app.MapApi("api/ResellerApp/SalesmanStore/GetProductList", r => Api.Ok(Api.List(store.Live("products")
             .Where(p => p.Int("brandId") == r.Data.Int("brandId") && p.Int("packingType") == r.Data.Int("packingType", 1))
             .OrderBy(p => p.Int("id")).Select(p => (JsonNode)ProductEndpoints.ProductJson(store, p)))));

@@ -113,7 +113,7 @@ public static class J
         return s switch { null or "" => def, "true" or "1" => true, "false" or "0" => false, _ => def };
     }
 
-    /// <summary>A money/ratio value for a reply: rounded to 4 decimals, no trailing zeros (spec §1.2).</summary>
+    /// <summary>A money/ratio value for a reply: rounded to 4 decimals, no trailing zeros.</summary>
     public static decimal N(decimal d) => decimal.Parse(Math.Round(d, 4).ToString("0.####", Inv), Inv);
 
     /// <summary>Number as plain text ("13", "12.5"), e.g. for the tax-rate download.</summary>
