@@ -35,7 +35,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J21_ApprovalChainIsSavedInTickOrder()
+        public void ApprovalChainIsSavedInTickOrder()
         {
             var page = OpenPage<WindowsFormsApp1.QuotedPrice.Fapprove>("下单审批流程");
             Approvers(page).Where(b => b.Checked).ToList().ForEach(Click);
@@ -54,7 +54,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J22_J25_OemOrderIsEnteredConfirmedAndSavedAsTheSuppliersCart()
+        public void OemOrderIsEnteredConfirmedAndSavedAsTheSuppliersCart()
         {
             EnsureApprovalChain();
             var list = OpenPage<WindowsFormsApp1.SupplierOEM.FrmList>("发起订货单");
@@ -95,7 +95,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J23_SavedCartIsReopenedFromTheEditLinkAndChanged()
+        public void SavedCartIsReopenedFromTheEditLinkAndChanged()
         {
             EnsureApprovalChain();
             SaveCart(OemSupplier, 4, 6);
@@ -129,7 +129,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J24_WarehouseCheckFromTheRightClickMenuStoresTheCheckedQuantitiesOfTheSavedCart()
+        public void WarehouseCheckFromTheRightClickMenuStoresTheCheckedQuantitiesOfTheSavedCart()
         {
             SaveCart(OemSupplier, 4, 6);
             var list = OpenPage<WindowsFormsApp1.SupplierOEM.FrmList>("发起订货单");
@@ -176,7 +176,7 @@ namespace Tests
 
         /// <summary>A supplier with purchase approval shows status 3 for its approved cart; that row's order goes to the OEM order form.</summary>
         [Fact]
-        public void J27_ApprovedOemCartIsEnteredReviewedAndPlacedWithTheOemOrderForm()
+        public void ApprovedOemCartIsEnteredReviewedAndPlacedWithTheOemOrderForm()
         {
             EnsureApprovalChain();
             UIMessages.Reset();
@@ -217,7 +217,7 @@ namespace Tests
 
         /// <summary>Rows without purchase approval open the order form of an EditModel (the grid now hands on freight).</summary>
         [Fact]
-        public void J28_OrderFromASupplierWithoutApprovalIsEnteredReviewedAndGoesToTheOrderForm()
+        public void OrderFromASupplierWithoutApprovalIsEnteredReviewedAndGoesToTheOrderForm()
         {
             var list = OpenPage<WindowsFormsApp1.SupplierOEM.FrmList>("发起订货单");
             Ui.Call(list, "uiSymbolButton2_Click");
@@ -258,7 +258,7 @@ namespace Tests
 
         /// <summary>A placed order is opened from the 采购单 page, a quantity changed and the order resubmitted.</summary>
         [Fact]
-        public void J28_J29_PlacedOrderIsReEditedFromThePurchaseOrderPageAndResubmitted()
+        public void PlacedOrderIsReEditedFromThePurchaseOrderPageAndResubmitted()
         {
             PlaceOrder(4, 6);
             var page = OpenPage<WindowsFormsApp1.ResellerShoppingCartMain.FrmList>("采购单");

@@ -126,7 +126,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J12_FirstQuotationForNewPurchaseSaleCustomerIsSavedInProgress()
+        public void FirstQuotationForNewPurchaseSaleCustomerIsSavedInProgress()
         {
             var page = Page<FrmShopList>("新客户报价");
             WhenShown<FrmShopListPriceAdd>(add =>
@@ -141,7 +141,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J13_FirstQuotationForNewConsignmentCustomerIsConfirmed()
+        public void FirstQuotationForNewConsignmentCustomerIsConfirmed()
         {
             var page = Page<FrmShopList>("新客户报价");
             WhenShown<FrmShopQuoteContinueAdd>(add =>
@@ -159,7 +159,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J14_CopyTakesThePricesOfTheTemplateCustomer()
+        public void CopyTakesThePricesOfTheTemplateCustomer()
         {
             var page = Page<FrmShopList>("新客户报价");
             WhenShown<FrmShopListConnection>(pick =>
@@ -177,7 +177,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J15_ContinuingAnUnfinishedFirstQuotationConfirmsIt()
+        public void ContinuingAnUnfinishedFirstQuotationConfirmsIt()
         {
             var page = Page<FrmShopList>("新客户报价");
             WhenShown<FrmShopQuoteContinueEdit>(edit => Next(edit, "uiButton2_Click"));
@@ -188,7 +188,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J16_ModifyingAConfirmedQuotationSavesTheNewPrice()
+        public void ModifyingAConfirmedQuotationSavesTheNewPrice()
         {
             var page = Page<FrmShopListOK>("生效中的客户报价");
             Ui.Field<UITextBox>(page, "uiTextBox1").Text = "琼州";
@@ -207,7 +207,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J16_SavingWithNothingChangedShowsItsMessage()
+        public void SavingWithNothingChangedShowsItsMessage()
         {
             var page = Page<FrmShopListOK>("生效中的客户报价");
             Ui.Call(page, "uiSymbolButton2_Click");
@@ -223,7 +223,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J17_ExportWritesTheConfirmedLinesToExcel()
+        public void ExportWritesTheConfirmedLinesToExcel()
         {
             var page = Page<FrmShopListOK>("生效中的客户报价");
             Ui.Call(page, "uiSymbolButton2_Click");
@@ -247,7 +247,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J18_SearchFindsCustomersWithAQuotationInEffect()
+        public void SearchFindsCustomersWithAQuotationInEffect()
         {
             var page = Page<FrmShopListOK>("生效中的客户报价");
             Ui.Field<UITextBox>(page, "uiTextBox1").Text = "滨海";
@@ -258,7 +258,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J18_SearchWithoutKeywordShowsItsMessage()
+        public void SearchWithoutKeywordShowsItsMessage()
         {
             var page = Page<FrmShopListOK>("生效中的客户报价");
             Ui.Call(page, "uiSymbolButton1_Click");
@@ -267,7 +267,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J19_NewProductsForAnExistingCustomerAreInProgress()
+        public void NewProductsForAnExistingCustomerAreInProgress()
         {
             var page = Page<FrmShopQuoteContinue>("老客户追加报价");
             Ui.Call(page, "uiSymbolButton2_Click");
@@ -283,7 +283,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J20_ContinuingAnExistingCustomersQuotationConfirmsIt()
+        public void ContinuingAnExistingCustomersQuotationConfirmsIt()
         {
             var page = Page<FrmShopQuoteContinue>("老客户追加报价");
             Ui.Call(page, "uiSymbolButton2_Click");
