@@ -14,7 +14,7 @@ namespace Tests
 {
     /// <summary>
     /// The approval chain, starting an OEM order, order entry, the warehouse check, the order forms and
-    /// re-editing a placed order (jobs J21-J29), driven through the program's own pages and dialogs.
+    /// re-editing a placed order, driven through the program's own pages and dialogs.
     /// </summary>
     [Collection("app")]
     public class OrderTests : IDisposable
@@ -409,7 +409,7 @@ namespace Tests
             grid.CurrentCell = grid.Rows[row].Cells["商品名称"];
         }
 
-        /// <summary>Saves a cart of the OEM supplier's products 11 and 12 through E38 (setup); returns its id.</summary>
+        /// <summary>Saves a cart of the OEM supplier's products 11 and 12 through PlaceAndOrderShoppingCartEdit (setup); returns its id.</summary>
         private static int SaveCart(int supplierId, decimal qty11, decimal qty12)
         {
             var lines = new[] { new { ProductId = 11, Qty = qty11 }, new { ProductId = 12, Qty = qty12 } }
@@ -420,7 +420,7 @@ namespace Tests
             return (int)reply["result"]["id"];
         }
 
-        /// <summary>Places an order of products 11 and 12 of the OEM supplier through E40, as the order form does with no saved cart (setup).</summary>
+        /// <summary>Places an order of products 11 and 12 of the OEM supplier through PlaceAndOrderNewOrderSave, as the order form does with no saved cart (setup).</summary>
         private static void PlaceOrder(decimal qty11, decimal qty12)
         {
             var order = new Model.SupplierCheck.OrderInPutDto { CompanyId = OemSupplier, AffiliatedCompanyId = OemSupplier, ContractType = 3, ResellerAddressId = 1, IsFoundry = 1,
@@ -437,7 +437,7 @@ namespace Tests
             dialog.Check();
         }
 
-        /// <summary>The open cart with a supplier (E36) by product id.</summary>
+        /// <summary>The open cart with a supplier (GetResellerShoppingCart) by product id.</summary>
         private static Dictionary<int, JToken> OpenCart(int supplierId)
         {
             string reply = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetResellerShoppingCart ", "{\"data\":{\"supplierId\":" + supplierId + ",\"purchaserId\":0}}", ModelServer.UserInfo.token);

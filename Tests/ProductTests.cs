@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Products (issue 3): pending products, products in effect, bulk quote, export, name comparison, categories.
+    /// Products: pending products, products in effect, bulk quote, export, name comparison, categories.
     /// Dialogs the pages open modally are answered from a timer, as a user would answer them.
     /// </summary>
     [Collection("app")]
@@ -120,7 +120,7 @@ namespace Tests
         [Fact]
         public void PendingProductIsSavedWithItsPictureAndMovesToProductsInEffect()
         {
-            string picture = Path.Combine(Path.GetTempPath(), "issue3-product.png");
+            string picture = Path.Combine(Path.GetTempPath(), "product-picture.png");
             using (var bitmap = new Bitmap(40, 40)) bitmap.Save(picture);
             FListNO page = Open<FListNO>("新商品确认生效");
             WhenShown<FShopEdit>(f =>
@@ -270,7 +270,7 @@ namespace Tests
         [Fact]
         public void GiftBoxesOfAllBrandsAreExported()
         {
-            string file = Path.Combine(Path.GetTempPath(), "issue3-export.xlsx");
+            string file = Path.Combine(Path.GetTempPath(), "products-export.xlsx");
             File.Delete(file);
             FListOK page = Open<FListOK>("生效中的商品维护");
             WhenShown<FListOKLeading_Out>(f =>
@@ -291,7 +291,7 @@ namespace Tests
 
         private static string Workbook(params string[] names)
         {
-            string file = Path.Combine(Path.GetTempPath(), "issue3-names.xlsx");
+            string file = Path.Combine(Path.GetTempPath(), "product-names.xlsx");
             var book = new XSSFWorkbook();
             ISheet sheet = book.CreateSheet("商品");
             string[] header = { "行号", "商品编号", "单位关系", "商品全名" };
@@ -309,7 +309,7 @@ namespace Tests
         public void NamesTheBrandDoesNotHoldAreSavedAsWorkbook()
         {
             string input = Workbook("椰风椰子汁245ml", "椰风芒果汁1L", "椰风椰奶咖啡");
-            string output = Path.Combine(Path.GetTempPath(), "issue3-missing.xlsx");
+            string output = Path.Combine(Path.GetTempPath(), "missing-names.xlsx");
             File.Delete(output);
             var page = Open<WindowsFormsApp1.DuiBi.FrmList>("产品对比");
             Ui.Field<UIComboBox>(page, "uiComboBox1").SelectedValue = 1;

@@ -14,9 +14,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs J12-J20: customer quotations, from the 报价 menu of the main window through the pricing
+    /// Customer quotations, from the 报价 menu of the main window through the pricing
     /// dialogs (shown modally by the program and driven from a timer) to the state the pages show.
-    /// Each job uses its own seed customer (shops 5-11) so the order of the tests does not matter.
+    /// Each scenario uses its own seed customer (shops 5-11) so the order of the tests does not matter.
     /// </summary>
     [Collection("app")]
     public class QuotationTests : IDisposable

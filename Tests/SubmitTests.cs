@@ -22,7 +22,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Order submission (J26) and the contract dialogs (J30-J32). Each order is made from a cart saved through E38
+    /// Order submission and the contract dialogs. Each order is made from a cart saved through PlaceAndOrderShoppingCartEdit
     /// and handed to the order form as order entry hands it on: new FrmEntry_Save_OK(cart main, cart lines).
     /// Modal dialogs are driven from a timer once they are shown.
     /// </summary>
@@ -50,7 +50,7 @@ namespace Tests
                     new ResellerShoppingCart { ProductId = 2, BrandId = 1, ProductCode = "6921168500024", ProductName = "椰风椰子汁1L", SellUnit = "瓶", MaxUnit = "箱", MinUnit = "瓶", StepLength = 12, Price = 96, ShopCarCount = 6, SupplierId = supplier, PackingType = 1, Specification = "1L" } };
         }
 
-        /// <summary>Saves the cart through E38 and returns its cart main as the order-entry screens hand it on.</summary>
+        /// <summary>Saves the cart through PlaceAndOrderShoppingCartEdit and returns its cart main as the order-entry screens hand it on.</summary>
         private static EditModel Cart(int supplier)
         {
             string name = "海口椰风饮品有限公司";
