@@ -85,28 +85,28 @@ namespace WindowsFormsApp1
                             {
 
                                 string Sid = jArrayList[dg]["shopId"].ToString();
-                                string Swwww = "修改报价单";
-                                string Sgywww = "";
-                                string S导 = "正常客户";
+                                string quoteLinkText = "修改报价单";
+                                string copyLinkText = "";
+                                string shopStatus = "正常客户";
                                 if (jArrayList[dg]["isSuspend"].ToString().ToLower() == "true")
                                 {
-                                    S导 = "停止客户";
+                                    shopStatus = "停止客户";
                                 }
-                                string Szzt = "";
-                                string SDD = "导出报价单";
+                                string quoteStatus = "";
+                                string exportLinkText = "导出报价单";
 
                                 if (jArrayList[dg]["qType"].ToString() == "0") {
-                                    Szzt = "未报价";
-                                    Sgywww = "从老客户复制报价单";
-                                    SDD = "";
-                                    Swwww = "新增报价单";
+                                    quoteStatus = "未报价";
+                                    copyLinkText = "从老客户复制报价单";
+                                    exportLinkText = "";
+                                    quoteLinkText = "新增报价单";
                                 }
 
                                 if (jArrayList[dg]["qType"].ToString() == "2") {
-                                    Szzt = "报价中";
-                                    Sgywww = "";
-                                    SDD = "导出报价单";
-                                    Swwww = "继续报价";
+                                    quoteStatus = "报价中";
+                                    copyLinkText = "";
+                                    exportLinkText = "导出报价单";
+                                    quoteLinkText = "继续报价";
                                 }
 
                                 string S合作关系 = "";
@@ -137,14 +137,14 @@ namespace WindowsFormsApp1
                                     // those same column names.
                                     DtList.Rows.Add(
                                           Sid
-                                        , Swwww
-                                        , Sgywww
-                                        , SDD
+                                        , quoteLinkText
+                                        , copyLinkText
+                                        , exportLinkText
                                         , S合作关系
                                         , S合作关系 + "-" + SshopName + SExpenseAmount + "%扣点"
                                         , Saddress
-                                        , S导
-                                        , Szzt
+                                        , shopStatus
+                                        , quoteStatus
                                         , SCardinalNumber
                                         , SExpenseAmount
                                         , SCooperationId
@@ -157,14 +157,14 @@ namespace WindowsFormsApp1
                                 {
                                     DtList.Rows.Add(
                                          Sid
-                                       , Swwww
-                                       , Sgywww
-                                       , SDD
+                                       , quoteLinkText
+                                       , copyLinkText
+                                       , exportLinkText
                                        , S合作关系
                                        , SshopName
                                        , Saddress
-                                       , S导
-                                       , Szzt
+                                       , shopStatus
+                                       , quoteStatus
                                        , SCardinalNumber
                                        , SExpenseAmount
                                        , SCooperationId
@@ -383,7 +383,7 @@ namespace WindowsFormsApp1
 
                         #region  //调用数据
                         // 传递参数
-                        string aaa = "{" +
+                        string quotationPostData = "{" +
                             "  \"data\": " +
                             "{" +
                             "   \"shopId\": " + SshopId +
@@ -391,7 +391,7 @@ namespace WindowsFormsApp1
                             "  }" +
                             "}";
 
-                        string Results = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetQuotation", aaa, UserInfo.token);
+                        string Results = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetQuotation", quotationPostData, UserInfo.token);
 
                         try
                         {
@@ -412,29 +412,29 @@ namespace WindowsFormsApp1
                                     sheets.Cells[1, 5].Value = "终端定价";
                                     sheets.Cells[1, 6].Value = "扣点";
                                     
-                                    Newtonsoft.Json.Linq.JArray JJobj = Newtonsoft.Json.Linq.JArray.Parse(Jobj["result"].ToString());
+                                    Newtonsoft.Json.Linq.JArray quotedProducts = Newtonsoft.Json.Linq.JArray.Parse(Jobj["result"].ToString());
 
                                     // This counts data rows starting at 1, so data begins on sheet
                                     // row 2 under the header in row 1. For example, the third item
                                     // is written to row 4.
-                                    int S导 = 0;
+                                    int dataRowNumber = 0;
 
-                                    for (int dg = 0; dg < JJobj.Count; dg++)
+                                    for (int dg = 0; dg < quotedProducts.Count; dg++)
                                     {
-                                        S导 = S导 + 1;
+                                        dataRowNumber = dataRowNumber + 1;
 
-                                        sheets.Cells[S导 + 1, 1].Value = JJobj[dg]["productBarCode"].ToString();
-                                        sheets.Cells[S导 + 1, 2].Value = JJobj[dg]["productName"].ToString();
-                                        sheets.Cells[S导 + 1, 3].Value = JJobj[dg]["specification"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 1].Value = quotedProducts[dg]["productBarCode"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 2].Value = quotedProducts[dg]["productName"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 3].Value = quotedProducts[dg]["specification"].ToString();
                                         // The package column joins stepLength, the smallest unit,
                                         // "/" and the largest unit, e.g. 12, 瓶, 箱 gives "12瓶/箱".
-                                        sheets.Cells[S导 + 1, 4].Value = JJobj[dg]["stepLength"].ToString() + JJobj[dg]["minProductUnit"].ToString() + "/" + JJobj[dg]["maxProductUnit"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 4].Value = quotedProducts[dg]["stepLength"].ToString() + quotedProducts[dg]["minProductUnit"].ToString() + "/" + quotedProducts[dg]["maxProductUnit"].ToString();
                                         // float.Parse uses the current culture and throws on an
                                         // empty or non-numeric minPrice. That lands in the catch
                                         // below and is reported as a network problem. "N3" keeps
                                         // three decimals, e.g. 2.5 gives "2.500元/瓶".
-                                        sheets.Cells[S导 + 1, 5].Value =float.Parse( JJobj[dg]["minPrice"].ToString() ).ToString("N3") + "元/" + JJobj[dg]["minProductUnit"].ToString();
-                                        sheets.Cells[S导 + 1, 6].Value = JJobj[dg]["expenseAmount"].ToString()+"%";
+                                        sheets.Cells[dataRowNumber + 1, 5].Value =float.Parse( quotedProducts[dg]["minPrice"].ToString() ).ToString("N3") + "元/" + quotedProducts[dg]["minProductUnit"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 6].Value = quotedProducts[dg]["expenseAmount"].ToString()+"%";
 
                                     }
                                     // The workbook is fully built in memory before the save dialog
@@ -503,7 +503,7 @@ namespace WindowsFormsApp1
 
                         #region  //调用数据
                         // 传递参数
-                        string aaa = "{" +
+                        string quotationPostData = "{" +
                             "  \"data\": " +
                             "{" +
                             "   \"shopId\": " + SshopId +
@@ -511,7 +511,7 @@ namespace WindowsFormsApp1
                             "  }" +
                             "}";
 
-                        string Results = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetQuotation", aaa, UserInfo.token);
+                        string Results = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetQuotation", quotationPostData, UserInfo.token);
 
                         try
                         {
@@ -533,25 +533,25 @@ namespace WindowsFormsApp1
                                     sheets.Cells[1, 6].Value = "终端建议零售价";
                                     sheets.Cells[1, 7].Value = "终端毛利率";
                                     
-                                    Newtonsoft.Json.Linq.JArray JJobj = Newtonsoft.Json.Linq.JArray.Parse(Jobj["result"].ToString());
+                                    Newtonsoft.Json.Linq.JArray quotedProducts = Newtonsoft.Json.Linq.JArray.Parse(Jobj["result"].ToString());
 
-                                    int S导 = 0;
+                                    int dataRowNumber = 0;
 
-                                    for (int dg = 0; dg < JJobj.Count; dg++)
+                                    for (int dg = 0; dg < quotedProducts.Count; dg++)
                                     {
-                                        S导 = S导 + 1;
+                                        dataRowNumber = dataRowNumber + 1;
 
-                                        sheets.Cells[S导 + 1, 1].Value = JJobj[dg]["productBarCode"].ToString();
-                                        sheets.Cells[S导 + 1, 2].Value = JJobj[dg]["productName"].ToString();
-                                        sheets.Cells[S导 + 1, 3].Value = JJobj[dg]["specification"].ToString();
-                                        sheets.Cells[S导 + 1, 4].Value = JJobj[dg]["stepLength"].ToString() + JJobj[dg]["minProductUnit"].ToString() + "/" + JJobj[dg]["maxProductUnit"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 1].Value = quotedProducts[dg]["productBarCode"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 2].Value = quotedProducts[dg]["productName"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 3].Value = quotedProducts[dg]["specification"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 4].Value = quotedProducts[dg]["stepLength"].ToString() + quotedProducts[dg]["minProductUnit"].ToString() + "/" + quotedProducts[dg]["maxProductUnit"].ToString();
                                         // Column 5 is written twice: this maxPurchasingPrice value
                                         // is overwritten by the next line, so only minPrice per
                                         // smallest unit appears under the "最小单位销售价" header.
-                                        sheets.Cells[S导 + 1, 5].Value = float.Parse( JJobj[dg]["maxPurchasingPrice"].ToString()).ToString("N3") + "元/" + JJobj[dg]["maxProductUnit"].ToString();
-                                        sheets.Cells[S导 + 1, 5].Value = float.Parse( JJobj[dg]["minPrice"].ToString()).ToString("N3") + "元/" + JJobj[dg]["minProductUnit"].ToString();
-                                        sheets.Cells[S导 + 1, 6].Value = float.Parse( JJobj[dg]["retailPrice"].ToString()).ToString("N3") + "元/" + JJobj[dg]["minProductUnit"].ToString();
-                                        sheets.Cells[S导 + 1, 7].Value = JJobj[dg]["minRetailGrossMargin"].ToString()+"%";
+                                        sheets.Cells[dataRowNumber + 1, 5].Value = float.Parse( quotedProducts[dg]["maxPurchasingPrice"].ToString()).ToString("N3") + "元/" + quotedProducts[dg]["maxProductUnit"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 5].Value = float.Parse( quotedProducts[dg]["minPrice"].ToString()).ToString("N3") + "元/" + quotedProducts[dg]["minProductUnit"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 6].Value = float.Parse( quotedProducts[dg]["retailPrice"].ToString()).ToString("N3") + "元/" + quotedProducts[dg]["minProductUnit"].ToString();
+                                        sheets.Cells[dataRowNumber + 1, 7].Value = quotedProducts[dg]["minRetailGrossMargin"].ToString()+"%";
 
                                     }
                                     MemoryStream ms = new MemoryStream();
