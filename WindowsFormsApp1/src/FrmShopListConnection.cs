@@ -42,18 +42,18 @@ namespace WindowsFormsApp1
         private void BingDing()
         {
             this.ShowWaitForm("系统正在处理中，请稍候...");
-            ShopSelectData m1 = new ShopSelectData();
-            ShopSelect m2 = new ShopSelect();
-            m2.companyId = 0;
-            m2.shopName = "";
-            m2.shopType = 2;
-            m1.data = m2;
-            string jstr = JsonConvert.SerializeObject(m1);
-            string que = APIService.HttpPost("/api/ResellerApp/QuotationInfoNews/GetQuotationInfoNewListPrice", jstr, UserInfo.token);
+            ShopSelectData shopSearchRequest = new ShopSelectData();
+            ShopSelect shopSearch = new ShopSelect();
+            shopSearch.companyId = 0;
+            shopSearch.shopName = "";
+            shopSearch.shopType = 2;
+            shopSearchRequest.data = shopSearch;
+            string jstr = JsonConvert.SerializeObject(shopSearchRequest);
+            string responseJson = APIService.HttpPost("/api/ResellerApp/QuotationInfoNews/GetQuotationInfoNewListPrice", jstr, UserInfo.token);
 
             try
             {
-                JObject jobje = JObject.Parse(que);
+                JObject jobje = JObject.Parse(responseJson);
                 // When success is not "true" nothing is bound and no tip is shown; the wait form
                 // is still hidden below.
                 if (jobje["success"].ToString().ToLower() == "true")
@@ -66,34 +66,34 @@ namespace WindowsFormsApp1
                     // shows an empty list.
                     if (jobje["result"].ToString() != "[]")
                     {
-                        JArray jarru = JArray.Parse(jobje["result"].ToString());
-                        for (int i = 0; i < jarru.Count; i++)
+                        JArray shops = JArray.Parse(jobje["result"].ToString());
+                        for (int i = 0; i < shops.Count; i++)
                         {
-                            string ID = jarru[i]["shopId"].ToString();
-                            string fa = "确定";
-                            string fasdad = jarru[i]["shopName"].ToString();
-                            string fsad = jarru[i]["address"].ToString();
-                            string f1 = jarru[i]["cooperationType"].ToString();
-                            string fs = jarru[i]["cardinalNumber"].ToString();
-                            string f = jarru[i]["expenseAmount"].ToString();
-                            string s = jarru[i]["cooperationId"].ToString();
-                            string f21 = jarru[i]["cTypes"].ToString();
+                            string ID = shops[i]["shopId"].ToString();
+                            string confirmLinkText = "确定";
+                            string shopName = shops[i]["shopName"].ToString();
+                            string address = shops[i]["address"].ToString();
+                            string cooperationType = shops[i]["cooperationType"].ToString();
+                            string cardinalNumber = shops[i]["cardinalNumber"].ToString();
+                            string expenseAmount = shops[i]["expenseAmount"].ToString();
+                            string cooperationId = shops[i]["cooperationId"].ToString();
+                            string cTypes = shops[i]["cTypes"].ToString();
                             // Only shops whose cooperationType text equals the quote's
                             // CooperationType are listed; the comparison is by string, so "1" and
                             // "01" differ.
-                            if (f1 == _Model.CooperationType.ToString())
+                            if (cooperationType == _Model.CooperationType.ToString())
                             {
                                 // The shop name is stored twice, as 店铺名称 and as shopnames.
                                 DtList.Rows.Add(ID,
-                                fa,
-                                fasdad,
-                                fsad,
-                                f1,
-                                fs,
-                                f,
-                                s,
-                                fasdad,
-                                f21
+                                confirmLinkText,
+                                shopName,
+                                address,
+                                cooperationType,
+                                cardinalNumber,
+                                expenseAmount,
+                                cooperationId,
+                                shopName,
+                                cTypes
                                 );
                             }
 
