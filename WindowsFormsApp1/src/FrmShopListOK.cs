@@ -52,17 +52,17 @@ namespace WindowsFormsApp1
         {
             this.ShowWaitForm("系统正在处理中，请稍候...");
 
-            Model.Shop.ShopSelectData Shop = new Model.Shop.ShopSelectData();
-            Model.Shop.ShopSelect Sh = new Model.Shop.ShopSelect
+            Model.Shop.ShopSelectData shopSearchRequest = new Model.Shop.ShopSelectData();
+            Model.Shop.ShopSelect shopSearch = new Model.Shop.ShopSelect
             {
                 companyId = 0,
 
                 shopName = keywords,
                 shopType = 2,
             };
-            Shop.data = Sh;
+            shopSearchRequest.data = shopSearch;
 
-            string json = JsonConvert.SerializeObject(Shop);
+            string json = JsonConvert.SerializeObject(shopSearchRequest);
 
             string returnJson = APIService.HttpPost("/api/ResellerApp/QuotationInfoNews/GetQuotationInfoNewListPrice", json, UserInfo.token);
             try
@@ -88,34 +88,34 @@ namespace WindowsFormsApp1
 
                                 string ID = array[i]["shopId"].ToString();
                                 string Edit = "修改报价单";
-                                string zt;
+                                string shopStatus;
                                 if (array[i]["isSuspend"].ToString().ToLower() == "true")
                                 {
-                                    zt = "停止客户"; 
+                                    shopStatus = "停止客户"; 
                                 }
                                 else
                                 {
-                                    zt = "正常客户";
+                                    shopStatus = "正常客户";
                                 }                               
-                                string dc = "导出报价单";
-                                string hzgx = "";
+                                string exportLinkText = "导出报价单";
+                                string cooperationLabel = "";
                                 // Only cooperationType 1 or 2 gets a label. Any other value leaves
-                                // hzgx empty; such a row is still listed, but clicking its edit or
+                                // cooperationLabel empty; such a row is still listed, but clicking its edit or
                                 // export link does nothing, because both handlers only act on 联营
                                 // or 购销.
                                 if (array[i]["cooperationType"].ToString() == "1")
                                 {
-                                    hzgx = "联营";
+                                    cooperationLabel = "联营";
                                 }
                                 if (array[i]["cooperationType"].ToString() == "2")
                                 {
-                                    hzgx = "购销";
+                                    cooperationLabel = "购销";
                                 }
 
-                                string ckhmc = array[i]["shopName"].ToString();
-                                string ckhlx = array[i]["address"].ToString();
-                                string ddsx = array[i]["cardinalNumber"].ToString();
-                                string dw = array[i]["expenseAmount"].ToString();
+                                string shopName = array[i]["shopName"].ToString();
+                                string address = array[i]["address"].ToString();
+                                string cardinalNumber = array[i]["cardinalNumber"].ToString();
+                                string expenseAmount = array[i]["expenseAmount"].ToString();
                                 string CooperationId = array[i]["cooperationId"].ToString();
 
                                 string CTypes = array[i]["cTypes"].ToString();
@@ -126,17 +126,17 @@ namespace WindowsFormsApp1
                                 // returned record.
                                 if (keywords == "")
                                 {
-                                    if (hzgx == "联营")
+                                    if (cooperationLabel == "联营")
                                     { 
                                       
                                         // A consignment row shows cooperation type, name and
-                                        // deduction rate in one cell. For example, hzgx "联营", name
+                                        // deduction rate in one cell. For example, cooperationLabel "联营", name
                                         // "A店" and expenseAmount "15" give "联营-A店15%扣点".
-                                        DtList.Rows.Add(ID, Edit, dc, hzgx, hzgx+"-"+ckhmc + dw + "%扣点", ckhlx, zt, ddsx, dw, CooperationId, ckhmc,CTypes);
+                                        DtList.Rows.Add(ID, Edit, exportLinkText, cooperationLabel, cooperationLabel+"-"+shopName + expenseAmount + "%扣点", address, shopStatus, cardinalNumber, expenseAmount, CooperationId, shopName,CTypes);
                                     }
                                     else
                                     {
-                                        DtList.Rows.Add(ID, Edit, dc, hzgx, ckhmc,  ckhlx, zt, ddsx, dw, CooperationId, ckhmc, CTypes);
+                                        DtList.Rows.Add(ID, Edit, exportLinkText, cooperationLabel, shopName,  address, shopStatus, cardinalNumber, expenseAmount, CooperationId, shopName, CTypes);
                                     }
 
 
@@ -145,15 +145,15 @@ namespace WindowsFormsApp1
                                 {
                                     // The client-side filter is an ordinal, case-sensitive
                                     // substring match on the shop name.
-                                    if (ckhmc.Contains(keywords))
+                                    if (shopName.Contains(keywords))
                                     {
-                                        if (hzgx == "联营")
+                                        if (cooperationLabel == "联营")
                                         { 
-                                            DtList.Rows.Add(ID, Edit, dc, hzgx, hzgx+"-"+ ckhmc + dw + "%扣点", ckhlx, zt, ddsx, dw, CooperationId, ckhmc,CTypes);
+                                            DtList.Rows.Add(ID, Edit, exportLinkText, cooperationLabel, cooperationLabel+"-"+ shopName + expenseAmount + "%扣点", address, shopStatus, cardinalNumber, expenseAmount, CooperationId, shopName,CTypes);
                                         }
                                         else
                                         {
-                                            DtList.Rows.Add(ID, Edit, dc, hzgx, ckhmc, ckhlx, zt, ddsx, dw, CooperationId, ckhmc,CTypes);
+                                            DtList.Rows.Add(ID, Edit, exportLinkText, cooperationLabel, shopName, address, shopStatus, cardinalNumber, expenseAmount, CooperationId, shopName,CTypes);
                                         }
 
                                     }
@@ -207,35 +207,35 @@ namespace WindowsFormsApp1
                     if (columnname == "修改")
                     {
 
-                        Model.Shop.GetQuoteShopListOut posterminalinfoout = new Model.Shop.GetQuoteShopListOut();
+                        Model.Shop.GetQuoteShopListOut quoteShop = new Model.Shop.GetQuoteShopListOut();
 
                         // These hidden cells are parsed strictly. CardinalNumber and CooperationId
                         // must be integer text, and ExpenseAmount must be decimal text. A parse
                         // failure falls into the outer catch, and no editor opens.
-                        posterminalinfoout.ShopId = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString()); //店铺ID
-                        posterminalinfoout.ShopName = dgv_Conveyancer.Rows[e.RowIndex].Cells["客户名称"].Value.ToString(); //店铺名称
-                        posterminalinfoout.CardinalNumber = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["CardinalNumber"].Value.ToString());
-                        posterminalinfoout.ExpenseAmount = decimal.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["ExpenseAmount"].Value.ToString());
-                        posterminalinfoout.CooperationId = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationId"].Value.ToString());//合作关系Id
-                        posterminalinfoout.Name = dgv_Conveyancer.Rows[e.RowIndex].Cells["shopnames"].Value.ToString();//新加的名称  
-                        posterminalinfoout.CTypes = dgv_Conveyancer.Rows[e.RowIndex].Cells["ctypes"].Value.ToString();
+                        quoteShop.ShopId = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString()); //店铺ID
+                        quoteShop.ShopName = dgv_Conveyancer.Rows[e.RowIndex].Cells["客户名称"].Value.ToString(); //店铺名称
+                        quoteShop.CardinalNumber = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["CardinalNumber"].Value.ToString());
+                        quoteShop.ExpenseAmount = decimal.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["ExpenseAmount"].Value.ToString());
+                        quoteShop.CooperationId = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationId"].Value.ToString());//合作关系Id
+                        quoteShop.Name = dgv_Conveyancer.Rows[e.RowIndex].Cells["shopnames"].Value.ToString();//新加的名称  
+                        quoteShop.CTypes = dgv_Conveyancer.Rows[e.RowIndex].Cells["ctypes"].Value.ToString();
                         // The editor is chosen by the cooperation label text. 联营 maps to type 1
                         // and its own editor; 购销 maps to type 2.
                         if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "联营")
                         {
-                            posterminalinfoout.CooperationType = 1; //合作关系
+                            quoteShop.CooperationType = 1; //合作关系
 
-                            FrmShopListPriceEditOK service = new FrmShopListPriceEditOK(posterminalinfoout);
+                            FrmShopListPriceEditOK editForm = new FrmShopListPriceEditOK(quoteShop);
                             // ShowDialog blocks until the editor closes. The list is not reloaded
                             // afterwards, so edits only appear after the next search.
-                            service.ShowDialog();
+                            editForm.ShowDialog();
                         }
                         if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                         {
-                            posterminalinfoout.CooperationType = 2; //合作关系
+                            quoteShop.CooperationType = 2; //合作关系
 
-                            FrmShopListPriceEditOK service = new FrmShopListPriceEditOK(posterminalinfoout);
-                            service.ShowDialog();
+                            FrmShopListPriceEditOK editForm = new FrmShopListPriceEditOK(quoteShop);
+                            editForm.ShowDialog();
                         }
                     }
                 
@@ -258,9 +258,9 @@ namespace WindowsFormsApp1
                             // The request body is built by string concatenation. ID and
                             // CooperationId go in unquoted, so they must be numeric text or the
                             // server receives invalid JSON.
-                            string dc = "{  \"data\": {   \"shopId\": " + ID + " , \"cooperationId\": " + CooperationId + "  }}";
+                            string quotationPostData = "{  \"data\": {   \"shopId\": " + ID + " , \"cooperationId\": " + CooperationId + "  }}";
 
-                            string Json = APIService.HttpPost("api/ResellerApp/SalesmanStore/GetQuotation", dc, UserInfo.token);
+                            string Json = APIService.HttpPost("api/ResellerApp/SalesmanStore/GetQuotation", quotationPostData, UserInfo.token);
                             try
                             {
                                 JObject jsonObj = JObject.Parse(Json);
@@ -374,9 +374,9 @@ namespace WindowsFormsApp1
                         // consignment export. It differs only in the columns written.
                         if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                         {
-                            string dc = "{  \"data\": {   \"shopId\": " + ID + " , \"cooperationId\": " + CooperationId + "  }}";
+                            string quotationPostData = "{  \"data\": {   \"shopId\": " + ID + " , \"cooperationId\": " + CooperationId + "  }}";
 
-                            string Json = APIService.HttpPost("api/ResellerApp/SalesmanStore/GetQuotation", dc, UserInfo.token);
+                            string Json = APIService.HttpPost("api/ResellerApp/SalesmanStore/GetQuotation", quotationPostData, UserInfo.token);
                             try
                             {
                                 JObject jsonObj = JObject.Parse(Json);
