@@ -86,38 +86,38 @@ namespace WindowsFormsApp1
                             if (jsonArray[i]["qType"].ToString() == "1" || jsonArray[i]["qType"].ToString() == "3")
                             {
                                 string id = jsonArray[i]["shopId"].ToString();
-                                string xinz = "新增产品报价";
+                                string quoteLinkText = "新增产品报价";
                                 string status = "正常客户";
                                 if (jsonArray[i]["isSuspend"].ToString().ToLower() == "true")
                                 {
                                     status = "停止客户";
                                 }
-                                string isbj = "";
-                                string daoc = "导出报价单";
+                                string quoteStatus = "";
+                                string exportLinkText = "导出报价单";
                                 // qType 1 rows get 新增产品报价 and no export link. qType 3 rows get
                                 // 继续报价 plus 导出报价单.
                                 if (jsonArray[i]["qType"].ToString() == "1")
                                 {
-                                    isbj = "已报价";
-                                    daoc = "";
-                                    xinz = "新增产品报价";
+                                    quoteStatus = "已报价";
+                                    exportLinkText = "";
+                                    quoteLinkText = "新增产品报价";
                                 }
                                 if (jsonArray[i]["qType"].ToString() == "3")
                                 {
-                                    isbj = "报价中";
-                                    daoc = "导出报价单";
-                                    xinz = "继续报价";
+                                    quoteStatus = "报价中";
+                                    exportLinkText = "导出报价单";
+                                    quoteLinkText = "继续报价";
                                 }
-                                string hzgx = "";
+                                string cooperationLabel = "";
                                 // cooperationType 1 maps to 联营 and 2 to 购销. Any other value leaves
-                                // hzgx empty, so the row shows but opens no dialog.
+                                // cooperationLabel empty, so the row shows but opens no dialog.
                                 if (jsonArray[i]["cooperationType"].ToString() == "1")
                                 {
-                                    hzgx = "联营";
+                                    cooperationLabel = "联营";
                                 }
                                 if (jsonArray[i]["cooperationType"].ToString() == "2")
                                 {
-                                    hzgx = "购销";
+                                    cooperationLabel = "购销";
                                 }
                                 string name = jsonArray[i]["shopName"].ToString();
                                 string address = jsonArray[i]["address"].ToString();
@@ -127,29 +127,29 @@ namespace WindowsFormsApp1
                                 string cTypes = jsonArray[i]["cTypes"].ToString();
                                 if (keywords == "")
                                 {
-                                    if (hzgx == "联营")
+                                    if (cooperationLabel == "联营")
                                     {
                                         // Values must follow the column order set in the
                                         // constructor. The 联营 display name embeds the rate: shop
                                         // "A店" with expenseAmount "15" shows "联营-A店15%扣点".
-                                        DtList.Rows.Add(id, xinz, daoc, hzgx, hzgx + "-" + name + expenseAmount + "%扣点", address, status, isbj, cardinalNumber, expenseAmount, cooperationId, name, cTypes);
+                                        DtList.Rows.Add(id, quoteLinkText, exportLinkText, cooperationLabel, cooperationLabel + "-" + name + expenseAmount + "%扣点", address, status, quoteStatus, cardinalNumber, expenseAmount, cooperationId, name, cTypes);
                                     }
                                     else
                                     {
-                                        DtList.Rows.Add(id, xinz, daoc, hzgx, name, address, status, isbj, cardinalNumber, expenseAmount, cooperationId, name, cTypes);
+                                        DtList.Rows.Add(id, quoteLinkText, exportLinkText, cooperationLabel, name, address, status, quoteStatus, cardinalNumber, expenseAmount, cooperationId, name, cTypes);
                                     }
                                 }
                                 else
                                 {
                                     if (name.Contains(keywords))
                                     {
-                                        if (hzgx == "联营")
+                                        if (cooperationLabel == "联营")
                                         {
-                                            DtList.Rows.Add(id, xinz, daoc, hzgx, hzgx + "-" + name + expenseAmount + "%扣点", address, status, isbj, cardinalNumber, expenseAmount, cooperationId, name, cTypes);
+                                            DtList.Rows.Add(id, quoteLinkText, exportLinkText, cooperationLabel, cooperationLabel + "-" + name + expenseAmount + "%扣点", address, status, quoteStatus, cardinalNumber, expenseAmount, cooperationId, name, cTypes);
                                         }
                                         else
                                         {
-                                            DtList.Rows.Add(id, xinz, daoc, hzgx, name, address, status, isbj, cardinalNumber, expenseAmount, cooperationId, name, cTypes);
+                                            DtList.Rows.Add(id, quoteLinkText, exportLinkText, cooperationLabel, name, address, status, quoteStatus, cardinalNumber, expenseAmount, cooperationId, name, cTypes);
                                         }
                                     }
                                 }
@@ -212,9 +212,9 @@ namespace WindowsFormsApp1
                             // CooperationType mirrors the server's cooperationType code: 1 for 联营,
                             // 2 for 购销.
                             data.CooperationType = 1;
-                            FrmShopQuoteContinueAdd frmShopQuoteContinueUp = new FrmShopQuoteContinueAdd(data);
-                            frmShopQuoteContinueUp.ShowDialog();
-                            if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
+                            FrmShopQuoteContinueAdd quoteForm = new FrmShopQuoteContinueAdd(data);
+                            quoteForm.ShowDialog();
+                            if (quoteForm.DialogResult == DialogResult.OK)
                             {
                                 // The reload reuses the current search box text. An empty box
                                 // reloads the full list.
@@ -224,9 +224,9 @@ namespace WindowsFormsApp1
                         else if(dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                         {
                             data.CooperationType = 2;
-                            FrmShopQuoteContinueAdd frmShopQuoteContinueUp = new FrmShopQuoteContinueAdd(data);
-                            frmShopQuoteContinueUp.ShowDialog();
-                            if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
+                            FrmShopQuoteContinueAdd quoteForm = new FrmShopQuoteContinueAdd(data);
+                            quoteForm.ShowDialog();
+                            if (quoteForm.DialogResult == DialogResult.OK)
                             {
                                 BingDing(this.uiTextBox1.Text.Trim());
                             }
@@ -238,9 +238,9 @@ namespace WindowsFormsApp1
                         if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "联营")
                         {
                             data.CooperationType = 1;
-                            FrmShopQuoteContinueEdit frmShopQuoteContinueUp = new FrmShopQuoteContinueEdit(data);
-                            frmShopQuoteContinueUp.ShowDialog();
-                            if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
+                            FrmShopQuoteContinueEdit quoteForm = new FrmShopQuoteContinueEdit(data);
+                            quoteForm.ShowDialog();
+                            if (quoteForm.DialogResult == DialogResult.OK)
                             {
                                 BingDing(this.uiTextBox1.Text.Trim());
                             }
@@ -248,9 +248,9 @@ namespace WindowsFormsApp1
                         else if(dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                         {
                             data.CooperationType = 2;
-                            FrmShopQuoteContinueEdit frmShopQuoteContinueUp = new FrmShopQuoteContinueEdit(data);
-                            frmShopQuoteContinueUp.ShowDialog();
-                            if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
+                            FrmShopQuoteContinueEdit quoteForm = new FrmShopQuoteContinueEdit(data);
+                            quoteForm.ShowDialog();
+                            if (quoteForm.DialogResult == DialogResult.OK)
                             {
                                 BingDing(this.uiTextBox1.Text.Trim());
                             }
@@ -261,9 +261,9 @@ namespace WindowsFormsApp1
                         if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "联营")
                         {
                             data.CooperationType = 1;
-                            FrmShopListPriceEditOK frmShopQuoteContinueUp = new FrmShopListPriceEditOK(data);
-                            frmShopQuoteContinueUp.ShowDialog();
-                            if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
+                            FrmShopListPriceEditOK quoteForm = new FrmShopListPriceEditOK(data);
+                            quoteForm.ShowDialog();
+                            if (quoteForm.DialogResult == DialogResult.OK)
                             {
                                 BingDing(this.uiTextBox1.Text.Trim());
                             }
@@ -271,9 +271,9 @@ namespace WindowsFormsApp1
                         else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                         {
                             data.CooperationType = 2;
-                            FrmShopListPriceEditOK frmShopQuoteContinueUp = new FrmShopListPriceEditOK(data);
-                            frmShopQuoteContinueUp.ShowDialog();
-                            if (frmShopQuoteContinueUp.DialogResult == DialogResult.OK)
+                            FrmShopListPriceEditOK quoteForm = new FrmShopListPriceEditOK(data);
+                            quoteForm.ShowDialog();
+                            if (quoteForm.DialogResult == DialogResult.OK)
                             {
                                 BingDing(this.uiTextBox1.Text.Trim());
                             }
@@ -319,10 +319,10 @@ namespace WindowsFormsApp1
 
                                         JArray jsonArray = JArray.Parse(jsonObject["result"].ToString());
 
-                                        // js counts only the rows actually written, so skipped
+                                        // writtenRows counts only the rows actually written, so skipped
                                         // items leave no blank lines. Example: if items 0 and 2
                                         // have isFormal false, they land on rows 2 and 3.
-                                        int js = 0;
+                                        int writtenRows = 0;
                                         for (int i = 0; i < jsonArray.Count; i++)
                                         {
                                             // Only items with isFormal false are exported. If
@@ -332,21 +332,21 @@ namespace WindowsFormsApp1
                                             {
 
 
-                                                js = js + 1;
-                                                sheet.Cells[js + 1, 1].Value = jsonArray[i]["productBarCode"].ToString();
-                                                sheet.Cells[js + 1, 2].Value = jsonArray[i]["productName"].ToString();
-                                                sheet.Cells[js + 1, 3].Value = jsonArray[i]["specification"].ToString();
+                                                writtenRows = writtenRows + 1;
+                                                sheet.Cells[writtenRows + 1, 1].Value = jsonArray[i]["productBarCode"].ToString();
+                                                sheet.Cells[writtenRows + 1, 2].Value = jsonArray[i]["productName"].ToString();
+                                                sheet.Cells[writtenRows + 1, 3].Value = jsonArray[i]["specification"].ToString();
                                                 // Packing text is built as stepLength + small unit +
                                                 // "/" + large unit. Example: 12, 瓶 and 箱 give
                                                 // "12瓶/箱".
-                                                sheet.Cells[js + 1, 4].Value = jsonArray[i]["stepLength"].ToString() + jsonArray[i]["minProductUnit"].ToString() + "/" + jsonArray[i]["maxProductUnit"].ToString();
+                                                sheet.Cells[writtenRows + 1, 4].Value = jsonArray[i]["stepLength"].ToString() + jsonArray[i]["minProductUnit"].ToString() + "/" + jsonArray[i]["maxProductUnit"].ToString();
                                                 // N3 keeps three decimals and uses the current
                                                 // culture's group separator. Example: minPrice
                                                 // 1234.5 with unit 瓶 gives "1,234.500元/瓶".
-                                                sheet.Cells[js + 1, 5].Value = float.Parse(jsonArray[i]["minPrice"].ToString()).ToString("N3") + "元/" + jsonArray[i]["minProductUnit"].ToString();
+                                                sheet.Cells[writtenRows + 1, 5].Value = float.Parse(jsonArray[i]["minPrice"].ToString()).ToString("N3") + "元/" + jsonArray[i]["minProductUnit"].ToString();
                                                 // Appending "%" to expenseAmount turns 15 into
                                                 // "15%". This matches the 扣点 header.
-                                                sheet.Cells[js + 1, 6].Value = jsonArray[i]["expenseAmount"].ToString() + "%";
+                                                sheet.Cells[writtenRows + 1, 6].Value = jsonArray[i]["expenseAmount"].ToString() + "%";
                                             }
                                         }
 
@@ -442,25 +442,25 @@ namespace WindowsFormsApp1
                                         
 
                                         // Row placement here follows the same rule as the 联营
-                                        // export, with js counting only written rows.
-                                        int js = 0;
+                                        // export, with writtenRows counting only written rows.
+                                        int writtenRows = 0;
                                         for (int i = 0; i < jsonArray.Count; i++)
                                         {
                                             if (bool.Parse(jsonArray[i]["isFormal"].ToString()) == false)
                                             {
-                                                js = js + 1;
-                                                sheet.Cells[js + 1, 1].Value = jsonArray[i]["productBarCode"].ToString();
-                                                sheet.Cells[js + 1, 2].Value = jsonArray[i]["productName"].ToString();
-                                                sheet.Cells[js + 1, 3].Value = jsonArray[i]["specification"].ToString();
-                                                sheet.Cells[js + 1, 4].Value = jsonArray[i]["stepLength"].ToString() + jsonArray[i]["minProductUnit"].ToString() + "/" + jsonArray[i]["maxProductUnit"].ToString();
-                                                sheet.Cells[js + 1, 5].Value = float.Parse(jsonArray[i]["maxPurchasingPrice"].ToString()).ToString("N3") + "元/" + jsonArray[i]["maxProductUnit"].ToString();
-                                                sheet.Cells[js + 1, 5].Value = float.Parse(jsonArray[i]["minPrice"].ToString()).ToString("N3") + "元/" + jsonArray[i]["minProductUnit"].ToString();
+                                                writtenRows = writtenRows + 1;
+                                                sheet.Cells[writtenRows + 1, 1].Value = jsonArray[i]["productBarCode"].ToString();
+                                                sheet.Cells[writtenRows + 1, 2].Value = jsonArray[i]["productName"].ToString();
+                                                sheet.Cells[writtenRows + 1, 3].Value = jsonArray[i]["specification"].ToString();
+                                                sheet.Cells[writtenRows + 1, 4].Value = jsonArray[i]["stepLength"].ToString() + jsonArray[i]["minProductUnit"].ToString() + "/" + jsonArray[i]["maxProductUnit"].ToString();
+                                                sheet.Cells[writtenRows + 1, 5].Value = float.Parse(jsonArray[i]["maxPurchasingPrice"].ToString()).ToString("N3") + "元/" + jsonArray[i]["maxProductUnit"].ToString();
+                                                sheet.Cells[writtenRows + 1, 5].Value = float.Parse(jsonArray[i]["minPrice"].ToString()).ToString("N3") + "元/" + jsonArray[i]["minProductUnit"].ToString();
                                                 // retailPrice is formatted like minPrice, with three
                                                 // decimals, per small unit.
-                                                sheet.Cells[js + 1, 6].Value = float.Parse(jsonArray[i]["retailPrice"].ToString()).ToString("N3") + "元/" + jsonArray[i]["minProductUnit"].ToString();
+                                                sheet.Cells[writtenRows + 1, 6].Value = float.Parse(jsonArray[i]["retailPrice"].ToString()).ToString("N3") + "元/" + jsonArray[i]["minProductUnit"].ToString();
                                                 // minRetailGrossMargin is shown as given, plus "%".
                                                 // Example: 25 becomes "25%".
-                                                sheet.Cells[js + 1, 7].Value = jsonArray[i]["minRetailGrossMargin"].ToString() + "%";
+                                                sheet.Cells[writtenRows + 1, 7].Value = jsonArray[i]["minRetailGrossMargin"].ToString() + "%";
                                             }
                                         }
 
