@@ -107,24 +107,24 @@ namespace WindowsFormsApp1
                     // An empty result array adds no buttons and leaves _BardID unchanged.
                     if (jObject["result"].ToString() != "[]")
                     {
-                        JArray m_Array = JArray.Parse(jObject["result"].ToString());
+                        JArray brands = JArray.Parse(jObject["result"].ToString());
 
-                        for (int i = 0; i < m_Array.Count; i++)
+                        for (int i = 0; i < brands.Count; i++)
                         {
-                            BtnBtand(m_Array[i]["brandId"].ToString(), m_Array[i]["brandName"].ToString(), "");
+                            BtnBtand(brands[i]["brandId"].ToString(), brands[i]["brandName"].ToString(), "");
                         }
 
-                        if (m_Array.Count > 0)
+                        if (brands.Count > 0)
                         {
                             // The first brand becomes current so the radio buttons can reload it,
                             // but no products are fetched until a brand button is clicked.
-                            _BardID = m_Array[0]["brandId"].ToString();
+                            _BardID = brands[0]["brandId"].ToString();
                             // Height grows by 50 for each started block of ten buttons, using
                             // whole-number division. For example, 23 brands give 23 / 10 = 2, plus
                             // 1 = 3 rows, so a height of 150. Exactly 10 brands give 2 rows.
-                            double d = m_Array.Count / 10 + 1;
+                            double buttonRows = brands.Count / 10 + 1;
 
-                            int FlowLayoutHeight = int.Parse(Math.Ceiling(d).ToString()) * 50;
+                            int FlowLayoutHeight = int.Parse(Math.Ceiling(buttonRows).ToString()) * 50;
                             uiFlowLayoutPanel1.Height = FlowLayoutHeight;
 
                         }
@@ -153,13 +153,13 @@ namespace WindowsFormsApp1
 
             // Hidden column holding the product id. CellLeave reads it by name to find the product
             // being priced.
-            DataGridViewTextBoxColumn dc11 = new DataGridViewTextBoxColumn();
-            dc11.Name = "ProductId";
-            dc11.DataPropertyName = "ProductId";
-            dc11.HeaderText = "ID";
-            dc11.Width = 50;
-            dc11.Visible = false;
-            this.dgv_Conveyancer.Columns.Add(dc11);
+            DataGridViewTextBoxColumn productIdColumn = new DataGridViewTextBoxColumn();
+            productIdColumn.Name = "ProductId";
+            productIdColumn.DataPropertyName = "ProductId";
+            productIdColumn.HeaderText = "ID";
+            productIdColumn.Width = 50;
+            productIdColumn.Visible = false;
+            this.dgv_Conveyancer.Columns.Add(productIdColumn);
 
 
             this.dgv_Conveyancer.AddColumn("商品条码", "ProductBarCode", 100, DataGridViewContentAlignment.MiddleCenter, true);
@@ -171,24 +171,24 @@ namespace WindowsFormsApp1
 
 
             // Editable case-price column. CellLeave reacts to its Name "MaxPrice".
-            DataGridViewTextBoxColumn dc1 = new DataGridViewTextBoxColumn();
-            dc1.Name = "MaxPrice";
-            dc1.DataPropertyName = "MaxPrice";
-            dc1.HeaderText = "整件销售价格";
-            dc1.ToolTipText = "点击输入价格";
-            dc1.Width = 60;
-            this.dgv_Conveyancer.Columns.Add(dc1);
+            DataGridViewTextBoxColumn maxPriceColumn = new DataGridViewTextBoxColumn();
+            maxPriceColumn.Name = "MaxPrice";
+            maxPriceColumn.DataPropertyName = "MaxPrice";
+            maxPriceColumn.HeaderText = "整件销售价格";
+            maxPriceColumn.ToolTipText = "点击输入价格";
+            maxPriceColumn.Width = 60;
+            this.dgv_Conveyancer.Columns.Add(maxPriceColumn);
             this.dgv_Conveyancer.AddColumn("最小单位成本价", "MinPurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
             this.dgv_Conveyancer.AddColumn("最小单位销售基准价  点击录入", "MinProvisionalPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
 
 
             // Editable unit-price column. CellLeave reacts to its Name "MinPrice".
-            DataGridViewTextBoxColumn dc2 = new DataGridViewTextBoxColumn();
-            dc2.Name = "MinPrice";
-            dc2.DataPropertyName = "MinPrice";
-            dc2.HeaderText = "最小单位销售价格";
-            dc2.Width = 60;
-            this.dgv_Conveyancer.Columns.Add(dc2);  
+            DataGridViewTextBoxColumn minPriceColumn = new DataGridViewTextBoxColumn();
+            minPriceColumn.Name = "MinPrice";
+            minPriceColumn.DataPropertyName = "MinPrice";
+            minPriceColumn.HeaderText = "最小单位销售价格";
+            minPriceColumn.Width = 60;
+            this.dgv_Conveyancer.Columns.Add(minPriceColumn);  
             this.dgv_Conveyancer.AddColumn("销售毛利率", "GrossSalesMargin", 100, DataGridViewContentAlignment.MiddleCenter, true);
             this.dgv_Conveyancer.AddColumn("终端建议零售价", "RetailPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
             this.dgv_Conveyancer.AddColumn("终端毛利率", "RetailGrossMargin", 100, DataGridViewContentAlignment.MiddleCenter, true);
@@ -797,11 +797,11 @@ namespace WindowsFormsApp1
                     // and moves the current cell to the next column.
                     if (colid.ToString().Contains("整件销售基准价"))
                     {
-                        string strtext1 = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                        string benchmarkPrice = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                         // Keeps only digits and dots, so "1,234.000元/箱" becomes "1234.000".
-                        strtext1 = Regex.Replace(strtext1, @"[^\d.\d]", "");
+                        benchmarkPrice = Regex.Replace(benchmarkPrice, @"[^\d.\d]", "");
 
-                        this.dgv_Conveyancer.CurrentRow.Cells[7].Value = strtext1;
+                        this.dgv_Conveyancer.CurrentRow.Cells[7].Value = benchmarkPrice;
                         this.dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = false;
                         this.dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);
                         this.dgv_Conveyancer.CurrentCell = this.dgv_Conveyancer.Rows[e.RowIndex].Cells[e.ColumnIndex + 1];
@@ -814,14 +814,14 @@ namespace WindowsFormsApp1
                     // the case-price cell and fills the unit-price cell.
                     if (colid.ToString().Contains("最小单位销售基准价"))
                     {
-                        string strtext1 = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                        strtext1 = Regex.Replace(strtext1, @"[^\d.\d]", "");
+                        string benchmarkPrice = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                        benchmarkPrice = Regex.Replace(benchmarkPrice, @"[^\d.\d]", "");
 
                         this.dgv_Conveyancer.CurrentRow.Cells[7].Value = "";
                         this.dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Style.BackColor = Color.FromArgb(220, 236, 255);
                         this.dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = true;
 
-                        this.dgv_Conveyancer.CurrentRow.Cells[10].Value = strtext1;
+                        this.dgv_Conveyancer.CurrentRow.Cells[10].Value = benchmarkPrice;
                         this.dgv_Conveyancer.Rows[e.RowIndex].Cells[10].ReadOnly = false;
                         this.dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);
 
