@@ -42,20 +42,20 @@ namespace WindowsFormsApp1
         /// </summary>
         void BtnBtand(string ID, string NameText, string tips)
         {
-            UIButton btnRecharge = new UIButton();
-            btnRecharge.SetDPIScale();
+            UIButton brandButton = new UIButton();
+            brandButton.SetDPIScale();
 
-            btnRecharge.Text = NameText;
-            btnRecharge.Width = 117;
-            btnRecharge.Name = ID;
+            brandButton.Text = NameText;
+            brandButton.Width = 117;
+            brandButton.Name = ID;
             if (tips != "")
             {
-                btnRecharge.ShowTips = true;
-                btnRecharge.TipsText = tips;
+                brandButton.ShowTips = true;
+                brandButton.TipsText = tips;
             }
-            btnRecharge.Click += Btn_Click;
-            settingBtn.Add(btnRecharge);
-            uiFlowLayoutPanel1.Add(btnRecharge);
+            brandButton.Click += Btn_Click;
+            settingBtn.Add(brandButton);
+            uiFlowLayoutPanel1.Add(brandButton);
 
         }
         /// <summary>
@@ -78,8 +78,8 @@ namespace WindowsFormsApp1
             {
                 packingType = "3";
             }
-            var pp = btn.Name;
-            _BardID = pp;
+            var brandId = btn.Name;
+            _BardID = brandId;
             BingDingProductList(_BardID, packingType);
 
         }
@@ -98,21 +98,21 @@ namespace WindowsFormsApp1
                 {
                     if (objectS["result"].ToString() != "[]")
                     {
-                        JArray WarehouseDetailModelList = JArray.Parse(objectS["result"].ToString());
-                        for (int i = 0; i < WarehouseDetailModelList.Count; i++)
+                        JArray brands = JArray.Parse(objectS["result"].ToString());
+                        for (int i = 0; i < brands.Count; i++)
                         {
-                            BtnBtand(WarehouseDetailModelList[i]["brandId"].ToString(), WarehouseDetailModelList[i]["brandName"].ToString(), "");
+                            BtnBtand(brands[i]["brandId"].ToString(), brands[i]["brandName"].ToString(), "");
                         }
-                        if (WarehouseDetailModelList.Count > 0)
+                        if (brands.Count > 0)
                         {
-                            _BardID = WarehouseDetailModelList[0]["brandId"].ToString();
+                            _BardID = brands[0]["brandId"].ToString();
                             // The panel is sized as one 50-pixel row per started group of ten
                             // buttons. For example, 25 brands give 25 / 10 + 1 = 3 rows, which is
                             // 150 pixels. An exact multiple such as 20 brands also gets one extra
                             // row.
-                            var pa = WarehouseDetailModelList.Count / 10 + 1;
-                            int ph = int.Parse(pa.ToString()) * 50;
-                            uiFlowLayoutPanel1.Height = ph;
+                            var buttonRows = brands.Count / 10 + 1;
+                            int panelHeight = int.Parse(buttonRows.ToString()) * 50;
+                            uiFlowLayoutPanel1.Height = panelHeight;
                         }
                     }
                 }
@@ -132,13 +132,13 @@ namespace WindowsFormsApp1
             InitializeComponent();
             this._Model = Model;
             uiLabel1.Text = _Model.ShopName;
-            DataGridViewTextBoxColumn Column2 = new DataGridViewTextBoxColumn();
-            Column2.Name = "ProductId";
-            Column2.DataPropertyName = "ProductId";
-            Column2.HeaderText = "ID";
-            Column2.Width = 50;
-            Column2.Visible = false;
-            dgv_Conveyancer.Columns.Add(Column2);
+            DataGridViewTextBoxColumn productIdColumn = new DataGridViewTextBoxColumn();
+            productIdColumn.Name = "ProductId";
+            productIdColumn.DataPropertyName = "ProductId";
+            productIdColumn.HeaderText = "ID";
+            productIdColumn.Width = 50;
+            productIdColumn.Visible = false;
+            dgv_Conveyancer.Columns.Add(productIdColumn);
             dgv_Conveyancer.AddColumn("商品条码", "ProductBarCode", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("商品名称", "ProductName", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("商品规格", "Specification", 100, DataGridViewContentAlignment.MiddleCenter, true);
@@ -146,21 +146,21 @@ namespace WindowsFormsApp1
 
             dgv_Conveyancer.AddColumn("整件成本价", "PurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("整件销售基准价        点击录入", "MaxProvisionalPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
-            DataGridViewTextBoxColumn Column3 = new DataGridViewTextBoxColumn();
-            Column3.Name = "MaxPrice";
-            Column3.DataPropertyName = "MaxPrice";
-            Column3.HeaderText = "整件销售价格";
-            Column3.ToolTipText = "点击输入价格";
-            Column3.Width = 60;
-            dgv_Conveyancer.Columns.Add(Column3);
+            DataGridViewTextBoxColumn maxPriceColumn = new DataGridViewTextBoxColumn();
+            maxPriceColumn.Name = "MaxPrice";
+            maxPriceColumn.DataPropertyName = "MaxPrice";
+            maxPriceColumn.HeaderText = "整件销售价格";
+            maxPriceColumn.ToolTipText = "点击输入价格";
+            maxPriceColumn.Width = 60;
+            dgv_Conveyancer.Columns.Add(maxPriceColumn);
             dgv_Conveyancer.AddColumn("最小单位成本价", "MinPurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("最小单位销售基准价  点击录入", "MinProvisionalPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
-            DataGridViewTextBoxColumn Column4 = new DataGridViewTextBoxColumn();
-            Column4.Name = "MinPrice";
-            Column4.DataPropertyName = "MinPrice";
-            Column4.HeaderText = "最小单位销售价格";
-            Column4.Width = 60;
-            dgv_Conveyancer.Columns.Add(Column4);
+            DataGridViewTextBoxColumn minPriceColumn = new DataGridViewTextBoxColumn();
+            minPriceColumn.Name = "MinPrice";
+            minPriceColumn.DataPropertyName = "MinPrice";
+            minPriceColumn.HeaderText = "最小单位销售价格";
+            minPriceColumn.Width = 60;
+            dgv_Conveyancer.Columns.Add(minPriceColumn);
             dgv_Conveyancer.AddColumn("销售毛利率", "GrossSalesMargin", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("终端建议零售价", "RetailPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("终端毛利率", "RetailGrossMargin", 100, DataGridViewContentAlignment.MiddleCenter, true);
@@ -189,43 +189,43 @@ namespace WindowsFormsApp1
                 {
                     if (objectS["result"].ToString() != "[]")
                     {
-                        JArray WarehouseDetailModelList = JArray.Parse(objectS["result"].ToString());
-                        for (int i = 0; i < WarehouseDetailModelList.Count; i++)
+                        JArray quoteLines = JArray.Parse(objectS["result"].ToString());
+                        for (int i = 0; i < quoteLines.Count; i++)
                         {
                             // Only lines marked isFormal are loaded as quote lines. The
                             // companyLevelId kept is the one from the last formal line, and it is
                             // passed on to the save step.
-                            if (bool.Parse(WarehouseDetailModelList[i]["isFormal"].ToString()))
+                            if (bool.Parse(quoteLines[i]["isFormal"].ToString()))
                             {
-                                ShopAdd ProductListV = new ShopAdd();
-                                companyLevelId = int.Parse(WarehouseDetailModelList[i]["companyLevelId"].ToString());
-                                ProductListV.ProductId = int.Parse(WarehouseDetailModelList[i]["productId"].ToString());
-                                ProductListV.ProductBarCode = WarehouseDetailModelList[i]["productBarCode"].ToString();
-                                ProductListV.ProductName = WarehouseDetailModelList[i]["productName"].ToString();
-                                ProductListV.BrandId = int.Parse(WarehouseDetailModelList[i]["brandId"].ToString());
-                                ProductListV.MaxPurchasingPrice = decimal.Parse(WarehouseDetailModelList[i]["maxPurchasingPrice"].ToString());
-                                ProductListV.MinPurchasingPrice = decimal.Parse(WarehouseDetailModelList[i]["minPurchasingPrice"].ToString());
-                                ProductListV.StepLength = decimal.Parse(WarehouseDetailModelList[i]["stepLength"].ToString());
-                                ProductListV.MinProductUnit = WarehouseDetailModelList[i]["minProductUnit"].ToString();
-                                ProductListV.MaxProductUnit = WarehouseDetailModelList[i]["maxProductUnit"].ToString();
-                                ProductListV.MinPrice = decimal.Parse(WarehouseDetailModelList[i]["minPrice"].ToString());
-                                ProductListV.MaxPrice = decimal.Parse(WarehouseDetailModelList[i]["maxPrice"].ToString());
-                                ProductListV.Specification = WarehouseDetailModelList[i]["specification"].ToString();
-                                ProductListV.SupplierId = int.Parse(WarehouseDetailModelList[i]["supplierId"].ToString());
-                                ProductListV.MaxProvisionalPrice = decimal.Parse(WarehouseDetailModelList[i]["maxProvisionalPrice"].ToString());
-                                ProductListV.MinProvisionalPrice = decimal.Parse(WarehouseDetailModelList[i]["minProvisionalPrice"].ToString());
-                                ProductListV.MaxGrossSalesMargin = decimal.Parse(WarehouseDetailModelList[i]["maxGrossSalesMargin"].ToString());
-                                ProductListV.MinGrossSalesMargin = decimal.Parse(WarehouseDetailModelList[i]["minGrossSalesMargin"].ToString());
-                                ProductListV.MaxRetailGrossMargin = decimal.Parse(WarehouseDetailModelList[i]["maxRetailGrossMargin"].ToString());
-                                ProductListV.MinRetailGrossMargin = decimal.Parse(WarehouseDetailModelList[i]["minRetailGrossMargin"].ToString());
-                                ProductListV.RetailPrice = decimal.Parse(WarehouseDetailModelList[i]["retailPrice"].ToString());
-                                ProductListV.QuoteType = int.Parse(WarehouseDetailModelList[i]["quoteType"].ToString());
-                                ProductListV.PackingType = int.Parse(WarehouseDetailModelList[i]["packingType"].ToString());
-                                ProductListV.isFormal = bool.Parse(WarehouseDetailModelList[i]["isFormal"].ToString());
+                                ShopAdd quoteLine = new ShopAdd();
+                                companyLevelId = int.Parse(quoteLines[i]["companyLevelId"].ToString());
+                                quoteLine.ProductId = int.Parse(quoteLines[i]["productId"].ToString());
+                                quoteLine.ProductBarCode = quoteLines[i]["productBarCode"].ToString();
+                                quoteLine.ProductName = quoteLines[i]["productName"].ToString();
+                                quoteLine.BrandId = int.Parse(quoteLines[i]["brandId"].ToString());
+                                quoteLine.MaxPurchasingPrice = decimal.Parse(quoteLines[i]["maxPurchasingPrice"].ToString());
+                                quoteLine.MinPurchasingPrice = decimal.Parse(quoteLines[i]["minPurchasingPrice"].ToString());
+                                quoteLine.StepLength = decimal.Parse(quoteLines[i]["stepLength"].ToString());
+                                quoteLine.MinProductUnit = quoteLines[i]["minProductUnit"].ToString();
+                                quoteLine.MaxProductUnit = quoteLines[i]["maxProductUnit"].ToString();
+                                quoteLine.MinPrice = decimal.Parse(quoteLines[i]["minPrice"].ToString());
+                                quoteLine.MaxPrice = decimal.Parse(quoteLines[i]["maxPrice"].ToString());
+                                quoteLine.Specification = quoteLines[i]["specification"].ToString();
+                                quoteLine.SupplierId = int.Parse(quoteLines[i]["supplierId"].ToString());
+                                quoteLine.MaxProvisionalPrice = decimal.Parse(quoteLines[i]["maxProvisionalPrice"].ToString());
+                                quoteLine.MinProvisionalPrice = decimal.Parse(quoteLines[i]["minProvisionalPrice"].ToString());
+                                quoteLine.MaxGrossSalesMargin = decimal.Parse(quoteLines[i]["maxGrossSalesMargin"].ToString());
+                                quoteLine.MinGrossSalesMargin = decimal.Parse(quoteLines[i]["minGrossSalesMargin"].ToString());
+                                quoteLine.MaxRetailGrossMargin = decimal.Parse(quoteLines[i]["maxRetailGrossMargin"].ToString());
+                                quoteLine.MinRetailGrossMargin = decimal.Parse(quoteLines[i]["minRetailGrossMargin"].ToString());
+                                quoteLine.RetailPrice = decimal.Parse(quoteLines[i]["retailPrice"].ToString());
+                                quoteLine.QuoteType = int.Parse(quoteLines[i]["quoteType"].ToString());
+                                quoteLine.PackingType = int.Parse(quoteLines[i]["packingType"].ToString());
+                                quoteLine.isFormal = bool.Parse(quoteLines[i]["isFormal"].ToString());
                                 // Loaded lines start unchanged. Only edits made in the grid set
                                 // IsUpdate, which is what the next-step button collects.
-                                ProductListV.IsUpdate = false;
-                                shopAddList.Add(ProductListV);
+                                quoteLine.IsUpdate = false;
+                                shopAddList.Add(quoteLine);
                             }
                         }
                         // BrandList has already created the brand buttons at this point, so their
@@ -275,86 +275,86 @@ namespace WindowsFormsApp1
                         JArray ProductList = JArray.Parse(objectS["result"].ToString());
                         for (int i = 0; i < ProductList.Count; i++)
                         {
-                            ShopAddInfo ProductListMX = new ShopAddInfo();
-                            ProductListMX.productId = int.Parse(ProductList[i]["productId"].ToString());
-                            ProductListMX.CompanyId = int.Parse(ProductList[i]["companyId"].ToString());
-                            ProductListMX.BrandId = int.Parse(ProductList[i]["brandId"].ToString());
-                            ProductListMX.ProductName = ProductList[i]["productName"].ToString();
-                            ProductListMX.ProductTypeOneId = int.Parse(ProductList[i]["productTypeOneId"].ToString());
-                            ProductListMX.ProductTypeTwoId = int.Parse(ProductList[i]["productTypeTwoId"].ToString());
-                            ProductListMX.ProductTypeThreeId = int.Parse(ProductList[i]["productTypeThreeId"].ToString());
-                            ProductListMX.PurchasingPrice = decimal.Parse(ProductList[i]["purchasingPrice"].ToString());
-                            ProductListMX.PurchasingUnit = ProductList[i]["purchasingUnit"].ToString();
-                            ProductListMX.MinUnit = ProductList[i]["minUnit"].ToString();
-                            ProductListMX.StepLength = decimal.Parse(ProductList[i]["stepLength"].ToString());
-                            ProductListMX.ProductBarCode = ProductList[i]["productBarCode"].ToString();
-                            ProductListMX.QualityDays = int.Parse(ProductList[i]["qualityDays"].ToString());
-                            ProductListMX.QualityGuaranteeType = ProductList[i]["qualityGuaranteeType"].ToString();
-                            ProductListMX.Manufacturer = ProductList[i]["manufacturer"].ToString();
-                            ProductListMX.TaxReceiptType = ProductList[i]["taxReceiptType"].ToString();
-                            ProductListMX.Tate = decimal.Parse(ProductList[i]["tate"].ToString());
-                            ProductListMX.Remarks = ProductList[i]["remarks"].ToString();
-                            ProductListMX.Thumbs = ProductList[i]["thumbs"].ToString();
-                            ProductListMX.Type = ProductList[i]["type"].ToString();
-                            ProductListMX.PackingType = ProductList[i]["packingType"].ToString();
-                            ProductListMX.Specification = ProductList[i]["specification"].ToString();
-                            ProductListMX.SourceType = ProductList[i]["sourceType"].ToString();
-                            ProductListMX.ProvisionalPrice = decimal.Parse(ProductList[i]["provisionalPrice"].ToString());
-                            ProductListMX.RetailPrice = decimal.Parse(ProductList[i]["retailPrice"].ToString());
-                            ShopAddInfoList.Add(ProductListMX);
+                            ShopAddInfo productInfo = new ShopAddInfo();
+                            productInfo.productId = int.Parse(ProductList[i]["productId"].ToString());
+                            productInfo.CompanyId = int.Parse(ProductList[i]["companyId"].ToString());
+                            productInfo.BrandId = int.Parse(ProductList[i]["brandId"].ToString());
+                            productInfo.ProductName = ProductList[i]["productName"].ToString();
+                            productInfo.ProductTypeOneId = int.Parse(ProductList[i]["productTypeOneId"].ToString());
+                            productInfo.ProductTypeTwoId = int.Parse(ProductList[i]["productTypeTwoId"].ToString());
+                            productInfo.ProductTypeThreeId = int.Parse(ProductList[i]["productTypeThreeId"].ToString());
+                            productInfo.PurchasingPrice = decimal.Parse(ProductList[i]["purchasingPrice"].ToString());
+                            productInfo.PurchasingUnit = ProductList[i]["purchasingUnit"].ToString();
+                            productInfo.MinUnit = ProductList[i]["minUnit"].ToString();
+                            productInfo.StepLength = decimal.Parse(ProductList[i]["stepLength"].ToString());
+                            productInfo.ProductBarCode = ProductList[i]["productBarCode"].ToString();
+                            productInfo.QualityDays = int.Parse(ProductList[i]["qualityDays"].ToString());
+                            productInfo.QualityGuaranteeType = ProductList[i]["qualityGuaranteeType"].ToString();
+                            productInfo.Manufacturer = ProductList[i]["manufacturer"].ToString();
+                            productInfo.TaxReceiptType = ProductList[i]["taxReceiptType"].ToString();
+                            productInfo.Tate = decimal.Parse(ProductList[i]["tate"].ToString());
+                            productInfo.Remarks = ProductList[i]["remarks"].ToString();
+                            productInfo.Thumbs = ProductList[i]["thumbs"].ToString();
+                            productInfo.Type = ProductList[i]["type"].ToString();
+                            productInfo.PackingType = ProductList[i]["packingType"].ToString();
+                            productInfo.Specification = ProductList[i]["specification"].ToString();
+                            productInfo.SourceType = ProductList[i]["sourceType"].ToString();
+                            productInfo.ProvisionalPrice = decimal.Parse(ProductList[i]["provisionalPrice"].ToString());
+                            productInfo.RetailPrice = decimal.Parse(ProductList[i]["retailPrice"].ToString());
+                            ShopAddInfoList.Add(productInfo);
 
-                            ShopBingDing list = new ShopBingDing();
-                            list.ProductId = int.Parse(ProductList[i]["productId"].ToString());
-                            list.ProductBarCode = ProductList[i]["productBarCode"].ToString();
-                            list.ProductName = ProductList[i]["productName"].ToString();
-                            list.Specification = ProductList[i]["specification"].ToString();
+                            ShopBingDing productRow = new ShopBingDing();
+                            productRow.ProductId = int.Parse(ProductList[i]["productId"].ToString());
+                            productRow.ProductBarCode = ProductList[i]["productBarCode"].ToString();
+                            productRow.ProductName = ProductList[i]["productName"].ToString();
+                            productRow.Specification = ProductList[i]["specification"].ToString();
                             // The packing text reads as StepLength, then the minimum unit, then
                             // "/" and the purchasing unit. StepLength is therefore the number of
                             // minimum units in one purchasing unit.
-                            list.StepLength = ProductList[i]["stepLength"].ToString() + ProductList[i]["minUnit"].ToString() + "/" + ProductList[i]["purchasingUnit"].ToString();
-                            list.PurchasingPrice = float.Parse(ProductList[i]["purchasingPrice"].ToString()).ToString("N3") + "元/" + ProductList[i]["purchasingUnit"].ToString();
+                            productRow.StepLength = ProductList[i]["stepLength"].ToString() + ProductList[i]["minUnit"].ToString() + "/" + ProductList[i]["purchasingUnit"].ToString();
+                            productRow.PurchasingPrice = float.Parse(ProductList[i]["purchasingPrice"].ToString()).ToString("N3") + "元/" + ProductList[i]["purchasingUnit"].ToString();
                             // The cost per unit is the case cost divided by StepLength. The case
                             // base price is the per-unit provisional price multiplied by
                             // StepLength. These match the values that CellLeave later stores on
                             // the quote line.
                             double MaxPurchasingPrice = Convert.ToDouble(ProductList[i]["purchasingPrice"].ToString()) / Convert.ToDouble(ProductList[i]["stepLength"].ToString());
-                            list.MinPurchasingPrice = MaxPurchasingPrice.ToString("N3") + "元/" + ProductList[i]["minUnit"].ToString();
+                            productRow.MinPurchasingPrice = MaxPurchasingPrice.ToString("N3") + "元/" + ProductList[i]["minUnit"].ToString();
                             double MaxProvisionalPrice = Convert.ToDouble(ProductList[i]["provisionalPrice"].ToString()) * Convert.ToDouble(ProductList[i]["stepLength"].ToString());
-                            list.MaxProvisionalPrice = MaxProvisionalPrice.ToString("N3") + "元/" + ProductList[i]["purchasingUnit"].ToString();
+                            productRow.MaxProvisionalPrice = MaxProvisionalPrice.ToString("N3") + "元/" + ProductList[i]["purchasingUnit"].ToString();
                             double MinProvisionalPrice = Convert.ToDouble(ProductList[i]["provisionalPrice"].ToString());
-                            list.MinProvisionalPrice = MinProvisionalPrice.ToString("N3") + "元/" + ProductList[i]["minUnit"].ToString();
-                            list.RetailPrice = float.Parse(ProductList[i]["retailPrice"].ToString()).ToString("N3") + "元/" + ProductList[i]["minUnit"].ToString();
+                            productRow.MinProvisionalPrice = MinProvisionalPrice.ToString("N3") + "元/" + ProductList[i]["minUnit"].ToString();
+                            productRow.RetailPrice = float.Parse(ProductList[i]["retailPrice"].ToString()).ToString("N3") + "元/" + ProductList[i]["minUnit"].ToString();
                             // A product that already has a quote line shows only the price side it
                             // was quoted on: QuoteType 1 for the whole case, otherwise the unit.
                             // The margins shown match that same side. A product without a quote
                             // line shows empty prices and 0% margins.
-                            var shopAddList111 = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(ProductList[i]["productId"].ToString())).ToList();
-                            if (shopAddList111.Count > 0)
+                            var quotedLines = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(ProductList[i]["productId"].ToString())).ToList();
+                            if (quotedLines.Count > 0)
                             {
-                                if (shopAddList111[0].QuoteType == 1)
+                                if (quotedLines[0].QuoteType == 1)
                                 {
-                                    list.MaxPrice = shopAddList111[0].MaxPrice.ToString();
-                                    list.MinPrice = "";
-                                    list.GrossSalesMargin = shopAddList111[0].MaxGrossSalesMargin.ToString("N3") + "%";
-                                    list.RetailGrossMargin = shopAddList111[0].MaxRetailGrossMargin.ToString("N3") + "%";
+                                    productRow.MaxPrice = quotedLines[0].MaxPrice.ToString();
+                                    productRow.MinPrice = "";
+                                    productRow.GrossSalesMargin = quotedLines[0].MaxGrossSalesMargin.ToString("N3") + "%";
+                                    productRow.RetailGrossMargin = quotedLines[0].MaxRetailGrossMargin.ToString("N3") + "%";
                                 }
                                 else
                                 {
-                                    list.MaxPrice = "";
-                                    list.MinPrice = shopAddList111[0].MinPrice.ToString();
-                                    list.GrossSalesMargin = shopAddList111[0].MinGrossSalesMargin.ToString("N3") + "%";
-                                    list.RetailGrossMargin = shopAddList111[0].MinRetailGrossMargin.ToString("N3") + "%";
+                                    productRow.MaxPrice = "";
+                                    productRow.MinPrice = quotedLines[0].MinPrice.ToString();
+                                    productRow.GrossSalesMargin = quotedLines[0].MinGrossSalesMargin.ToString("N3") + "%";
+                                    productRow.RetailGrossMargin = quotedLines[0].MinRetailGrossMargin.ToString("N3") + "%";
                                 }
 
                             }
                             else
                             {
-                                list.MaxPrice = "";
-                                list.MinPrice = "";
-                                list.GrossSalesMargin = "0%";
-                                list.RetailGrossMargin = "0%";
+                                productRow.MaxPrice = "";
+                                productRow.MinPrice = "";
+                                productRow.GrossSalesMargin = "0%";
+                                productRow.RetailGrossMargin = "0%";
                             }
-                            shopBingDingList.Add(list);
+                            shopBingDingList.Add(productRow);
 
                         }
                     }
@@ -371,10 +371,10 @@ namespace WindowsFormsApp1
                         // The query already filters on isFormal, so the isFormal check inside it
                         // always passes. That means the red branch below is reached only when no
                         // matching line exists.
-                        var shopListv = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
-                        if (shopListv.Count > 0)
+                        var formalLines = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
+                        if (formalLines.Count > 0)
                         {
-                            if (shopListv[0].isFormal)
+                            if (formalLines[0].isFormal)
                             {
                                 dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);
                                 dgv_Conveyancer.Rows[i].Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);
@@ -495,12 +495,12 @@ namespace WindowsFormsApp1
             for (int i = 0; i < settingBtn.Count; i++)
             {
                 var btn = settingBtn[i] as UIButton;
-                var ShopAdd = shopAddList.Where(x => x.BrandId == int.Parse(btn.Name) && x.MinPrice > 0).ToList();
+                var pricedLines = shopAddList.Where(x => x.BrandId == int.Parse(btn.Name) && x.MinPrice > 0).ToList();
 
-                if (ShopAdd.Count() > 0)
+                if (pricedLines.Count() > 0)
                 {
                     btn.ShowTips = true;
-                    btn.TipsText = ShopAdd.Count().ToString();
+                    btn.TipsText = pricedLines.Count().ToString();
                 }
                 else
                 {
@@ -515,10 +515,10 @@ namespace WindowsFormsApp1
         /// </summary>
         private void uiButton4_Click(object sender, EventArgs e)
         {
-            var ShopAdd = shopAddList.Where(x => x.IsUpdate).ToList();
-            if (ShopAdd.Count > 0)
+            var updatedLines = shopAddList.Where(x => x.IsUpdate).ToList();
+            if (updatedLines.Count > 0)
             {
-                FrmShopListPriceEditSaveOK frmAdd = new FrmShopListPriceEditSaveOK(this._Model, ShopAdd, companyLevelId);
+                FrmShopListPriceEditSaveOK frmAdd = new FrmShopListPriceEditSaveOK(this._Model, updatedLines, companyLevelId);
                 frmAdd.ShowDialog();
                 if (frmAdd.DialogResult == DialogResult.OK)
                 {
@@ -552,9 +552,9 @@ namespace WindowsFormsApp1
                         {
                             var ID = dgv_Conveyancer.CurrentRow.Cells["ProductId"].Value.ToString();
                             var value = dgv_Conveyancer.SelectedCells[0].EditedFormattedValue.ToString();
-                            var shopListv = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(ID.ToString()) && x.isFormal).ToList();
+                            var formalLines = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(ID.ToString()) && x.isFormal).ToList();
 
-                            if (shopListv.Count > 0)
+                            if (formalLines.Count > 0)
                             {
                                 // A blank entry or a literal "0" is treated as clearing the price,
                                 // which is handled in the else branch. Any other value must be
@@ -711,7 +711,7 @@ namespace WindowsFormsApp1
                                             // step picks it up, and stays formal so that the row can
                                             // still be edited. This removal matches on ProductId
                                             // alone, across all brands.
-                                            if (shopListv[0].MaxPrice != Model.MaxPrice)
+                                            if (formalLines[0].MaxPrice != Model.MaxPrice)
                                             {
                                                 shopAddList.RemoveAll(j => j.ProductId == int.Parse(ID));
                                                 Model.IsUpdate = true;
@@ -748,17 +748,17 @@ namespace WindowsFormsApp1
                                             dgv_Conveyancer.CurrentRow.Cells[11].Value = "0%";
                                             dgv_Conveyancer.CurrentRow.Cells[13].Value = "0%";
 
-                                            var isUptade = shopAddList.Where(x => x.ProductId == int.Parse(ID.ToString()) && x.isFormal).FirstOrDefault();
-                                            if (isUptade != null)
+                                            var storedLine = shopAddList.Where(x => x.ProductId == int.Parse(ID.ToString()) && x.isFormal).FirstOrDefault();
+                                            if (storedLine != null)
                                             {
-                                                isUptade.MaxPrice = 0;
-                                                isUptade.MinPrice = 0;
-                                                isUptade.QuoteType = 0;
-                                                isUptade.MaxGrossSalesMargin = 0;
-                                                isUptade.MinGrossSalesMargin = 0;
-                                                isUptade.MaxRetailGrossMargin = 0;
-                                                isUptade.MinRetailGrossMargin = 0;
-                                                isUptade.IsUpdate = true;
+                                                storedLine.MaxPrice = 0;
+                                                storedLine.MinPrice = 0;
+                                                storedLine.QuoteType = 0;
+                                                storedLine.MaxGrossSalesMargin = 0;
+                                                storedLine.MinGrossSalesMargin = 0;
+                                                storedLine.MaxRetailGrossMargin = 0;
+                                                storedLine.MinRetailGrossMargin = 0;
+                                                storedLine.IsUpdate = true;
                                             }
 
                                         }
@@ -777,17 +777,17 @@ namespace WindowsFormsApp1
                                             dgv_Conveyancer.CurrentRow.Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);
                                             dgv_Conveyancer.CurrentRow.Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);
 
-                                            var isUptade = shopAddList.Where(x => x.ProductId == int.Parse(ID.ToString()) && x.isFormal).FirstOrDefault();
-                                            if (isUptade != null)
+                                            var storedLine = shopAddList.Where(x => x.ProductId == int.Parse(ID.ToString()) && x.isFormal).FirstOrDefault();
+                                            if (storedLine != null)
                                             {
-                                                isUptade.MaxPrice = 0;
-                                                isUptade.MinPrice = 0;
-                                                isUptade.QuoteType = 0;
-                                                isUptade.MaxGrossSalesMargin = 0;
-                                                isUptade.MinGrossSalesMargin = 0;
-                                                isUptade.MaxRetailGrossMargin = 0;
-                                                isUptade.MinRetailGrossMargin = 0;
-                                                isUptade.IsUpdate = true;
+                                                storedLine.MaxPrice = 0;
+                                                storedLine.MinPrice = 0;
+                                                storedLine.QuoteType = 0;
+                                                storedLine.MaxGrossSalesMargin = 0;
+                                                storedLine.MinGrossSalesMargin = 0;
+                                                storedLine.MaxRetailGrossMargin = 0;
+                                                storedLine.MinRetailGrossMargin = 0;
+                                                storedLine.IsUpdate = true;
                                             }
 
                                             dgv_Conveyancer.CurrentRow.Cells[11].Value = "0%";
@@ -835,10 +835,10 @@ namespace WindowsFormsApp1
             for (int i = 0; i < dgv_Conveyancer.Rows.Count; i++)
             {
                 string productId = dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString();
-                var shopListv = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
-                if (shopListv.Count > 0)
+                var formalLines = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
+                if (formalLines.Count > 0)
                 {
-                    if (shopListv[0].isFormal)
+                    if (formalLines[0].isFormal)
                     {
                         dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);
                         dgv_Conveyancer.Rows[i].Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);
@@ -936,8 +936,8 @@ namespace WindowsFormsApp1
                 {
                     string Column = dgv.Columns[e.ColumnIndex].Name;
                     string productId = dgv.Rows[e.RowIndex].Cells["ProductId"].Value.ToString();
-                    var shopListv = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
-                    if (shopListv.Count > 0)
+                    var formalLines = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
+                    if (formalLines.Count > 0)
                     {
                         if (Column.ToString().Contains("整件销售基准价"))
                         {
