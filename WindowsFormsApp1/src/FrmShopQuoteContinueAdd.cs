@@ -90,23 +90,23 @@ namespace WindowsFormsApp1
                     if (res["result"].ToString() != "[]")
                     {
 
-                        JArray JAWorkContent = JArray.Parse(res["result"].ToString());
+                        JArray brands = JArray.Parse(res["result"].ToString());
 
-                        for (int i = 0; i < JAWorkContent.Count; i++)
+                        for (int i = 0; i < brands.Count; i++)
                         {
-                            BtnBtand(JAWorkContent[i]["brandId"].ToString(), JAWorkContent[i]["brandName"].ToString(), "");
+                            BtnBtand(brands[i]["brandId"].ToString(), brands[i]["brandName"].ToString(), "");
                         }
-                        if (JAWorkContent.Count > 0)
+                        if (brands.Count > 0)
                         {
                             // The first brand becomes the default, so the packing radio buttons
                             // work before any brand is clicked.
-                            _BardID = JAWorkContent[0]["brandId"].ToString();
+                            _BardID = brands[0]["brandId"].ToString();
                             // The layout assumes 10 buttons per row at 50 pixels each. The integer
                             // division happens before the +1, so 23 brands gives 23 / 10 + 1 = 3
-                            // rows, or 150 pixels. Because of that, H always prints as a whole
+                            // rows, or 150 pixels. Because of that, buttonRows always prints as a whole
                             // number that int.Parse accepts.
-                            double H = (JAWorkContent.Count) / 10 + 1;
-                            int height = int.Parse(H.ToString()) * 50;
+                            double buttonRows = (brands.Count) / 10 + 1;
+                            int height = int.Parse(buttonRows.ToString()) * 50;
                             uiFlowLayoutPanel1.Height = height;
                         }
                     }
@@ -128,13 +128,13 @@ namespace WindowsFormsApp1
             companyLevelId = Model.CooperationId;
             //表格样式
 
-            DataGridViewTextBoxColumn dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            dataGridViewTextBoxColumn.Name = "ProductId";
-            dataGridViewTextBoxColumn.DataPropertyName = "ProductId";
-            dataGridViewTextBoxColumn.HeaderText = "ID";
-            dataGridViewTextBoxColumn.Width = 50;
-            dataGridViewTextBoxColumn.Visible = false;
-            dgv_Conveyancer.Columns.Add(dataGridViewTextBoxColumn);
+            DataGridViewTextBoxColumn productIdColumn = new DataGridViewTextBoxColumn();
+            productIdColumn.Name = "ProductId";
+            productIdColumn.DataPropertyName = "ProductId";
+            productIdColumn.HeaderText = "ID";
+            productIdColumn.Width = 50;
+            productIdColumn.Visible = false;
+            dgv_Conveyancer.Columns.Add(productIdColumn);
 
             dgv_Conveyancer.AddColumn("商品条码", "ProductBarCode", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("商品名称", "ProductName", 100, DataGridViewContentAlignment.MiddleCenter, true);
@@ -146,25 +146,25 @@ namespace WindowsFormsApp1
             // writes to the column one to its right. MaxPrice has to stay directly after it.
             dgv_Conveyancer.AddColumn("整件销售基准价        点击录入", "MaxProvisionalPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
 
-            DataGridViewTextBoxColumn dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn();
-            dataGridViewTextBoxColumn1.Name = "MaxPrice";
-            dataGridViewTextBoxColumn1.DataPropertyName = "MaxPrice";
-            dataGridViewTextBoxColumn1.HeaderText = "整件销售价格";
-            dataGridViewTextBoxColumn1.ToolTipText = "点击输入价格";
-            dataGridViewTextBoxColumn1.Width = 60;
-            dgv_Conveyancer.Columns.Add(dataGridViewTextBoxColumn1);
+            DataGridViewTextBoxColumn maxPriceColumn = new DataGridViewTextBoxColumn();
+            maxPriceColumn.Name = "MaxPrice";
+            maxPriceColumn.DataPropertyName = "MaxPrice";
+            maxPriceColumn.HeaderText = "整件销售价格";
+            maxPriceColumn.ToolTipText = "点击输入价格";
+            maxPriceColumn.Width = 60;
+            dgv_Conveyancer.Columns.Add(maxPriceColumn);
 
             dgv_Conveyancer.AddColumn("最小单位成本价", "MinPurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
             // The same applies here: the match is on "最小单位销售基准价", and MinPrice must follow this
             // column.
             dgv_Conveyancer.AddColumn("最小单位销售基准价  点击录入", "MinProvisionalPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
 
-            DataGridViewTextBoxColumn dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();
-            dataGridViewTextBoxColumn2.Name = "MinPrice";
-            dataGridViewTextBoxColumn2.DataPropertyName = "MinPrice";
-            dataGridViewTextBoxColumn2.HeaderText = "最小单位销售价格";
-            dataGridViewTextBoxColumn2.Width = 60;
-            dgv_Conveyancer.Columns.Add(dataGridViewTextBoxColumn2);
+            DataGridViewTextBoxColumn minPriceColumn = new DataGridViewTextBoxColumn();
+            minPriceColumn.Name = "MinPrice";
+            minPriceColumn.DataPropertyName = "MinPrice";
+            minPriceColumn.HeaderText = "最小单位销售价格";
+            minPriceColumn.Width = 60;
+            dgv_Conveyancer.Columns.Add(minPriceColumn);
 
             dgv_Conveyancer.AddColumn("销售毛利率", "GrossSalesMargin", 100, DataGridViewContentAlignment.MiddleCenter, true);
 
@@ -197,44 +197,44 @@ namespace WindowsFormsApp1
                     if (res["result"].ToString() != "[]")
                     {
 
-                        JArray JAWorkContent = JArray.Parse(res["result"].ToString());
-                        for (int i = 0; i < JAWorkContent.Count; i++)
+                        JArray quoteLines = JArray.Parse(res["result"].ToString());
+                        for (int i = 0; i < quoteLines.Count; i++)
                         {
-                            Model.Shop.ShopAdd _ShopAdd = new Model.Shop.ShopAdd();
+                            Model.Shop.ShopAdd quoteLine = new Model.Shop.ShopAdd();
 
                             // The level is taken from each returned row, so the last row's value
                             // replaces the one given in the constructor.
-                            companyLevelId = int.Parse(JAWorkContent[i]["companyLevelId"].ToString());
-                            _ShopAdd.ProductId = int.Parse(JAWorkContent[i]["productId"].ToString());
-                            _ShopAdd.ProductBarCode = JAWorkContent[i]["productBarCode"].ToString();
-                            _ShopAdd.ProductName = JAWorkContent[i]["productName"].ToString();
+                            companyLevelId = int.Parse(quoteLines[i]["companyLevelId"].ToString());
+                            quoteLine.ProductId = int.Parse(quoteLines[i]["productId"].ToString());
+                            quoteLine.ProductBarCode = quoteLines[i]["productBarCode"].ToString();
+                            quoteLine.ProductName = quoteLines[i]["productName"].ToString();
 
-                            _ShopAdd.BrandId = int.Parse(JAWorkContent[i]["brandId"].ToString());
+                            quoteLine.BrandId = int.Parse(quoteLines[i]["brandId"].ToString());
 
-                            _ShopAdd.MaxPurchasingPrice = decimal.Parse(JAWorkContent[i]["maxPurchasingPrice"].ToString());
-                            _ShopAdd.MinPurchasingPrice = decimal.Parse(JAWorkContent[i]["minPurchasingPrice"].ToString());
-                            _ShopAdd.StepLength = decimal.Parse(JAWorkContent[i]["stepLength"].ToString());
-                            _ShopAdd.MinProductUnit = JAWorkContent[i]["minProductUnit"].ToString();
-                            _ShopAdd.MaxProductUnit = JAWorkContent[i]["maxProductUnit"].ToString();
-                            _ShopAdd.MinPrice = decimal.Parse(JAWorkContent[i]["minPrice"].ToString());
-                            _ShopAdd.MaxPrice = decimal.Parse(JAWorkContent[i]["maxPrice"].ToString());
-                            _ShopAdd.Specification = JAWorkContent[i]["specification"].ToString();
-                            _ShopAdd.SupplierId = int.Parse(JAWorkContent[i]["supplierId"].ToString());
-                            _ShopAdd.MaxProvisionalPrice = decimal.Parse(JAWorkContent[i]["maxProvisionalPrice"].ToString());
-                            _ShopAdd.MinProvisionalPrice = decimal.Parse(JAWorkContent[i]["minProvisionalPrice"].ToString());
-                            _ShopAdd.MaxGrossSalesMargin = decimal.Parse(JAWorkContent[i]["maxGrossSalesMargin"].ToString());
-                            _ShopAdd.MinGrossSalesMargin = decimal.Parse(JAWorkContent[i]["minGrossSalesMargin"].ToString());
-                            _ShopAdd.MaxRetailGrossMargin = decimal.Parse(JAWorkContent[i]["maxRetailGrossMargin"].ToString());
-                            _ShopAdd.MinRetailGrossMargin = decimal.Parse(JAWorkContent[i]["minRetailGrossMargin"].ToString());
-                            _ShopAdd.RetailPrice = decimal.Parse(JAWorkContent[i]["retailPrice"].ToString());
-                            _ShopAdd.QuoteType = int.Parse(JAWorkContent[i]["quoteType"].ToString());
-                            _ShopAdd.PackingType = int.Parse(JAWorkContent[i]["packingType"].ToString());
-                            _ShopAdd.isFormal = bool.Parse(JAWorkContent[i]["isFormal"].ToString());
+                            quoteLine.MaxPurchasingPrice = decimal.Parse(quoteLines[i]["maxPurchasingPrice"].ToString());
+                            quoteLine.MinPurchasingPrice = decimal.Parse(quoteLines[i]["minPurchasingPrice"].ToString());
+                            quoteLine.StepLength = decimal.Parse(quoteLines[i]["stepLength"].ToString());
+                            quoteLine.MinProductUnit = quoteLines[i]["minProductUnit"].ToString();
+                            quoteLine.MaxProductUnit = quoteLines[i]["maxProductUnit"].ToString();
+                            quoteLine.MinPrice = decimal.Parse(quoteLines[i]["minPrice"].ToString());
+                            quoteLine.MaxPrice = decimal.Parse(quoteLines[i]["maxPrice"].ToString());
+                            quoteLine.Specification = quoteLines[i]["specification"].ToString();
+                            quoteLine.SupplierId = int.Parse(quoteLines[i]["supplierId"].ToString());
+                            quoteLine.MaxProvisionalPrice = decimal.Parse(quoteLines[i]["maxProvisionalPrice"].ToString());
+                            quoteLine.MinProvisionalPrice = decimal.Parse(quoteLines[i]["minProvisionalPrice"].ToString());
+                            quoteLine.MaxGrossSalesMargin = decimal.Parse(quoteLines[i]["maxGrossSalesMargin"].ToString());
+                            quoteLine.MinGrossSalesMargin = decimal.Parse(quoteLines[i]["minGrossSalesMargin"].ToString());
+                            quoteLine.MaxRetailGrossMargin = decimal.Parse(quoteLines[i]["maxRetailGrossMargin"].ToString());
+                            quoteLine.MinRetailGrossMargin = decimal.Parse(quoteLines[i]["minRetailGrossMargin"].ToString());
+                            quoteLine.RetailPrice = decimal.Parse(quoteLines[i]["retailPrice"].ToString());
+                            quoteLine.QuoteType = int.Parse(quoteLines[i]["quoteType"].ToString());
+                            quoteLine.PackingType = int.Parse(quoteLines[i]["packingType"].ToString());
+                            quoteLine.isFormal = bool.Parse(quoteLines[i]["isFormal"].ToString());
 
                             // Quotes that already exist are loaded into the same list that edits
                             // go into. Formal ones lock their rows, and the others count toward
                             // the brand badges.
-                            shopAddList.Add(_ShopAdd);
+                            shopAddList.Add(quoteLine);
                         }
 
                         // This badges the brand buttons with their pending counts. Those buttons
@@ -285,71 +285,71 @@ namespace WindowsFormsApp1
                     if (res["result"].ToString() != "[]")
                     {
 
-                        JArray JAWorkContent = JArray.Parse(res["result"].ToString());
+                        JArray products = JArray.Parse(res["result"].ToString());
 
-                        for (int i = 0; i < JAWorkContent.Count; i++)
+                        for (int i = 0; i < products.Count; i++)
                         {
                             Model.Shop.ShopAddInfo shopAddInfo = new Model.Shop.ShopAddInfo();
 
-                            shopAddInfo.productId = int.Parse(JAWorkContent[i]["productId"].ToString());
-                            shopAddInfo.CompanyId = int.Parse(JAWorkContent[i]["companyId"].ToString());
-                            shopAddInfo.BrandId = int.Parse(JAWorkContent[i]["brandId"].ToString());
+                            shopAddInfo.productId = int.Parse(products[i]["productId"].ToString());
+                            shopAddInfo.CompanyId = int.Parse(products[i]["companyId"].ToString());
+                            shopAddInfo.BrandId = int.Parse(products[i]["brandId"].ToString());
 
-                            shopAddInfo.ProductName = JAWorkContent[i]["productName"].ToString();
-                            shopAddInfo.ProductTypeOneId = int.Parse(JAWorkContent[i]["productTypeOneId"].ToString());
-                            shopAddInfo.ProductTypeTwoId = int.Parse(JAWorkContent[i]["productTypeTwoId"].ToString());
-                            shopAddInfo.ProductTypeThreeId = int.Parse(JAWorkContent[i]["productTypeThreeId"].ToString());
-                            shopAddInfo.PurchasingPrice = decimal.Parse(JAWorkContent[i]["purchasingPrice"].ToString());
-                            shopAddInfo.PurchasingUnit = JAWorkContent[i]["purchasingUnit"].ToString();
+                            shopAddInfo.ProductName = products[i]["productName"].ToString();
+                            shopAddInfo.ProductTypeOneId = int.Parse(products[i]["productTypeOneId"].ToString());
+                            shopAddInfo.ProductTypeTwoId = int.Parse(products[i]["productTypeTwoId"].ToString());
+                            shopAddInfo.ProductTypeThreeId = int.Parse(products[i]["productTypeThreeId"].ToString());
+                            shopAddInfo.PurchasingPrice = decimal.Parse(products[i]["purchasingPrice"].ToString());
+                            shopAddInfo.PurchasingUnit = products[i]["purchasingUnit"].ToString();
 
-                            shopAddInfo.MinUnit = JAWorkContent[i]["minUnit"].ToString();
-                            shopAddInfo.StepLength = decimal.Parse(JAWorkContent[i]["stepLength"].ToString());
-                            shopAddInfo.ProductBarCode = JAWorkContent[i]["productBarCode"].ToString();
-                            shopAddInfo.QualityDays = int.Parse(JAWorkContent[i]["qualityDays"].ToString());
-                            shopAddInfo.QualityGuaranteeType = JAWorkContent[i]["qualityGuaranteeType"].ToString();
-                            shopAddInfo.Manufacturer = JAWorkContent[i]["manufacturer"].ToString();
-                            shopAddInfo.TaxReceiptType = JAWorkContent[i]["taxReceiptType"].ToString();
-                            shopAddInfo.Tate = decimal.Parse(JAWorkContent[i]["tate"].ToString());
-                            shopAddInfo.Remarks = JAWorkContent[i]["remarks"].ToString();
-                            shopAddInfo.Thumbs = JAWorkContent[i]["thumbs"].ToString();
-                            shopAddInfo.Type = JAWorkContent[i]["type"].ToString();
-                            shopAddInfo.PackingType = JAWorkContent[i]["packingType"].ToString();
-                            shopAddInfo.Specification = JAWorkContent[i]["specification"].ToString();
-                            shopAddInfo.SourceType = JAWorkContent[i]["sourceType"].ToString();
-                            shopAddInfo.ProvisionalPrice = decimal.Parse(JAWorkContent[i]["provisionalPrice"].ToString());
-                            shopAddInfo.RetailPrice = decimal.Parse(JAWorkContent[i]["retailPrice"].ToString());
+                            shopAddInfo.MinUnit = products[i]["minUnit"].ToString();
+                            shopAddInfo.StepLength = decimal.Parse(products[i]["stepLength"].ToString());
+                            shopAddInfo.ProductBarCode = products[i]["productBarCode"].ToString();
+                            shopAddInfo.QualityDays = int.Parse(products[i]["qualityDays"].ToString());
+                            shopAddInfo.QualityGuaranteeType = products[i]["qualityGuaranteeType"].ToString();
+                            shopAddInfo.Manufacturer = products[i]["manufacturer"].ToString();
+                            shopAddInfo.TaxReceiptType = products[i]["taxReceiptType"].ToString();
+                            shopAddInfo.Tate = decimal.Parse(products[i]["tate"].ToString());
+                            shopAddInfo.Remarks = products[i]["remarks"].ToString();
+                            shopAddInfo.Thumbs = products[i]["thumbs"].ToString();
+                            shopAddInfo.Type = products[i]["type"].ToString();
+                            shopAddInfo.PackingType = products[i]["packingType"].ToString();
+                            shopAddInfo.Specification = products[i]["specification"].ToString();
+                            shopAddInfo.SourceType = products[i]["sourceType"].ToString();
+                            shopAddInfo.ProvisionalPrice = decimal.Parse(products[i]["provisionalPrice"].ToString());
+                            shopAddInfo.RetailPrice = decimal.Parse(products[i]["retailPrice"].ToString());
                             ShopAddInfoList.Add(shopAddInfo);
 
                             Model.Shop.ShopBingDing shopBingDing = new Model.Shop.ShopBingDing();
-                            shopBingDing.ProductId = int.Parse(JAWorkContent[i]["productId"].ToString());
-                            shopBingDing.ProductBarCode = JAWorkContent[i]["productBarCode"].ToString();
-                            shopBingDing.ProductName = JAWorkContent[i]["productName"].ToString();
+                            shopBingDing.ProductId = int.Parse(products[i]["productId"].ToString());
+                            shopBingDing.ProductBarCode = products[i]["productBarCode"].ToString();
+                            shopBingDing.ProductName = products[i]["productName"].ToString();
 
-                            shopBingDing.Specification = JAWorkContent[i]["specification"].ToString();
+                            shopBingDing.Specification = products[i]["specification"].ToString();
                             // The pack size is shown as text, for example "12瓶/箱". The numeric
                             // pack size is kept in ShopAddInfoList for the calculations.
-                            shopBingDing.StepLength = JAWorkContent[i]["stepLength"].ToString() + JAWorkContent[i]["minUnit"].ToString() + "/" + JAWorkContent[i]["purchasingUnit"].ToString();
-                            shopBingDing.PurchasingPrice = float.Parse(JAWorkContent[i]["purchasingPrice"].ToString()).ToString("N3") + "元/" + JAWorkContent[i]["purchasingUnit"].ToString();
+                            shopBingDing.StepLength = products[i]["stepLength"].ToString() + products[i]["minUnit"].ToString() + "/" + products[i]["purchasingUnit"].ToString();
+                            shopBingDing.PurchasingPrice = float.Parse(products[i]["purchasingPrice"].ToString()).ToString("N3") + "元/" + products[i]["purchasingUnit"].ToString();
 
                             // This is the unit cost shown in the grid, equal to case cost / pack
                             // size. For example, 100 / 12 gives "8.333元/瓶".
-                            double purchasingPrice = Convert.ToDouble(JAWorkContent[i]["purchasingPrice"].ToString()) / Convert.ToDouble(JAWorkContent[i]["stepLength"].ToString());
-                            shopBingDing.MinPurchasingPrice = purchasingPrice.ToString("N3") + "元/" + JAWorkContent[i]["minUnit"].ToString();
+                            double purchasingPrice = Convert.ToDouble(products[i]["purchasingPrice"].ToString()) / Convert.ToDouble(products[i]["stepLength"].ToString());
+                            shopBingDing.MinPurchasingPrice = purchasingPrice.ToString("N3") + "元/" + products[i]["minUnit"].ToString();
 
-                            double provisionalPriceMax = Convert.ToDouble(JAWorkContent[i]["provisionalPrice"].ToString()) * Convert.ToDouble(JAWorkContent[i]["stepLength"].ToString());
-                            shopBingDing.MaxProvisionalPrice = provisionalPriceMax.ToString("N3") + "元/" + JAWorkContent[i]["purchasingUnit"].ToString();
+                            double provisionalPriceMax = Convert.ToDouble(products[i]["provisionalPrice"].ToString()) * Convert.ToDouble(products[i]["stepLength"].ToString());
+                            shopBingDing.MaxProvisionalPrice = provisionalPriceMax.ToString("N3") + "元/" + products[i]["purchasingUnit"].ToString();
 
-                            double provisionalPriceMin = Convert.ToDouble(JAWorkContent[i]["provisionalPrice"].ToString());
-                            shopBingDing.MinProvisionalPrice = provisionalPriceMin.ToString("N3") + "元/" + JAWorkContent[i]["minUnit"].ToString();
+                            double provisionalPriceMin = Convert.ToDouble(products[i]["provisionalPrice"].ToString());
+                            shopBingDing.MinProvisionalPrice = provisionalPriceMin.ToString("N3") + "元/" + products[i]["minUnit"].ToString();
 
 
-                            shopBingDing.RetailPrice = float.Parse(JAWorkContent[i]["retailPrice"].ToString()).ToString("N3") + "元/" + JAWorkContent[i]["minUnit"].ToString(); ;
+                            shopBingDing.RetailPrice = float.Parse(products[i]["retailPrice"].ToString()).ToString("N3") + "元/" + products[i]["minUnit"].ToString(); ;
 
 
                             // Prices quoted earlier, whether loaded or typed in this session, are
                             // shown again when the same brand and product is listed. The price
                             // entered last, by QuoteType, decides which cell is filled.
-                            List<Model.Shop.ShopAdd> shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(JAWorkContent[i]["productId"].ToString())).ToList();
+                            List<Model.Shop.ShopAdd> shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(products[i]["productId"].ToString())).ToList();
                             if (shopAdd.Count > 0)
                             {
                                 if (shopAdd[0].QuoteType == 1)
@@ -591,46 +591,46 @@ namespace WindowsFormsApp1
                                 {
                                     if (Convert.ToDouble(price.ToString()) < 100000)
                                     {
-                                        List<Model.Shop.ShopAddInfo> ShopAddInfo = ShopAddInfoList.Where(x => x.productId == int.Parse(ID)).ToList();
-                                        if (ShopAddInfo.Count > 0)
+                                        List<Model.Shop.ShopAddInfo> productInfos = ShopAddInfoList.Where(x => x.productId == int.Parse(ID)).ToList();
+                                        if (productInfos.Count > 0)
                                         {
-                                            Model.Shop.ShopAdd shopAdd0 = new Model.Shop.ShopAdd();
-                                            shopAdd0.ProductId = ShopAddInfo[0].productId;
-                                            shopAdd0.ProductBarCode = ShopAddInfo[0].ProductBarCode;
-                                            shopAdd0.ProductName = ShopAddInfo[0].ProductName;
-                                            shopAdd0.SupplierId = ShopAddInfo[0].CompanyId;
+                                            Model.Shop.ShopAdd quoteLine = new Model.Shop.ShopAdd();
+                                            quoteLine.ProductId = productInfos[0].productId;
+                                            quoteLine.ProductBarCode = productInfos[0].ProductBarCode;
+                                            quoteLine.ProductName = productInfos[0].ProductName;
+                                            quoteLine.SupplierId = productInfos[0].CompanyId;
 
-                                            shopAdd0.BrandId = ShopAddInfo[0].BrandId;
-                                            shopAdd0.MaxPurchasingPrice = ShopAddInfo[0].PurchasingPrice;
+                                            quoteLine.BrandId = productInfos[0].BrandId;
+                                            quoteLine.MaxPurchasingPrice = productInfos[0].PurchasingPrice;
                                             // This is the cost per smallest unit. For example, a
                                             // case cost of 100 with a pack size of 12 gives 8.333
                                             // per unit. A pack size of 0 throws here, and the
                                             // empty catch below drops the edit.
-                                            shopAdd0.MinPurchasingPrice = ShopAddInfo[0].PurchasingPrice / ShopAddInfo[0].StepLength;
-                                            shopAdd0.StepLength = ShopAddInfo[0].StepLength;
-                                            shopAdd0.MinProductUnit = ShopAddInfo[0].MinUnit;
-                                            shopAdd0.MaxProductUnit = ShopAddInfo[0].PurchasingUnit; ;
-                                            shopAdd0.Specification = ShopAddInfo[0].Specification;
+                                            quoteLine.MinPurchasingPrice = productInfos[0].PurchasingPrice / productInfos[0].StepLength;
+                                            quoteLine.StepLength = productInfos[0].StepLength;
+                                            quoteLine.MinProductUnit = productInfos[0].MinUnit;
+                                            quoteLine.MaxProductUnit = productInfos[0].PurchasingUnit; ;
+                                            quoteLine.Specification = productInfos[0].Specification;
 
                                             // The reference price comes per unit, so the case
                                             // reference is the unit reference times the pack size.
                                             // For example, 10 × 12 = 120.
-                                            shopAdd0.MaxProvisionalPrice = ShopAddInfo[0].ProvisionalPrice * ShopAddInfo[0].StepLength;
-                                            shopAdd0.MinProvisionalPrice = ShopAddInfo[0].ProvisionalPrice;
-                                            shopAdd0.RetailPrice = ShopAddInfo[0].RetailPrice;
-                                            shopAdd0.PackingType = 1;
+                                            quoteLine.MaxProvisionalPrice = productInfos[0].ProvisionalPrice * productInfos[0].StepLength;
+                                            quoteLine.MinProvisionalPrice = productInfos[0].ProvisionalPrice;
+                                            quoteLine.RetailPrice = productInfos[0].RetailPrice;
+                                            quoteLine.PackingType = 1;
 
                                             if (uiRadioButton1.Checked)
                                             {
-                                                shopAdd0.PackingType = 1;
+                                                quoteLine.PackingType = 1;
                                             }
                                             if (uiRadioButton2.Checked)
                                             {
-                                                shopAdd0.PackingType = 2;
+                                                quoteLine.PackingType = 2;
                                             }
                                             if (uiRadioButton3.Checked)
                                             {
-                                                shopAdd0.PackingType = 3;
+                                                quoteLine.PackingType = 3;
                                             }
 
                                             // When a case price is entered, the unit price is
@@ -639,9 +639,9 @@ namespace WindowsFormsApp1
                                             // entered.
                                             if (dataGridView.Columns[e.ColumnIndex].Name == "MaxPrice")
                                             {
-                                                shopAdd0.MinPrice = decimal.Parse(price) / ShopAddInfo[0].StepLength;
-                                                shopAdd0.MaxPrice = decimal.Parse(price);
-                                                shopAdd0.QuoteType = 1;
+                                                quoteLine.MinPrice = decimal.Parse(price) / productInfos[0].StepLength;
+                                                quoteLine.MaxPrice = decimal.Parse(price);
+                                                quoteLine.QuoteType = 1;
                                             }
                                             // When a unit price is entered, the case price is
                                             // derived from it. For example, 10 × 12 = 120 per
@@ -649,30 +649,30 @@ namespace WindowsFormsApp1
                                             // entered.
                                             if (dataGridView.Columns[e.ColumnIndex].Name == "MinPrice")
                                             {
-                                                shopAdd0.MinPrice = decimal.Parse(price);
-                                                shopAdd0.MaxPrice = decimal.Parse(price) * ShopAddInfo[0].StepLength;
-                                                shopAdd0.QuoteType = 2;
+                                                quoteLine.MinPrice = decimal.Parse(price);
+                                                quoteLine.MaxPrice = decimal.Parse(price) * productInfos[0].StepLength;
+                                                quoteLine.QuoteType = 2;
                                             }
 
                                             // Sales margin = (price − cost) / price × 100. For
                                             // example, (120 − 100) / 120 × 100 = 16.667%. A cost
                                             // of zero or less gives a margin of 0.
-                                            if (shopAdd0.MaxPurchasingPrice > 0)
+                                            if (quoteLine.MaxPurchasingPrice > 0)
                                             {
-                                                shopAdd0.MaxGrossSalesMargin = (((shopAdd0.MaxPrice - shopAdd0.MaxPurchasingPrice) / shopAdd0.MaxPrice) * 100);
+                                                quoteLine.MaxGrossSalesMargin = (((quoteLine.MaxPrice - quoteLine.MaxPurchasingPrice) / quoteLine.MaxPrice) * 100);
                                             }
                                             else
                                             {
-                                                shopAdd0.MaxGrossSalesMargin = 0;
+                                                quoteLine.MaxGrossSalesMargin = 0;
                                             }
 
-                                            if (shopAdd0.MinPurchasingPrice > 0)
+                                            if (quoteLine.MinPurchasingPrice > 0)
                                             {
-                                                shopAdd0.MinGrossSalesMargin = (((shopAdd0.MinPrice - shopAdd0.MinPurchasingPrice) / shopAdd0.MinPrice) * 100);
+                                                quoteLine.MinGrossSalesMargin = (((quoteLine.MinPrice - quoteLine.MinPurchasingPrice) / quoteLine.MinPrice) * 100);
                                             }
                                             else
                                             {
-                                                shopAdd0.MinGrossSalesMargin = 0;
+                                                quoteLine.MinGrossSalesMargin = 0;
                                             }
 
 
@@ -680,38 +680,38 @@ namespace WindowsFormsApp1
                                             // price is retail × pack size. For example, 12 × 12 =
                                             // 144, and (144 − 120) / 144 × 100 = 16.667%. A retail
                                             // price of zero or less sets both margins to 0.
-                                            if (shopAdd0.RetailPrice > 0)
+                                            if (quoteLine.RetailPrice > 0)
                                             {
 
                                                 //终端毛利率 = (									终端建议零售价															-销售基准价)									/											终端建议零售价
                                                 //箱终端毛利率 = ( (最小单位终端建议零售价*stepLength )-销售基准价) / (最小单位终端建议零售价*stepLength ) * 100	
-                                                shopAdd0.MaxRetailGrossMargin = ((((shopAdd0.RetailPrice * shopAdd0.StepLength) - shopAdd0.MaxPrice) / (shopAdd0.RetailPrice * shopAdd0.StepLength)) * 100);
+                                                quoteLine.MaxRetailGrossMargin = ((((quoteLine.RetailPrice * quoteLine.StepLength) - quoteLine.MaxPrice) / (quoteLine.RetailPrice * quoteLine.StepLength)) * 100);
 
                                                 //最小单位终端毛利率	=	(	最小单位终端建议零售价	-	销售基准价	)	/	最小单位终端建议零售价	*	100
-                                                shopAdd0.MinRetailGrossMargin = (((shopAdd0.RetailPrice - shopAdd0.MinPrice) / shopAdd0.RetailPrice) * 100);
+                                                quoteLine.MinRetailGrossMargin = (((quoteLine.RetailPrice - quoteLine.MinPrice) / quoteLine.RetailPrice) * 100);
                                             }
                                             else
                                             {
-                                                shopAdd0.MaxRetailGrossMargin = 0;
-                                                shopAdd0.MinRetailGrossMargin = 0;
+                                                quoteLine.MaxRetailGrossMargin = 0;
+                                                quoteLine.MinRetailGrossMargin = 0;
                                             }
 
 
                                             // Entries made on this screen are not formal.
                                             // BandListTip counts only these entries for the brand
                                             // badges.
-                                            shopAdd0.isFormal = false;
+                                            quoteLine.isFormal = false;
 
                                             // Only the margins for the price kind that was entered
                                             // are shown. The other price cell is locked and
                                             // greyed, so a row never carries both a case and a
                                             // unit price.
-                                            if (shopAdd0.QuoteType == 1)
+                                            if (quoteLine.QuoteType == 1)
                                             {
-                                                string MaxGrossSalesMargin = shopAdd0.MaxGrossSalesMargin.ToString("N3") + "%";//销售毛利率
+                                                string MaxGrossSalesMargin = quoteLine.MaxGrossSalesMargin.ToString("N3") + "%";//销售毛利率
                                                 dgv_Conveyancer.CurrentRow.Cells[11].Value = MaxGrossSalesMargin;//销售毛利率 
 
-                                                string MaxRetailGrossMargin = shopAdd0.MaxRetailGrossMargin.ToString("N3") + "%";//终端毛利率
+                                                string MaxRetailGrossMargin = quoteLine.MaxRetailGrossMargin.ToString("N3") + "%";//终端毛利率
                                                 dgv_Conveyancer.CurrentRow.Cells[13].Value = MaxRetailGrossMargin;//终端毛利率 
 
                                                 dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = false;
@@ -721,10 +721,10 @@ namespace WindowsFormsApp1
                                             else
                                             {
 
-                                                string MinGrossSalesMargin = shopAdd0.MinGrossSalesMargin.ToString("N3") + "%";//销售毛利率
+                                                string MinGrossSalesMargin = quoteLine.MinGrossSalesMargin.ToString("N3") + "%";//销售毛利率
                                                 dgv_Conveyancer.CurrentRow.Cells[11].Value = MinGrossSalesMargin;//销售毛利率 
 
-                                                string MinRetailGrossMargin = shopAdd0.MinRetailGrossMargin.ToString("N3") + "%";//终端毛利率 
+                                                string MinRetailGrossMargin = quoteLine.MinRetailGrossMargin.ToString("N3") + "%";//终端毛利率 
                                                 dgv_Conveyancer.CurrentRow.Cells[13].Value = MinRetailGrossMargin;//终端毛利率 
 
                                                 dgv_Conveyancer.Rows[e.RowIndex].Cells[7].ReadOnly = true;
@@ -735,7 +735,7 @@ namespace WindowsFormsApp1
                                             // replaces any earlier entry for the same product,
                                             // whatever its brand or packing type.
                                             shopAddList.RemoveAll(j => j.ProductId == int.Parse(ID));
-                                            shopAddList.Add(shopAdd0);
+                                            shopAddList.Add(quoteLine);
                                         }
                                     }
                                 }
@@ -794,11 +794,11 @@ namespace WindowsFormsApp1
                 UIButton btn = settingBtn[i] as UIButton;
                 // The count covers only non-formal entries for this brand, meaning quotes entered
                 // or loaded but not yet formal. A count of zero hides the badge.
-                int j = shopAddList.Where(x => x.BrandId == int.Parse(btn.Name) && x.isFormal == false).Count();
-                if (j > 0)
+                int pendingCount = shopAddList.Where(x => x.BrandId == int.Parse(btn.Name) && x.isFormal == false).Count();
+                if (pendingCount > 0)
                 {
                     btn.ShowTips = true;
-                    btn.TipsText = j.ToString();
+                    btn.TipsText = pendingCount.ToString();
                 }
                 else
                 {
@@ -813,11 +813,11 @@ namespace WindowsFormsApp1
             // entries loaded at start, goes to the save form along with the level.
             if (shopAddList.Count > 0)
             {
-                FrmShopListPriceAddSave edit = new FrmShopListPriceAddSave(_Model, shopAddList, companyLevelId);
-                edit.ShowDialog();
+                FrmShopListPriceAddSave saveForm = new FrmShopListPriceAddSave(_Model, shopAddList, companyLevelId);
+                saveForm.ShowDialog();
                 // This form closes with OK only when the save form returns OK. Otherwise the quote
                 // stays open for more edits.
-                if (edit.DialogResult == DialogResult.OK)
+                if (saveForm.DialogResult == DialogResult.OK)
                 {
                     DialogResult = DialogResult.OK;
                     Close();//关闭本身
@@ -845,9 +845,9 @@ namespace WindowsFormsApp1
                 dgv_Conveyancer.DataBindings.Clear();
                 // The filter matches bar code or name as a case-sensitive substring, within the
                 // rows of the current brand and packing type only.
-                List<Model.Shop.ShopBingDing> list0 = shopBingDingList.Where(x => x.ProductBarCode.Contains(uiTextBox1.Text) || x.ProductName.Contains(uiTextBox1.Text)).ToList();
+                List<Model.Shop.ShopBingDing> filteredRows = shopBingDingList.Where(x => x.ProductBarCode.Contains(uiTextBox1.Text) || x.ProductName.Contains(uiTextBox1.Text)).ToList();
 
-                dgv_Conveyancer.DataSource = list0;
+                dgv_Conveyancer.DataSource = filteredRows;
             }
 
             // Rebinding after filtering resets the cell styles. The lock and colour rules from
