@@ -44,13 +44,13 @@ namespace WindowsFormsApp1
             this.uiLabel1.Text= Model.ShopName;
             // ProductId is hidden but must stay: every handler reads it by name to match a grid
             // row to its entry in shopAddList.
-            DataGridViewTextBoxColumn colum = new DataGridViewTextBoxColumn();
-            colum.Name = "ProductId";
-            colum.DataPropertyName = "ProductId";
-            colum.HeaderText = "ID";
-            colum.Width = 50;
-            colum.Visible = false;
-            dgv_Conveyancer.Columns.Add(colum);
+            DataGridViewTextBoxColumn productIdColumn = new DataGridViewTextBoxColumn();
+            productIdColumn.Name = "ProductId";
+            productIdColumn.DataPropertyName = "ProductId";
+            productIdColumn.HeaderText = "ID";
+            productIdColumn.Width = 50;
+            productIdColumn.Visible = false;
+            dgv_Conveyancer.Columns.Add(productIdColumn);
             dgv_Conveyancer.AddColumn("商品条码", "ProductBarCode");
             dgv_Conveyancer.AddColumn("商品名称", "ProductName");
             dgv_Conveyancer.AddColumn("商品规格", "Specification");
@@ -59,24 +59,24 @@ namespace WindowsFormsApp1
             dgv_Conveyancer.AddColumn("整件销售基准价        点击录入", "MaxProvisionalPrice");
             // MaxPrice and MinPrice are added as plain text columns rather than through AddColumn,
             // so they have fixed names that the edit handlers test with "MaxPrice" and "MinPrice".
-            DataGridViewTextBoxColumn maxprice = new DataGridViewTextBoxColumn();
-            maxprice.Name = "MaxPrice";
-            maxprice.DataPropertyName = "MaxPrice";
-            maxprice.HeaderText = "整件销售价格";
-            maxprice.ToolTipText = "点击输入价格";
-            maxprice.Width = 60;
-            dgv_Conveyancer.Columns.Add(maxprice);
+            DataGridViewTextBoxColumn maxPriceColumn = new DataGridViewTextBoxColumn();
+            maxPriceColumn.Name = "MaxPrice";
+            maxPriceColumn.DataPropertyName = "MaxPrice";
+            maxPriceColumn.HeaderText = "整件销售价格";
+            maxPriceColumn.ToolTipText = "点击输入价格";
+            maxPriceColumn.Width = 60;
+            dgv_Conveyancer.Columns.Add(maxPriceColumn);
 
             dgv_Conveyancer.AddColumn("最小单位成本价", "MinPurchasingPrice");
 
             dgv_Conveyancer.AddColumn("最小单位销售基准价  点击录入", "MinProvisionalPrice");
 
-            DataGridViewTextBoxColumn minprice = new DataGridViewTextBoxColumn();
-            minprice.Name = "MinPrice";
-            minprice.DataPropertyName = "MinPrice";
-            minprice.HeaderText = "最小单位销售价格";
-            minprice.Width = 60;
-            dgv_Conveyancer.Columns.Add(minprice);
+            DataGridViewTextBoxColumn minPriceColumn = new DataGridViewTextBoxColumn();
+            minPriceColumn.Name = "MinPrice";
+            minPriceColumn.DataPropertyName = "MinPrice";
+            minPriceColumn.HeaderText = "最小单位销售价格";
+            minPriceColumn.Width = 60;
+            dgv_Conveyancer.Columns.Add(minPriceColumn);
             dgv_Conveyancer.AddColumn("销售毛利率", "GrossSalesMargin");
             dgv_Conveyancer.AddColumn("终端建议零售价", "RetailPrice");
             dgv_Conveyancer.AddColumn("终端毛利率", "RetailGrossMargin");
@@ -109,22 +109,22 @@ namespace WindowsFormsApp1
                 BrandList();
                 // The JSON is built by string concatenation: shopId and cooperationId are written
                 // unquoted as numbers, cTypes as a quoted string.
-                string sendClassifyData = "{" +
+                string quotationPostData = "{" +
     "  \"data\": {" +
     "   \"shopId\": " + _Model.ShopId + " " +
     " , \"cooperationId\": " + _Model.CooperationId + " " +
       " , \"cTypes\": \"" + _Model.CTypes + "\" " +
     " } " +
     "}";
-                string strData = Common.APIService.HttpPost("/api/ResellerApp/QuotationInfo/GetQuotationPrice", sendClassifyData, ModelServer.UserInfo.token);
-                JObject resultGetStoreProductSaleData = JObject.Parse(strData);
+                string strData = Common.APIService.HttpPost("/api/ResellerApp/QuotationInfo/GetQuotationPrice", quotationPostData, ModelServer.UserInfo.token);
+                JObject reply = JObject.Parse(strData);
                 // Nothing is loaded unless the response reports success and the result is a
                 // non-empty array.
-                if (resultGetStoreProductSaleData["success"].ToString().ToLower() == "true")
+                if (reply["success"].ToString().ToLower() == "true")
                 {
-                    if (resultGetStoreProductSaleData["result"].ToString() != "[]")
+                    if (reply["result"].ToString() != "[]")
                     {
-                        JArray ProductList = JArray.Parse(resultGetStoreProductSaleData["result"].ToString());
+                        JArray ProductList = JArray.Parse(reply["result"].ToString());
                         for (int i = 0; i < ProductList.Count; i++)
                         {
                             Model.Shop.ShopAdd shopAdd = new Model.Shop.ShopAdd();
@@ -186,22 +186,22 @@ namespace WindowsFormsApp1
                 {
                     if (oResult["result"].ToString() != "[]")
                     {
-                        JArray BrandList = JArray.Parse(oResult["result"].ToString());
+                        JArray brands = JArray.Parse(oResult["result"].ToString());
 
-                        for (int i = 0; i < BrandList.Count; i++)
+                        for (int i = 0; i < brands.Count; i++)
                         {
-                            BtnBtand(BrandList[i]["brandId"].ToString(), BrandList[i]["brandName"].ToString(), "");
+                            BtnBtand(brands[i]["brandId"].ToString(), brands[i]["brandName"].ToString(), "");
                         }
                         //动态修改容器高度
-                        if (BrandList.Count > 0)
+                        if (brands.Count > 0)
                         {
-                            _BardID = BrandList[0]["brandId"].ToString();
+                            _BardID = brands[0]["brandId"].ToString();
                             // The panel grows in 50 pixel steps, one per started group of ten
                             // brands: 9 brands give 0 + 1 = 1 step (50 px), 15 brands give 1 + 1 =
                             // 2 steps (100 px). Exactly 10 brands also give 2 steps.
-                            var he = (BrandList.Count / 10) + 1;
-                            int heigt = int.Parse(he.ToString()) * 50;
-                            uiFlowLayoutPanel1.Height = heigt;
+                            var buttonRows = (brands.Count / 10) + 1;
+                            int panelHeight = int.Parse(buttonRows.ToString()) * 50;
+                            uiFlowLayoutPanel1.Height = panelHeight;
                         }
                     }
                 }
@@ -228,19 +228,19 @@ namespace WindowsFormsApp1
         /// <param name="tips">提示报价数量</param>
         private void BtnBtand(string ID, string NameText, string tips)
         {
-            UIButton btnDic = new UIButton();
-            btnDic.SetDPIScale();//适配缩放
-            btnDic.Text = NameText;
-            btnDic.Width = 117;
-            btnDic.Name = ID;
+            UIButton brandButton = new UIButton();
+            brandButton.SetDPIScale();//适配缩放
+            brandButton.Text = NameText;
+            brandButton.Width = 117;
+            brandButton.Name = ID;
             if (tips != "")
             {
-                btnDic.ShowTips = true;
-                btnDic.TipsText = tips;
+                brandButton.ShowTips = true;
+                brandButton.TipsText = tips;
             }
-            btnDic.Click += Btn_Click;
-            settingBtn.Add(btnDic);
-            this.uiFlowLayoutPanel1.Add(btnDic);
+            brandButton.Click += Btn_Click;
+            settingBtn.Add(brandButton);
+            this.uiFlowLayoutPanel1.Add(brandButton);
         }
         /// <summary>
         /// Reloads products for the clicked brand using whichever packing type is checked; "1" is
@@ -248,7 +248,7 @@ namespace WindowsFormsApp1
         /// </summary>
         private void Btn_Click(object sender, EventArgs e)
         {
-            UIButton btnDic = (UIButton)sender;
+            UIButton brandButton = (UIButton)sender;
             string packingType = "1";
             if (uiRadioButton1.Checked)
             {
@@ -262,8 +262,8 @@ namespace WindowsFormsApp1
             {
                 packingType = "3";
             }
-            var name = btnDic.Name;
-            _BardID = name;
+            var brandId = brandButton.Name;
+            _BardID = brandId;
             BingDingProductList(_BardID, packingType);
         }
 
@@ -285,8 +285,8 @@ namespace WindowsFormsApp1
             string result = APIService.HttpPost("api/ResellerApp/SalesmanStore/GetProductList", json, ModelServer.UserInfo.token);
             try
             {
-                JObject resultGetStoreProductSaleData = JObject.Parse(result);
-                if (resultGetStoreProductSaleData["success"].ToString().ToLower() == "true")
+                JObject reply = JObject.Parse(result);
+                if (reply["success"].ToString().ToLower() == "true")
                 {
                     // Cleared only on a successful reply; on failure the previous brand's rows
                     // stay on screen.
@@ -294,39 +294,39 @@ namespace WindowsFormsApp1
                     ShopAddInfoList = new List<Model.Shop.ShopAddInfo>();
                     shopBingDingList.Clear();
                     shopBingDingList = new List<Model.Shop.ShopBingDing>();
-                    if (resultGetStoreProductSaleData["result"].ToString() != "[]")
+                    if (reply["result"].ToString() != "[]")
                     {
-                        JArray ProductList = JArray.Parse(resultGetStoreProductSaleData["result"].ToString());
+                        JArray ProductList = JArray.Parse(reply["result"].ToString());
                         for (int i = 0; i < ProductList.Count; i++)
                         {
-                            Model.Shop.ShopAddInfo shopAdd = new Model.Shop.ShopAddInfo();
+                            Model.Shop.ShopAddInfo productInfo = new Model.Shop.ShopAddInfo();
 
-                            shopAdd.productId = int.Parse(ProductList[i]["productId"].ToString());
-                            shopAdd.CompanyId = int.Parse(ProductList[i]["companyId"].ToString());
-                            shopAdd.BrandId = int.Parse(ProductList[i]["brandId"].ToString());
-                            shopAdd.ProductName = ProductList[i]["productName"].ToString();
-                            shopAdd.ProductTypeOneId = int.Parse(ProductList[i]["productTypeOneId"].ToString());
-                            shopAdd.ProductTypeTwoId = int.Parse(ProductList[i]["productTypeTwoId"].ToString());
-                            shopAdd.ProductTypeThreeId = int.Parse(ProductList[i]["productTypeThreeId"].ToString());
-                            shopAdd.PurchasingPrice = decimal.Parse(ProductList[i]["purchasingPrice"].ToString());
-                            shopAdd.PurchasingUnit = ProductList[i]["purchasingUnit"].ToString();
-                            shopAdd.MinUnit = ProductList[i]["minUnit"].ToString();
-                            shopAdd.StepLength = decimal.Parse(ProductList[i]["stepLength"].ToString());
-                            shopAdd.ProductBarCode = ProductList[i]["productBarCode"].ToString();
-                            shopAdd.QualityDays = int.Parse(ProductList[i]["qualityDays"].ToString());
-                            shopAdd.QualityGuaranteeType = ProductList[i]["qualityGuaranteeType"].ToString();
-                            shopAdd.Manufacturer = ProductList[i]["manufacturer"].ToString();
-                            shopAdd.TaxReceiptType = ProductList[i]["taxReceiptType"].ToString();
-                            shopAdd.Tate = decimal.Parse(ProductList[i]["tate"].ToString());
-                            shopAdd.Remarks = ProductList[i]["remarks"].ToString();
-                            shopAdd.Thumbs = ProductList[i]["thumbs"].ToString();
-                            shopAdd.Type = ProductList[i]["type"].ToString();
-                            shopAdd.PackingType = ProductList[i]["packingType"].ToString();
-                            shopAdd.Specification = ProductList[i]["specification"].ToString();
-                            shopAdd.SourceType = ProductList[i]["sourceType"].ToString();
-                            shopAdd.ProvisionalPrice = decimal.Parse(ProductList[i]["provisionalPrice"].ToString());
-                            shopAdd.RetailPrice = decimal.Parse(ProductList[i]["retailPrice"].ToString());
-                            ShopAddInfoList.Add(shopAdd);
+                            productInfo.productId = int.Parse(ProductList[i]["productId"].ToString());
+                            productInfo.CompanyId = int.Parse(ProductList[i]["companyId"].ToString());
+                            productInfo.BrandId = int.Parse(ProductList[i]["brandId"].ToString());
+                            productInfo.ProductName = ProductList[i]["productName"].ToString();
+                            productInfo.ProductTypeOneId = int.Parse(ProductList[i]["productTypeOneId"].ToString());
+                            productInfo.ProductTypeTwoId = int.Parse(ProductList[i]["productTypeTwoId"].ToString());
+                            productInfo.ProductTypeThreeId = int.Parse(ProductList[i]["productTypeThreeId"].ToString());
+                            productInfo.PurchasingPrice = decimal.Parse(ProductList[i]["purchasingPrice"].ToString());
+                            productInfo.PurchasingUnit = ProductList[i]["purchasingUnit"].ToString();
+                            productInfo.MinUnit = ProductList[i]["minUnit"].ToString();
+                            productInfo.StepLength = decimal.Parse(ProductList[i]["stepLength"].ToString());
+                            productInfo.ProductBarCode = ProductList[i]["productBarCode"].ToString();
+                            productInfo.QualityDays = int.Parse(ProductList[i]["qualityDays"].ToString());
+                            productInfo.QualityGuaranteeType = ProductList[i]["qualityGuaranteeType"].ToString();
+                            productInfo.Manufacturer = ProductList[i]["manufacturer"].ToString();
+                            productInfo.TaxReceiptType = ProductList[i]["taxReceiptType"].ToString();
+                            productInfo.Tate = decimal.Parse(ProductList[i]["tate"].ToString());
+                            productInfo.Remarks = ProductList[i]["remarks"].ToString();
+                            productInfo.Thumbs = ProductList[i]["thumbs"].ToString();
+                            productInfo.Type = ProductList[i]["type"].ToString();
+                            productInfo.PackingType = ProductList[i]["packingType"].ToString();
+                            productInfo.Specification = ProductList[i]["specification"].ToString();
+                            productInfo.SourceType = ProductList[i]["sourceType"].ToString();
+                            productInfo.ProvisionalPrice = decimal.Parse(ProductList[i]["provisionalPrice"].ToString());
+                            productInfo.RetailPrice = decimal.Parse(ProductList[i]["retailPrice"].ToString());
+                            ShopAddInfoList.Add(productInfo);
                             //绑丁数据
                             Model.Shop.ShopBingDing shopBingDing= new Model.Shop.ShopBingDing();
                             shopBingDing.ProductId= int.Parse(ProductList[i]["productId"].ToString());
@@ -352,23 +352,23 @@ namespace WindowsFormsApp1
                             // the case price was entered, and only the case price and case-based
                             // margins are shown; any other value shows the unit price and
                             // unit-based margins.
-                            List<Model.Shop.ShopAdd > mshopAd = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(ProductList[i]["productId"].ToString())).ToList();
+                            List<Model.Shop.ShopAdd > quotedLines = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(ProductList[i]["productId"].ToString())).ToList();
 
-                            if (mshopAd.Count > 0)
+                            if (quotedLines.Count > 0)
                             {
-                                if(mshopAd[0].QuoteType==1)//整件销售价格
+                                if(quotedLines[0].QuoteType==1)//整件销售价格
                                 {
-                                    shopBingDing.MaxPrice = mshopAd[0].MaxPrice.ToString();//最小单位整件销售价格
+                                    shopBingDing.MaxPrice = quotedLines[0].MaxPrice.ToString();//最小单位整件销售价格
                                     shopBingDing.MinPrice = "";//最小单位销售价格
-                                    shopBingDing.GrossSalesMargin = mshopAd[0].MaxGrossSalesMargin.ToString("N3")+"%";//销售毛利率
-                                    shopBingDing.RetailGrossMargin = mshopAd[0].MaxRetailGrossMargin.ToString("N3") + "%";//终端毛利率
+                                    shopBingDing.GrossSalesMargin = quotedLines[0].MaxGrossSalesMargin.ToString("N3")+"%";//销售毛利率
+                                    shopBingDing.RetailGrossMargin = quotedLines[0].MaxRetailGrossMargin.ToString("N3") + "%";//终端毛利率
                                 }
                                 else
                                 {
                                     shopBingDing.MaxPrice ="";//最小单位整件销售价格
-                                    shopBingDing.MinPrice = mshopAd[0].MinPrice.ToString();//最小单位销售价格
-                                    shopBingDing.GrossSalesMargin = mshopAd[0].MinGrossSalesMargin.ToString("N3") + "%";//销售毛利率
-                                    shopBingDing.RetailGrossMargin = mshopAd[0].MinRetailGrossMargin.ToString("N3")+"%";//终端毛利率
+                                    shopBingDing.MinPrice = quotedLines[0].MinPrice.ToString();//最小单位销售价格
+                                    shopBingDing.GrossSalesMargin = quotedLines[0].MinGrossSalesMargin.ToString("N3") + "%";//销售毛利率
+                                    shopBingDing.RetailGrossMargin = quotedLines[0].MinRetailGrossMargin.ToString("N3")+"%";//终端毛利率
                                 }
                             }
                             else
@@ -407,10 +407,10 @@ namespace WindowsFormsApp1
                         string productId = dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString();
                         // Only formal entries are fetched, so the isFormal check inside is always
                         // true when reached.
-                        List<Model.Shop.ShopAdd> _shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(productId.ToString())&&x.isFormal).ToList();
-                        if (_shopAdd.Count > 0)
+                        List<Model.Shop.ShopAdd> formalLines = shopAddList.Where(x => x.BrandId == int.Parse(brandId) && x.ProductId == int.Parse(productId.ToString())&&x.isFormal).ToList();
+                        if (formalLines.Count > 0)
                         {
-                            if (_shopAdd[0].isFormal)
+                            if (formalLines[0].isFormal)
                             {
                                 //最小单位整件销售价
                                 dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.Red;
@@ -578,9 +578,9 @@ namespace WindowsFormsApp1
                                 string ID = dgv.Rows[e.RowIndex].Cells["ProductId"].Value.ToString();
                                 // Reads the edited text of the first selected cell, not the cell
                                 // being left. This matches only while the selection is that cell.
-                                string _MaxPrice = dgv.SelectedCells[0].EditedFormattedValue.ToString();//最终编辑值
-                                List<Model.Shop.ShopAdd> _shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(ID.ToString()) && x.isFormal).ToList();
-                                if (_shopAdd.Count > 0)
+                                string typedPrice = dgv.SelectedCells[0].EditedFormattedValue.ToString();//最终编辑值
+                                List<Model.Shop.ShopAdd> formalLines = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(ID.ToString()) && x.isFormal).ToList();
+                                if (formalLines.Count > 0)
                                 {
                                     dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Style.BackColor = Color.Red;
                                     dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Style.BackColor = Color.Red;
@@ -589,11 +589,11 @@ namespace WindowsFormsApp1
 
                                 // Only the literal "0" counts as zero; "0.0" passes and would
                                 // divide by zero in the margin below, which the catch rejects.
-                                if (_MaxPrice.Length > 0 && _MaxPrice != "0")
+                                if (typedPrice.Length > 0 && typedPrice != "0")
                                 {
                                     // Values of 100000 or more are dropped: no entry is written,
                                     // and any earlier entry stays.
-                                    if (Convert.ToDouble(_MaxPrice.ToString()) < 100000)
+                                    if (Convert.ToDouble(typedPrice.ToString()) < 100000)
                                     {
                                         List<Model.Shop.ShopAddInfo> productInfoList = ShopAddInfoList.Where(x => x.productId == int.Parse(ID)).ToList();
                                         if (productInfoList.Count > 0)
@@ -624,14 +624,14 @@ namespace WindowsFormsApp1
                                             // × 12 = 80. QuoteType records which one was typed.
                                             if (dgv.Columns[e.ColumnIndex].Name == "MaxPrice")
                                             {
-                                                shopAdd.MinPrice = decimal.Parse(_MaxPrice) / productInfoList[0].StepLength;   //最小单位销售价格
-                                                shopAdd.MaxPrice = decimal.Parse(_MaxPrice);//整件销售价格
+                                                shopAdd.MinPrice = decimal.Parse(typedPrice) / productInfoList[0].StepLength;   //最小单位销售价格
+                                                shopAdd.MaxPrice = decimal.Parse(typedPrice);//整件销售价格
                                                 shopAdd.QuoteType = 1;
                                             }
                                             if (dgv.Columns[e.ColumnIndex].Name == "MinPrice")
                                             {
-                                                shopAdd.MinPrice = decimal.Parse(_MaxPrice);
-                                                shopAdd.MaxPrice = decimal.Parse(_MaxPrice) * productInfoList[0].StepLength;
+                                                shopAdd.MinPrice = decimal.Parse(typedPrice);
+                                                shopAdd.MaxPrice = decimal.Parse(typedPrice) * productInfoList[0].StepLength;
                                                 shopAdd.QuoteType = 2;
                                             }
                                            
@@ -695,10 +695,10 @@ namespace WindowsFormsApp1
                                 {
                                     if (dgv.Columns[e.ColumnIndex].Name == "MaxPrice")
                                     {
-                                        var __MaxPrice = dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Value;
+                                        var otherPrice = dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Value;
                                         // The other price still holds a value, so this empty cell
                                         // is left locked and nothing changes.
-                                        if (__MaxPrice != null && __MaxPrice.ToString() != "")
+                                        if (otherPrice != null && otherPrice.ToString() != "")
                                         {
 
                                         }
@@ -720,8 +720,8 @@ namespace WindowsFormsApp1
                                     }
                                     if (dgv.Columns[e.ColumnIndex].Name == "MinPrice")
                                     {
-                                        var __MaxPrice = dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Value;
-                                        if (__MaxPrice != null && __MaxPrice.ToString() != "")
+                                        var otherPrice = dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Value;
+                                        if (otherPrice != null && otherPrice.ToString() != "")
                                         {
 
                                         }
@@ -767,12 +767,12 @@ namespace WindowsFormsApp1
             for (int i = 0; i < settingBtn.Count; i++)
             {
                 UIButton btn = settingBtn[i] as UIButton;
-                int tip = shopAddList.Where(x => x.BrandId == int.Parse(btn.Name) && x.isFormal == false).Count();
+                int pendingCount = shopAddList.Where(x => x.BrandId == int.Parse(btn.Name) && x.isFormal == false).Count();
 
-                if (tip > 0)
+                if (pendingCount > 0)
                 {
                     btn.ShowTips = true;
-                    btn.TipsText = tip.ToString();
+                    btn.TipsText = pendingCount.ToString();
                 }
                 else
                 {
@@ -790,10 +790,10 @@ namespace WindowsFormsApp1
         {
             if (shopAddList.Count > 0)
             {
-                FrmShopListPriceAddSave form_ = new FrmShopListPriceAddSave(_Model, shopAddList, companyLevelId);
-                form_.ShowDialog();
+                FrmShopListPriceAddSave saveForm = new FrmShopListPriceAddSave(_Model, shopAddList, companyLevelId);
+                saveForm.ShowDialog();
 
-                if (form_.DialogResult == DialogResult.OK)
+                if (saveForm.DialogResult == DialogResult.OK)
                 {
                     this.DialogResult = DialogResult.OK;
                     this.Close();
@@ -824,8 +824,8 @@ namespace WindowsFormsApp1
             else
             {
                 dgv_Conveyancer.DataBindings.Clear();
-                List<Model.Shop.ShopBingDing> _ShopBingDing = shopBingDingList.Where(x=>x.ProductBarCode.Contains(this.uiTextBox1.Text)|| x.ProductName.Contains(this.uiTextBox1.Text)).ToList();
-                dgv_Conveyancer.DataSource = _ShopBingDing;
+                List<Model.Shop.ShopBingDing> filteredRows = shopBingDingList.Where(x=>x.ProductBarCode.Contains(this.uiTextBox1.Text)|| x.ProductName.Contains(this.uiTextBox1.Text)).ToList();
+                dgv_Conveyancer.DataSource = filteredRows;
             }
             //已经配置的商品打上颜色
             for (int i = 0; i < dgv_Conveyancer.Rows.Count; i++)
@@ -846,10 +846,10 @@ namespace WindowsFormsApp1
                 }
 
                 string productId = dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString();
-                List<Model.Shop.ShopAdd> _shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
-                if (_shopAdd.Count > 0)
+                List<Model.Shop.ShopAdd> formalLines = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
+                if (formalLines.Count > 0)
                 {
-                    if (_shopAdd[0].isFormal)
+                    if (formalLines[0].isFormal)
                     {
                         //最小单位整件销售价
                         dgv_Conveyancer.Rows[i].Cells[7].Style.BackColor = Color.Red;
@@ -926,15 +926,15 @@ namespace WindowsFormsApp1
                     {
                         var curCol = dgv.Columns[e.ColumnIndex].Name;
                         string productId = dgv.Rows[e.RowIndex].Cells["ProductId"].Value.ToString();
-                        List<Model.Shop.ShopAdd> _shopAdd = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
-                        if (_shopAdd.Count > 0) { return; }
+                        List<Model.Shop.ShopAdd> formalLines = shopAddList.Where(x => x.BrandId == int.Parse(_BardID) && x.ProductId == int.Parse(productId.ToString()) && x.isFormal).ToList();
+                        if (formalLines.Count > 0) { return; }
                         if (curCol.ToString().Contains("整件销售基准价") && dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)
                         {
-                            var _Data = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                            var benchmarkPrice = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                             // Keeps only digits and points, stripping the "元/unit" suffix, e.g.
                             // "72.000元/箱" becomes "72.000".
-                            _Data = Regex.Replace(_Data, @"[^\d.\d]", "");
-                            dgv_Conveyancer.CurrentRow.Cells[7].Value = _Data;
+                            benchmarkPrice = Regex.Replace(benchmarkPrice, @"[^\d.\d]", "");
+                            dgv_Conveyancer.CurrentRow.Cells[7].Value = benchmarkPrice;
                             //解锁 和变色
                             dgv_Conveyancer.Rows[e.RowIndex].Cells[7].Style.BackColor = Color.FromArgb(173, 216, 230);
                             // Moves the current cell to the sale price column next to the
@@ -945,10 +945,10 @@ namespace WindowsFormsApp1
                         }
                         if (curCol.ToString().Contains("最小单位销售基准价") && dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly)//最小单位销售价
                         {
-                            var _Data = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                            _Data = Regex.Replace(_Data, @"[^\d.\d]", "");
+                            var benchmarkPrice = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                            benchmarkPrice = Regex.Replace(benchmarkPrice, @"[^\d.\d]", "");
                             dgv_Conveyancer.CurrentRow.Cells[7].Value = "";
-                            dgv_Conveyancer.CurrentRow.Cells[10].Value = _Data;
+                            dgv_Conveyancer.CurrentRow.Cells[10].Value = benchmarkPrice;
                             //解锁 和变色
                             dgv_Conveyancer.Rows[e.RowIndex].Cells[10].Style.BackColor = Color.FromArgb(173, 216, 230);
                             dgv_Conveyancer.CurrentCell = dgv_Conveyancer.Rows[e.RowIndex].Cells[e.ColumnIndex + 1];//跳到对应的值列
