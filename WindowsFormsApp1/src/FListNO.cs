@@ -31,7 +31,7 @@ namespace WindowsFormsApp1
 
         DataTable DtList = new DataTable();
         int RowIndex = 0;
-        string XZID = "";
+        string selectedId = "";
 
         public FListNO()
         {
@@ -92,7 +92,7 @@ namespace WindowsFormsApp1
                 string rowid = dgv_Conveyancer.Rows[RowIndex].Cells["ID"].Value.ToString();
                 if (rowid != "")
                 {
-                    XZID = rowid;
+                    selectedId = rowid;
                     // The ID is inlined into the filter inside quotes; an ID holding a quote mark
                     // would break the expression.
                     DataRow[] dr = DtList.Select("ID='" + rowid.Trim() + "'");
@@ -184,19 +184,19 @@ namespace WindowsFormsApp1
                     {
                         // Same flow as the context menu, but driven by which link column was
                         // clicked.
-                        string xzid = dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString();
-                        if (xzid != "")
+                        string productId = dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString();
+                        if (productId != "")
                         {
-                            DataRow[] dr = DtList.Select("ID='" + xzid.Trim() + "'");
+                            DataRow[] dr = DtList.Select("ID='" + productId.Trim() + "'");
                             if (dr.Count() > 0)
                             {
-                                XZID = xzid;
+                                selectedId = productId;
                                 FShopEdit form = new FShopEdit(dr);
                                 form.ShowDialog();
                                 form.Dispose();
                                 if (form.DialogResult == DialogResult.OK)
                                 {
-                                    DataRow[] drr = DtList.Select("ID='" + xzid.Trim() + "'");
+                                    DataRow[] drr = DtList.Select("ID='" + productId.Trim() + "'");
                                     foreach (DataRow r in drr)
                                     {
                                         DtList.Rows.Remove(r);
@@ -213,15 +213,15 @@ namespace WindowsFormsApp1
                     // most one branch runs.
                     if (name == "删除")
                     {
-                        string xzid = dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString();
-                        if (xzid != "")
+                        string productId = dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString();
+                        if (productId != "")
                         {
                             if (ShowAskDialog("您确定删除吗？"))
                             {
 
-                                string result = APIService.HttpPost("api/ResellerApp/OffLine/DeleteProductTmp/" + xzid, "", UserInfo.token);
+                                string result = APIService.HttpPost("api/ResellerApp/OffLine/DeleteProductTmp/" + productId, "", UserInfo.token);
                                 if (!IsSuccess(result)) { ShowErrorTip("删除失败"); return; }
-                                DataRow[] drr = DtList.Select("ID='" + xzid.Trim() + "'");
+                                DataRow[] drr = DtList.Select("ID='" + productId.Trim() + "'");
                                 foreach (DataRow r in drr)
                                 {
                                     DtList.Rows.Remove(r);
@@ -278,24 +278,24 @@ namespace WindowsFormsApp1
                     {
                         // Every field below is read with ToString, so a missing key throws, while a
                         // JSON null gives an empty string.
-                        JArray jsonArrayModel = JArray.Parse(o["result"].ToString());
-                        for (int i = 0; i < jsonArrayModel.Count; i++)
+                        JArray products = JArray.Parse(o["result"].ToString());
+                        for (int i = 0; i < products.Count; i++)
                         {
                             // The row number is position plus one, so the third product shows 3; it is
                             // not recalculated after a row is removed, so numbers can skip.
-                            string id1 = (i + 1).ToString();
-                            string id = jsonArrayModel[i]["productId"].ToString();
-                            string five = jsonArrayModel[i]["companyName"].ToString();
-                            string cmid = jsonArrayModel[i]["companyId"].ToString();
-                            string two = jsonArrayModel[i]["brandName"].ToString();
-                            string bid = jsonArrayModel[i]["brandId"].ToString();
-                            string twos = jsonArrayModel[i]["productName"].ToString();
-                            string four = jsonArrayModel[i]["productBarCode"].ToString();
-                            string three = jsonArrayModel[i]["purchasingPrice"].ToString();
-                            string six = jsonArrayModel[i]["specification"].ToString();
-                            string seven = jsonArrayModel[i]["provisionalPrice"].ToString();
-                            string eight = jsonArrayModel[i]["retailPrice"].ToString();
-                            string nine = jsonArrayModel[i]["qualityDays"].ToString();
+                            string rowNumber = (i + 1).ToString();
+                            string id = products[i]["productId"].ToString();
+                            string supplierName = products[i]["companyName"].ToString();
+                            string companyId = products[i]["companyId"].ToString();
+                            string brandName = products[i]["brandName"].ToString();
+                            string brandId = products[i]["brandId"].ToString();
+                            string productName = products[i]["productName"].ToString();
+                            string barCode = products[i]["productBarCode"].ToString();
+                            string purchasingPrice = products[i]["purchasingPrice"].ToString();
+                            string specification = products[i]["specification"].ToString();
+                            string provisionalPrice = products[i]["provisionalPrice"].ToString();
+                            string retailPrice = products[i]["retailPrice"].ToString();
+                            string qualityDays = products[i]["qualityDays"].ToString();
 
 
                             // Values must follow the column order set in the constructor: ID, the two
@@ -304,7 +304,7 @@ namespace WindowsFormsApp1
                             // BrandId. Swapping an entry shifts data into the wrong header.
                             DtList.Rows.Add(new object[]
                             {
-                                id, "修改","删除", id1, five, two, four, twos, three, seven, eight, six,nine,cmid,bid
+                                id, "修改","删除", rowNumber, supplierName, brandName, barCode, productName, purchasingPrice, provisionalPrice, retailPrice, specification,qualityDays,companyId,brandId
                                        });
                             // Rebinding inside the loop redraws per row; the count label ends at the
                             // number of products received.
