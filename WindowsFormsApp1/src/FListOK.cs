@@ -38,7 +38,7 @@ namespace WindowsFormsApp1
         /// must be set before the menu opens.
         /// </summary>
         private int RowIndex = 0;
-        private string XZID = "";
+        private string selectedId = "";
         private System.ComponentModel.IContainer components = null;
         private UIComboBox uiComboBox2;
         private UIComboBox uiComboBox1;
@@ -170,29 +170,29 @@ namespace WindowsFormsApp1
         private void BingDingBrand()
         {
             List<BrandInfo> ListBingDingBrand = new List<BrandInfo>();
-            BrandInfo ModelBrandInfo = new BrandInfo();
-            ModelBrandInfo.brandName = "请选择品牌";
-            ModelBrandInfo.brandId = 0;
-            ListBingDingBrand.Add(ModelBrandInfo);
+            BrandInfo placeholderBrand = new BrandInfo();
+            placeholderBrand.brandName = "请选择品牌";
+            placeholderBrand.brandId = 0;
+            ListBingDingBrand.Add(placeholderBrand);
             string result = APIService.HttpPost("api/ResellerApp/OffLine/GetBrandNameList", "", UserInfo.token);
-            JObject objTwo = JObject.Parse(result);
+            JObject reply = JObject.Parse(result);
             // Brands are added only when success is true and result is a non-empty array.
             // Otherwise the combo holds just the placeholder.
-            if (objTwo["success"].ToString().ToLower() == "true")
+            if (reply["success"].ToString().ToLower() == "true")
             {
-                if (objTwo["result"].ToString() != "[]")
+                if (reply["result"].ToString() != "[]")
                 {
-                    JArray jarrOne = JArray.Parse(objTwo["result"].ToString());
-                    if (jarrOne.Count > 0)
+                    JArray brands = JArray.Parse(reply["result"].ToString());
+                    if (brands.Count > 0)
                     {
-                        for (int i = 0; i < jarrOne.Count; i++)
+                        for (int i = 0; i < brands.Count; i++)
                         {
-                            BrandInfo ListingModel = new BrandInfo();
-                            ListingModel.brandName = jarrOne[i]["brandName"].ToString();
+                            BrandInfo brand = new BrandInfo();
+                            brand.brandName = brands[i]["brandName"].ToString();
                             // The service spells this key "brandID", while product rows use
                             // "brandId".
-                            ListingModel.brandId = int.Parse(jarrOne[i]["brandID"].ToString());
-                            ListBingDingBrand.Add(ListingModel);
+                            brand.brandId = int.Parse(brands[i]["brandID"].ToString());
+                            ListBingDingBrand.Add(brand);
                         }
 
                     }
@@ -217,50 +217,50 @@ namespace WindowsFormsApp1
         /// </summary>
         private void Company(string BandID)
         {
-            List<Company> List = new List<Company>();
+            List<Company> companies = new List<Company>();
             string result = APIService.HttpGet("/api/ResellerApp/OffLine/GetBandCompay/" + BandID, UserInfo.token);
             // When the result is non-empty but success is false or result is "[]", the list stays
             // empty. The combo then has no selection, and the query handler reports that the brand
             // has no supplier.
             if (result != "")
             {
-                JObject objTwo = JObject.Parse(result);
-                if (objTwo["success"].ToString().ToLower() == "true")
+                JObject reply = JObject.Parse(result);
+                if (reply["success"].ToString().ToLower() == "true")
                 {
-                    if (objTwo["result"].ToString() != "[]")
+                    if (reply["result"].ToString() != "[]")
                     {
-                        JArray jarrOne = JArray.Parse(objTwo["result"].ToString());
-                        if (jarrOne.Count > 0)
+                        JArray suppliers = JArray.Parse(reply["result"].ToString());
+                        if (suppliers.Count > 0)
                         {
-                            for (int i = 0; i < jarrOne.Count; i++)
+                            for (int i = 0; i < suppliers.Count; i++)
                             {
-                                Company ListingModel = new Company();
+                                Company company = new Company();
                                 //供应商ID
-                                ListingModel.companyId = int.Parse(jarrOne[i]["id"].ToString());
+                                company.companyId = int.Parse(suppliers[i]["id"].ToString());
                                 //供应商名称
-                                ListingModel.companyName = jarrOne[i]["companyName"].ToString();
+                                company.companyName = suppliers[i]["companyName"].ToString();
 
-                                List.Add(ListingModel);
+                                companies.Add(company);
                             }
                         }
                         else
                         {
-                            Company ListingModel = new Company();
-                            ListingModel.companyId = 0;
-                            ListingModel.companyName = "请先选择品牌";
+                            Company company = new Company();
+                            company.companyId = 0;
+                            company.companyName = "请先选择品牌";
 
-                            List.Add(ListingModel);
+                            companies.Add(company);
                         }
                     }
                 }
             }
             else
             {
-                Company ListingModel = new Company();
-                ListingModel.companyId = 0;
-                ListingModel.companyName = "请先选择品牌";
+                Company company = new Company();
+                company.companyId = 0;
+                company.companyName = "请先选择品牌";
 
-                List.Add(ListingModel);
+                companies.Add(company);
             }
 
             // DataSource is cleared and the designer's placeholder items are removed before
@@ -269,7 +269,7 @@ namespace WindowsFormsApp1
             uiComboBox2.Items.Clear();
             uiComboBox2.ValueMember = "companyId";
             uiComboBox2.DisplayMember = "companyName";
-            uiComboBox2.DataSource = List;
+            uiComboBox2.DataSource = companies;
         }
 
         #endregion
@@ -480,20 +480,20 @@ namespace WindowsFormsApp1
                 string ProId = dgv_Conveyancer.Rows[RowIndex].Cells["ID"].Value.ToString();
                 if (ProId != "")
                 {
-                    XZID = ProId;
+                    selectedId = ProId;
                     DataRow[] dr = DtList.Select("productId='" + ProId.Trim() + "'");
 
-                    FShopEdit From = new FShopEdit(dr);
-                    From.ShowDialog();
-                    From.Dispose();
+                    FShopEdit editForm = new FShopEdit(dr);
+                    editForm.ShowDialog();
+                    editForm.Dispose();
                     // The editor's result is read after Dispose. The model is taken from
                     // CreateProductInfo on the same instance.
-                    if (From.DialogResult == DialogResult.OK)
+                    if (editForm.DialogResult == DialogResult.OK)
                     {
                         DataRow[] dr1 = DtList.Select("productId='" + ProId.Trim() + "'");
                         //接收Model
                         ProductEdit Model = new ProductEdit();
-                        Model = From.CreateProductInfo();
+                        Model = editForm.CreateProductInfo();
                         //添加数据
                         string productId = Model.productId.ToString();
                         string companyId = Model.CompanyId.ToString();
@@ -583,11 +583,11 @@ namespace WindowsFormsApp1
                         }
                         // This uses the same margin formulas as BingDing, so an edited row shows
                         // the same figures as a freshly loaded one.
-                        string YJLvLv = (((float.Parse(provisionalPrice) - (float.Parse(purchasingPrice) / float.Parse(stepLength))) / float.Parse(provisionalPrice)) * 100).ToString("N3") + "%";
-                        string LVLv = (((float.Parse(retailPrice) - float.Parse(provisionalPrice)) / float.Parse(retailPrice)) * 100).ToString("N3") + "%";
+                        string grossSalesMargin = (((float.Parse(provisionalPrice) - (float.Parse(purchasingPrice) / float.Parse(stepLength))) / float.Parse(provisionalPrice)) * 100).ToString("N3") + "%";
+                        string retailGrossMargin = (((float.Parse(retailPrice) - float.Parse(provisionalPrice)) / float.Parse(retailPrice)) * 100).ToString("N3") + "%";
                         // Display cells join value and unit. For example, purchasingPrice 100,
                         // purchasingUnit 箱, stepLength 25 and minUnit 瓶 give "100元/箱" and "25瓶/箱".
-                        DTListShow.Rows.Add(productId, "修改", "删除", "批量报价", Index, packingType, productBarCode, productName, specification, purchasingPrice + "元/" + purchasingUnit, stepLength + minUnit + "/" + purchasingUnit, provisionalPrice + "元/" + minUnit, YJLvLv, retailPrice + "元/" + minUnit, LVLv, brandName);
+                        DTListShow.Rows.Add(productId, "修改", "删除", "批量报价", Index, packingType, productBarCode, productName, specification, purchasingPrice + "元/" + purchasingUnit, stepLength + minUnit + "/" + purchasingUnit, provisionalPrice + "元/" + minUnit, grossSalesMargin, retailPrice + "元/" + minUnit, retailGrossMargin, brandName);
 
                         dgv_Conveyancer.DataBindings.Clear();
                         dgv_Conveyancer.DataSource = DTListShow;
@@ -607,8 +607,8 @@ namespace WindowsFormsApp1
         //导出执行
         private void uiSymbolButton24_Click(object sender, EventArgs e)
         {
-            FListOKLeading_Out From = new FListOKLeading_Out();
-            From.ShowDialog();
+            FListOKLeading_Out exportForm = new FListOKLeading_Out();
+            exportForm.ShowDialog();
         }
 
         /// <summary>
@@ -630,21 +630,21 @@ namespace WindowsFormsApp1
                         string ProId = dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString();
                         if (ProId != "")
                         {
-                            XZID = ProId;
+                            selectedId = ProId;
                             DataRow[] dr = DtList.Select("productId='" + ProId.Trim() + "'");
 
-                            FShopEdit From = new FShopEdit(dr);
-                            From.ShowDialog();
-                            From.Dispose();
+                            FShopEdit editForm = new FShopEdit(dr);
+                            editForm.ShowDialog();
+                            editForm.Dispose();
                             // The edit flow below repeats the context-menu edit step for step. A
                             // change to one has to be mirrored in the other to keep both tables in
                             // the same shape.
-                            if (From.DialogResult == DialogResult.OK)
+                            if (editForm.DialogResult == DialogResult.OK)
                             {
                                 DataRow[] dr1 = DtList.Select("productId='" + ProId.Trim() + "'");
                                 //接收Model
                                 ProductEdit Model = new ProductEdit();
-                                Model = From.CreateProductInfo();
+                                Model = editForm.CreateProductInfo();
                                 //添加数据
                                 string productId = Model.productId.ToString();
                                 string companyId = Model.CompanyId.ToString();
@@ -720,9 +720,9 @@ namespace WindowsFormsApp1
                                 {
                                     DTListShow.Rows.Remove(row);
                                 }
-                                string YJLvLv = (((float.Parse(provisionalPrice) - (float.Parse(purchasingPrice) / float.Parse(stepLength))) / float.Parse(provisionalPrice)) * 100).ToString("N3") + "%";
-                                string LVLv = (((float.Parse(retailPrice) - float.Parse(provisionalPrice)) / float.Parse(retailPrice)) * 100).ToString("N3") + "%";
-                                DTListShow.Rows.Add(productId, "修改", "删除", "批量报价", Index, packingType, productBarCode, productName, specification, purchasingPrice + "元/" + purchasingUnit, stepLength + minUnit + "/" + purchasingUnit, provisionalPrice + "元/" + minUnit, YJLvLv, retailPrice + "元/" + minUnit, LVLv, brandName);
+                                string grossSalesMargin = (((float.Parse(provisionalPrice) - (float.Parse(purchasingPrice) / float.Parse(stepLength))) / float.Parse(provisionalPrice)) * 100).ToString("N3") + "%";
+                                string retailGrossMargin = (((float.Parse(retailPrice) - float.Parse(provisionalPrice)) / float.Parse(retailPrice)) * 100).ToString("N3") + "%";
+                                DTListShow.Rows.Add(productId, "修改", "删除", "批量报价", Index, packingType, productBarCode, productName, specification, purchasingPrice + "元/" + purchasingUnit, stepLength + minUnit + "/" + purchasingUnit, provisionalPrice + "元/" + minUnit, grossSalesMargin, retailPrice + "元/" + minUnit, retailGrossMargin, brandName);
 
                                 dgv_Conveyancer.DataBindings.Clear();
                                 dgv_Conveyancer.DataSource = DTListShow;
@@ -783,8 +783,8 @@ namespace WindowsFormsApp1
                     {
                         string ProId = dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString();
                         // The product id must parse as an int for the bulk-quote form.
-                        WindowsFormsApp1.Product.Price.Flist Form = new WindowsFormsApp1.Product.Price.Flist(int.Parse(ProId));
-                        Form.ShowDialog();
+                        WindowsFormsApp1.Product.Price.Flist bulkQuoteForm = new WindowsFormsApp1.Product.Price.Flist(int.Parse(ProId));
+                        bulkQuoteForm.ShowDialog();
                     }
                 }
             }
@@ -808,74 +808,74 @@ namespace WindowsFormsApp1
             if (uiComboBox2.SelectedIndex > -1)
             {
                 ProductZSData data = new ProductZSData();
-                ProductZS Listso = new ProductZS();
-                Listso.companyId = _CompanyId;
-                Listso.type = 1;
-                data.data = Listso;
+                ProductZS productQuery = new ProductZS();
+                productQuery.companyId = _CompanyId;
+                productQuery.type = 1;
+                data.data = productQuery;
                 string jsons = JsonConvert.SerializeObject(data);
                 string HttpResultData = APIService.HttpPost("api/ResellerApp/OffLine/GetOffLineProductList", jsons, UserInfo.token);
-                JObject objTwo = JObject.Parse(HttpResultData);
-                if (objTwo["success"].ToString().ToLower() == "true")
+                JObject reply = JObject.Parse(HttpResultData);
+                if (reply["success"].ToString().ToLower() == "true")
                 {
-                    if (objTwo["result"].ToString() != "[]")
+                    if (reply["result"].ToString() != "[]")
                     {
-                        JArray jarrOne = JArray.Parse(objTwo["result"].ToString());
+                        JArray products = JArray.Parse(reply["result"].ToString());
 
                         // 请求API返回产品列表按计量方式排序
-                        var unsortedProductsJson = new JArray(jarrOne.OrderBy(obj => obj["packingType"]));
+                        var sortedProducts = new JArray(products.OrderBy(obj => obj["packingType"]));
 
-                        if (unsortedProductsJson.Count > 0)
+                        if (sortedProducts.Count > 0)
                         {
                             //绑定中间存储
-                            for (int i = 0; i < unsortedProductsJson.Count; i++)
+                            for (int i = 0; i < sortedProducts.Count; i++)
                             {
-                                string productId = unsortedProductsJson[i]["productId"].ToString();
-                                string companyId = unsortedProductsJson[i]["companyId"].ToString();
-                                string companyName = unsortedProductsJson[i]["companyName"].ToString();
-                                string brandId = unsortedProductsJson[i]["brandId"].ToString();
-                                string brandName = unsortedProductsJson[i]["brandName"].ToString();
-                                string productName = unsortedProductsJson[i]["productName"].ToString();
-                                string productTypeOneId = unsortedProductsJson[i]["productTypeOneId"].ToString();
-                                string productTypeTwoId = unsortedProductsJson[i]["productTypeTwoId"].ToString();
-                                string productTypeThreeId = unsortedProductsJson[i]["productTypeThreeId"].ToString();
-                                string purchasingPrice = unsortedProductsJson[i]["purchasingPrice"].ToString();
-                                string purchasingUnit = unsortedProductsJson[i]["purchasingUnit"].ToString();
-                                string minUnit = unsortedProductsJson[i]["minUnit"].ToString();
-                                string stepLength = unsortedProductsJson[i]["stepLength"].ToString();
-                                string productBarCode = unsortedProductsJson[i]["productBarCode"].ToString();
-                                string qualityDays = unsortedProductsJson[i]["qualityDays"].ToString();
+                                string productId = sortedProducts[i]["productId"].ToString();
+                                string companyId = sortedProducts[i]["companyId"].ToString();
+                                string companyName = sortedProducts[i]["companyName"].ToString();
+                                string brandId = sortedProducts[i]["brandId"].ToString();
+                                string brandName = sortedProducts[i]["brandName"].ToString();
+                                string productName = sortedProducts[i]["productName"].ToString();
+                                string productTypeOneId = sortedProducts[i]["productTypeOneId"].ToString();
+                                string productTypeTwoId = sortedProducts[i]["productTypeTwoId"].ToString();
+                                string productTypeThreeId = sortedProducts[i]["productTypeThreeId"].ToString();
+                                string purchasingPrice = sortedProducts[i]["purchasingPrice"].ToString();
+                                string purchasingUnit = sortedProducts[i]["purchasingUnit"].ToString();
+                                string minUnit = sortedProducts[i]["minUnit"].ToString();
+                                string stepLength = sortedProducts[i]["stepLength"].ToString();
+                                string productBarCode = sortedProducts[i]["productBarCode"].ToString();
+                                string qualityDays = sortedProducts[i]["qualityDays"].ToString();
                                 // qualityGuaranteeType "2" replaces the day count with "忽略保质期".
                                 // The raw code is still stored in its own column.
-                                if (unsortedProductsJson[i]["qualityGuaranteeType"].ToString().Trim() == "2")
+                                if (sortedProducts[i]["qualityGuaranteeType"].ToString().Trim() == "2")
                                 {
                                     qualityDays = "忽略保质期";
                                 }
-                                string qualityGuaranteeType = unsortedProductsJson[i]["qualityGuaranteeType"].ToString();
-                                string manufacturer = unsortedProductsJson[i]["manufacturer"].ToString();
-                                string taxReceiptType = unsortedProductsJson[i]["taxReceiptType"].ToString();
-                                string tate = unsortedProductsJson[i]["tate"].ToString();
-                                string remarks = unsortedProductsJson[i]["remarks"].ToString();
-                                string thumbs = unsortedProductsJson[i]["thumbs"].ToString();
-                                string type = unsortedProductsJson[i]["type"].ToString();
+                                string qualityGuaranteeType = sortedProducts[i]["qualityGuaranteeType"].ToString();
+                                string manufacturer = sortedProducts[i]["manufacturer"].ToString();
+                                string taxReceiptType = sortedProducts[i]["taxReceiptType"].ToString();
+                                string tate = sortedProducts[i]["tate"].ToString();
+                                string remarks = sortedProducts[i]["remarks"].ToString();
+                                string thumbs = sortedProducts[i]["thumbs"].ToString();
+                                string type = sortedProducts[i]["type"].ToString();
                                 // Unknown packing codes fall back to 定量装, the same default the
                                 // edit flow uses.
                                 string packingType = "定量装";
-                                if (unsortedProductsJson[i]["packingType"].ToString() == "1")
+                                if (sortedProducts[i]["packingType"].ToString() == "1")
                                 {
                                     packingType = "定量装";
                                 }
-                                if (unsortedProductsJson[i]["packingType"].ToString() == "2")
+                                if (sortedProducts[i]["packingType"].ToString() == "2")
                                 {
                                     packingType = "散装";
                                 }
-                                if (unsortedProductsJson[i]["packingType"].ToString() == "3")
+                                if (sortedProducts[i]["packingType"].ToString() == "3")
                                 {
                                     packingType = "礼盒装";
                                 }
-                                string specification = unsortedProductsJson[i]["specification"].ToString();
-                                string sourceType = unsortedProductsJson[i]["sourceType"].ToString();
-                                string provisionalPrice = unsortedProductsJson[i]["provisionalPrice"].ToString();
-                                string retailPrice = unsortedProductsJson[i]["retailPrice"].ToString();
+                                string specification = sortedProducts[i]["specification"].ToString();
+                                string sourceType = sortedProducts[i]["sourceType"].ToString();
+                                string provisionalPrice = sortedProducts[i]["provisionalPrice"].ToString();
+                                string retailPrice = sortedProducts[i]["retailPrice"].ToString();
 
                                 //添加
                                 DtList.Rows.Add(productId, "修改", "删除", "批量报价", companyId, companyName, brandId, brandName, productName, productTypeOneId, productTypeTwoId, productTypeThreeId, purchasingPrice, purchasingUnit, minUnit, stepLength, productBarCode, qualityDays, qualityGuaranteeType, manufacturer, taxReceiptType, tate, remarks, thumbs, type, packingType, specification, provisionalPrice, retailPrice, sourceType);
@@ -886,9 +886,9 @@ namespace WindowsFormsApp1
                                 int Index = DTListShow.Rows.Count + 1;
 
                                 //销售毛利率 =（销售基准价 - 进货价格/包装规格）/ 销售基准价 * 100；终端毛利率 =（终端建议零售价 - 销售基准价）/ 终端建议零售价 * 100
-                                string YJLvLv = (((float.Parse(provisionalPrice) - (float.Parse(purchasingPrice) / float.Parse(stepLength))) / float.Parse(provisionalPrice)) * 100).ToString("N3") + "%";
-                                string LVLv = (((float.Parse(retailPrice) - float.Parse(provisionalPrice)) / float.Parse(retailPrice)) * 100).ToString("N3") + "%";
-                                DTListShow.Rows.Add(productId, "修改", "删除", "批量报价", Index, packingType, productBarCode, productName, specification, purchasingPrice + "元/" + purchasingUnit, stepLength + minUnit + "/" + purchasingUnit, provisionalPrice + "元/" + minUnit, YJLvLv, retailPrice + "元/" + minUnit, LVLv, brandName);
+                                string grossSalesMargin = (((float.Parse(provisionalPrice) - (float.Parse(purchasingPrice) / float.Parse(stepLength))) / float.Parse(provisionalPrice)) * 100).ToString("N3") + "%";
+                                string retailGrossMargin = (((float.Parse(retailPrice) - float.Parse(provisionalPrice)) / float.Parse(retailPrice)) * 100).ToString("N3") + "%";
+                                DTListShow.Rows.Add(productId, "修改", "删除", "批量报价", Index, packingType, productBarCode, productName, specification, purchasingPrice + "元/" + purchasingUnit, stepLength + minUnit + "/" + purchasingUnit, provisionalPrice + "元/" + minUnit, grossSalesMargin, retailPrice + "元/" + minUnit, retailGrossMargin, brandName);
                             }
                         }
                     }
