@@ -145,15 +145,15 @@ namespace WindowsFormsApp1
 						// Integer division fixes the row count for the 8-column group. For
 						// example, 3 brands give 3/8 + 1 = 1 row, which is 65 px. 10 brands give
 						// 10/8 + 1 = 2 rows, which is 90 px. Exactly 8 brands already give 2 rows.
-						double num = (double)(jArray.Count / 8) + 1.0;
-						if (num == 1.0)
+						double checkBoxRows = (double)(jArray.Count / 8) + 1.0;
+						if (checkBoxRows == 1.0)
 						{
-							int height = int.Parse(num.ToString()) * 65;
+							int height = int.Parse(checkBoxRows.ToString()) * 65;
 							uiCheckBoxGroup1.Height = height;
 						}
 						else
 						{
-							int height2 = int.Parse(num.ToString()) * 45;
+							int height2 = int.Parse(checkBoxRows.ToString()) * 45;
 							uiCheckBoxGroup1.Height = height2;
 						}
 					}
@@ -170,16 +170,16 @@ namespace WindowsFormsApp1
 		/// </summary>
 		public void ProductList(string[] brandId, int packingType)
 		{
-			ProductSelect value = new ProductSelect
+			ProductSelect productQuery = new ProductSelect
 			{
 				BrandId = brandId,
 				PackingType = packingType
 			};
-			ProductSelecttData value2 = new ProductSelecttData
+			ProductSelecttData productRequest = new ProductSelecttData
 			{
-				data = value
+				data = productQuery
 			};
-			string content = JsonConvert.SerializeObject(value2);
+			string content = JsonConvert.SerializeObject(productRequest);
 			string text = APIService.HttpPost("api/ResellerApp/SalesmanStore/GetProductListALL", content, UserInfo.token);
 			JObject jObject = JObject.Parse(text);
 			if (jObject["success"].ToString().ToLower() == "true" && jObject["result"].ToString() != "[]")
@@ -187,36 +187,36 @@ namespace WindowsFormsApp1
 				JArray jArray = JArray.Parse(jObject["result"].ToString());
 				// Products are ordered by their packingType token, so each brand's rows come out
 				// grouped by packing type.
-				JArray jArray2 = new JArray(jArray.OrderBy((JToken obj) => obj["packingType"]));
-				for (int i = 0; i < jArray2.Count; i++)
+				JArray sortedProducts = new JArray(jArray.OrderBy((JToken obj) => obj["packingType"]));
+				for (int i = 0; i < sortedProducts.Count; i++)
 				{
 					ProductInfo productInfo = new ProductInfo();
-					productInfo.brandId = int.Parse(jArray2[i]["brandId"].ToString());
+					productInfo.brandId = int.Parse(sortedProducts[i]["brandId"].ToString());
 					// Every product's brandId must match a brand from the brand list; otherwise
 					// list[0] throws.
 					List<Brand> list = BrandLists.Where((Brand x) => x.brandId == productInfo.brandId).ToList();
 					productInfo.brandName = list[0].brandName.ToString();
 					// Any code other than 1, 2 or 3 falls back to the first label.
-					string packingType2 = "定量装";
-					if (jArray2[i]["packingType"].ToString() == "1")
+					string packingLabel = "定量装";
+					if (sortedProducts[i]["packingType"].ToString() == "1")
 					{
-						packingType2 = "定量装";
+						packingLabel = "定量装";
 					}
-					if (jArray2[i]["packingType"].ToString() == "2")
+					if (sortedProducts[i]["packingType"].ToString() == "2")
 					{
-						packingType2 = "散装";
+						packingLabel = "散装";
 					}
-					if (jArray2[i]["packingType"].ToString() == "3")
+					if (sortedProducts[i]["packingType"].ToString() == "3")
 					{
-						packingType2 = "礼盒装";
+						packingLabel = "礼盒装";
 					}
-					productInfo.packingType = packingType2;
-					productInfo.productBarCode = jArray2[i]["productBarCode"].ToString();
-					productInfo.productName = jArray2[i]["productName"].ToString();
-					productInfo.specification = jArray2[i]["specification"].ToString();
-					productInfo.purchasingPrice = jArray2[i]["purchasingPrice"].ToString();
-					productInfo.stepLength = jArray2[i]["stepLength"].ToString();
-					productInfo.provisionalPrice = jArray2[i]["provisionalPrice"].ToString();
+					productInfo.packingType = packingLabel;
+					productInfo.productBarCode = sortedProducts[i]["productBarCode"].ToString();
+					productInfo.productName = sortedProducts[i]["productName"].ToString();
+					productInfo.specification = sortedProducts[i]["specification"].ToString();
+					productInfo.purchasingPrice = sortedProducts[i]["purchasingPrice"].ToString();
+					productInfo.stepLength = sortedProducts[i]["stepLength"].ToString();
+					productInfo.provisionalPrice = sortedProducts[i]["provisionalPrice"].ToString();
 					productInfo.xsmll = "0%";
 					// A zero or negative base price keeps the margin at "0%" and avoids dividing
 					// by zero.
@@ -226,27 +226,27 @@ namespace WindowsFormsApp1
 						// per-minimum-unit cost. For example, with purchase 120, stepLength 24 and
 						// base price 6, the unit cost is 120/24 = 5, and the margin is (6 - 5) / 6
 						// × 100, shown as "16.667%".
-						string text2 = ((float.Parse(productInfo.provisionalPrice) - float.Parse(productInfo.purchasingPrice) / float.Parse(productInfo.stepLength)) / float.Parse(productInfo.provisionalPrice) * 100f).ToString("N3") + "%";
-						productInfo.xsmll = text2;
+						string salesMargin = ((float.Parse(productInfo.provisionalPrice) - float.Parse(productInfo.purchasingPrice) / float.Parse(productInfo.stepLength)) / float.Parse(productInfo.provisionalPrice) * 100f).ToString("N3") + "%";
+						productInfo.xsmll = salesMargin;
 					}
-					productInfo.retailPrice = jArray2[i]["retailPrice"].ToString();
+					productInfo.retailPrice = sortedProducts[i]["retailPrice"].ToString();
 					productInfo.zdmll = "0%";
 					if (decimal.Parse(productInfo.retailPrice) > 0.0m)
 					{
 						// Terminal margin compares the suggested retail price with the base sale
 						// price. For example, retail 8 and base 6 give (8 - 6) / 8 × 100, shown as
 						// "25.000%".
-						string text3 = ((float.Parse(productInfo.retailPrice) - float.Parse(productInfo.provisionalPrice)) / float.Parse(productInfo.retailPrice) * 100f).ToString("N3") + "%";
-						productInfo.zdmll = text3;
+						string retailMargin = ((float.Parse(productInfo.retailPrice) - float.Parse(productInfo.provisionalPrice)) / float.Parse(productInfo.retailPrice) * 100f).ToString("N3") + "%";
+						productInfo.zdmll = retailMargin;
 					}
-					productInfo.minUnit = jArray2[i]["minUnit"].ToString();
-					productInfo.purchasingUnit = jArray2[i]["purchasingUnit"].ToString();
+					productInfo.minUnit = sortedProducts[i]["minUnit"].ToString();
+					productInfo.purchasingUnit = sortedProducts[i]["purchasingUnit"].ToString();
 					productInfo.qualityDays = "忽略保质期";
 					// The server's own "ignore shelf life" text passes through unchanged; any
 					// other value gets the day suffix.
-					if (jArray2[i]["qualityDays"].ToString() != "忽略保质期")
+					if (sortedProducts[i]["qualityDays"].ToString() != "忽略保质期")
 					{
-						productInfo.qualityDays = jArray2[i]["qualityDays"].ToString() + "天";
+						productInfo.qualityDays = sortedProducts[i]["qualityDays"].ToString() + "天";
 					}
 					productInfoList.Add(productInfo);
 				}
@@ -297,9 +297,9 @@ namespace WindowsFormsApp1
 			uiRadioButton3.Checked = false;
 			dgv_Conveyancer.DataBindings.Clear();
 			// An empty packing filter matches every row, because Contains("") is always true.
-			string test = "";
+			string packingFilter = "";
 			// The keyword matches barcode or product name. An empty text box matches all rows.
-			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(test) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
+			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(packingFilter) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
 			dgv_Conveyancer.DataSource = new BindingList<ShowOut>(list);
 			uiLabel5.Text = "当前总条数：" + list.Count + " 条";
 		}
@@ -310,9 +310,9 @@ namespace WindowsFormsApp1
 			uiRadioButton1.Checked = true;
 			uiRadioButton2.Checked = false;
 			uiRadioButton3.Checked = false;
-			string test = "定量装";
+			string packingFilter = "定量装";
 			dgv_Conveyancer.DataBindings.Clear();
-			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(test) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
+			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(packingFilter) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
 			dgv_Conveyancer.DataSource = new BindingList<ShowOut>(list);
 			uiLabel5.Text = "当前总条数：" + list.Count + " 条";
 		}
@@ -323,8 +323,8 @@ namespace WindowsFormsApp1
 			uiRadioButton1.Checked = false;
 			uiRadioButton2.Checked = true;
 			uiRadioButton3.Checked = false;
-			string test = "散装";
-			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(test) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
+			string packingFilter = "散装";
+			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(packingFilter) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
 			dgv_Conveyancer.DataBindings.Clear();
 			dgv_Conveyancer.DataSource = new BindingList<ShowOut>(list);
 			uiLabel5.Text = "当前总条数：" + list.Count + " 条";
@@ -336,8 +336,8 @@ namespace WindowsFormsApp1
 			uiRadioButton1.Checked = false;
 			uiRadioButton2.Checked = false;
 			uiRadioButton3.Checked = true;
-			string test = "礼盒装";
-			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(test) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
+			string packingFilter = "礼盒装";
+			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(packingFilter) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
 			dgv_Conveyancer.DataBindings.Clear();
 			dgv_Conveyancer.DataSource = new BindingList<ShowOut>(list);
 			uiLabel5.Text = "当前总条数：" + list.Count + " 条";
@@ -347,24 +347,24 @@ namespace WindowsFormsApp1
 		{
 			// The packing filter is read back from whichever radio is checked, so typing keeps the
 			// chosen packing type.
-			string test = "";
+			string packingFilter = "";
 			if (uiRadioButton4.Checked)
 			{
-				test = "";
+				packingFilter = "";
 			}
 			if (uiRadioButton1.Checked)
 			{
-				test = "定量装";
+				packingFilter = "定量装";
 			}
 			if (uiRadioButton2.Checked)
 			{
-				test = "散装";
+				packingFilter = "散装";
 			}
 			if (uiRadioButton3.Checked)
 			{
-				test = "礼盒装";
+				packingFilter = "礼盒装";
 			}
-			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(test) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
+			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(packingFilter) && (x.productBarCode.Contains(uiTextBox1.Text) || x.productName.Contains(uiTextBox1.Text))).ToList();
 			dgv_Conveyancer.DataBindings.Clear();
 			dgv_Conveyancer.DataSource = new BindingList<ShowOut>(list);
 			uiLabel5.Text = "当前总条数：" + list.Count + " 条";
@@ -388,42 +388,42 @@ namespace WindowsFormsApp1
 			sheetData.Cells[1, 11].Value = "终端毛利率";
 			sheetData.Cells[1, 12].Value = "保质期";
 			// Row 1 holds the headers above; data rows start at row 2.
-			string test = "";
+			string packingFilter = "";
 			if (uiRadioButton4.Checked)
 			{
-				test = "";
+				packingFilter = "";
 			}
 			if (uiRadioButton1.Checked)
 			{
-				test = "定量装";
+				packingFilter = "定量装";
 			}
 			if (uiRadioButton2.Checked)
 			{
-				test = "散装";
+				packingFilter = "散装";
 			}
 			if (uiRadioButton3.Checked)
 			{
-				test = "礼盒装";
+				packingFilter = "礼盒装";
 			}
 			// The export applies only the packing filter and not the keyword. It can therefore
 			// contain rows the grid currently hides.
-			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(test)).ToList();
-			int num = 0;
+			List<ShowOut> list = showOutList.Where((ShowOut x) => x.packingType.Contains(packingFilter)).ToList();
+			int writtenRows = 0;
 			for (int i = 0; i < list.Count; i++)
 			{
-				num++;
-				sheetData.Cells[num + 1, 1].Value = list[i].brandName;
-				sheetData.Cells[num + 1, 2].Value = list[i].packingType;
-				sheetData.Cells[num + 1, 3].Value = list[i].productBarCode;
-				sheetData.Cells[num + 1, 4].Value = list[i].productName;
-				sheetData.Cells[num + 1, 5].Value = list[i].specification;
-				sheetData.Cells[num + 1, 6].Value = list[i].purchasingPrice;
-				sheetData.Cells[num + 1, 7].Value = list[i].stepLength;
-				sheetData.Cells[num + 1, 8].Value = list[i].provisionalPrice;
-				sheetData.Cells[num + 1, 9].Value = list[i].xsmll;
-				sheetData.Cells[num + 1, 10].Value = list[i].retailPrice;
-				sheetData.Cells[num + 1, 11].Value = list[i].zdmll;
-				sheetData.Cells[num + 1, 12].Value = list[i].qualityDays;
+				writtenRows++;
+				sheetData.Cells[writtenRows + 1, 1].Value = list[i].brandName;
+				sheetData.Cells[writtenRows + 1, 2].Value = list[i].packingType;
+				sheetData.Cells[writtenRows + 1, 3].Value = list[i].productBarCode;
+				sheetData.Cells[writtenRows + 1, 4].Value = list[i].productName;
+				sheetData.Cells[writtenRows + 1, 5].Value = list[i].specification;
+				sheetData.Cells[writtenRows + 1, 6].Value = list[i].purchasingPrice;
+				sheetData.Cells[writtenRows + 1, 7].Value = list[i].stepLength;
+				sheetData.Cells[writtenRows + 1, 8].Value = list[i].provisionalPrice;
+				sheetData.Cells[writtenRows + 1, 9].Value = list[i].xsmll;
+				sheetData.Cells[writtenRows + 1, 10].Value = list[i].retailPrice;
+				sheetData.Cells[writtenRows + 1, 11].Value = list[i].zdmll;
+				sheetData.Cells[writtenRows + 1, 12].Value = list[i].qualityDays;
 			}
 			// The workbook is built in memory before the dialog opens, so cancelling simply
 			// discards it.
@@ -482,8 +482,8 @@ namespace WindowsFormsApp1
 			{
 				// The list is keyed by the check box text, which is the brand name added in
 				// BrandList.
-				string _productName = uiCheckBoxGroup1.Items[item].ToString();
-				List<ProductInfo> list = productInfoList.Where((ProductInfo x) => x.brandName == _productName).ToList();
+				string brandName = uiCheckBoxGroup1.Items[item].ToString();
+				List<ProductInfo> list = productInfoList.Where((ProductInfo x) => x.brandName == brandName).ToList();
 				for (int i = 0; i < list.Count; i++)
 				{
 					ShowOut showOut = new ShowOut();
