@@ -77,12 +77,12 @@ namespace WindowsFormsApp1
         /// <summary>
         /// 修改生效中的商品：ProductEditData 放在 data 下
         /// </summary>
-        private void SaveProduct(Model.Product role)
+        private void SaveProduct(Model.Product product)
         {
-            Model.ProductEditData account = new Model.ProductEditData();
-            account.data = JObject.FromObject(role).ToObject<Model.ProductEdit>();
-            account.data.productId = int.Parse(lblID.Text);
-            string res = Common.APIService.HttpPost("api/ResellerApp/OffLine/EditProduct", JsonConvert.SerializeObject(account), ModelServer.UserInfo.token);
+            Model.ProductEditData editRequest = new Model.ProductEditData();
+            editRequest.data = JObject.FromObject(product).ToObject<Model.ProductEdit>();
+            editRequest.data.productId = int.Parse(lblID.Text);
+            string res = Common.APIService.HttpPost("api/ResellerApp/OffLine/EditProduct", JsonConvert.SerializeObject(editRequest), ModelServer.UserInfo.token);
             if (!string.IsNullOrEmpty(res))
             {
                 JObject jo = JObject.Parse(res);
@@ -96,7 +96,7 @@ namespace WindowsFormsApp1
                 }
                 else
                 {
-                    _productEdit = account.data;
+                    _productEdit = editRequest.data;
                     this.DialogResult = DialogResult.OK;
                     this.ShowSuccessDialog("修改成功", false);
                     this.Close();

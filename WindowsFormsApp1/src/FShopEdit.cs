@@ -416,28 +416,28 @@ namespace WindowsFormsApp1
 
         private void uiSymbolButton13_Click(object sender, EventArgs e)
         {
-            OpenFileDialog f = new OpenFileDialog();
-            f.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
-            f.Filter = "图片文件|*.bmp;*.jpg;*.jpeg;*.png";
-            if (f.ShowDialog() == DialogResult.OK)
+            OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+            fileDialog.Filter = "图片文件|*.bmp;*.jpg;*.jpeg;*.png";
+            if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                String file = f.FileName.ToString();
+                String file = fileDialog.FileName.ToString();
                 FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
                 BinaryReader r = new BinaryReader(fs);
-                byte[] aa = Common.ZoomImageUtil.ConvertToThumbnail(r.ReadBytes(Convert.ToInt32(fs.Length)), 100);
+                byte[] thumbnail = Common.ZoomImageUtil.ConvertToThumbnail(r.ReadBytes(Convert.ToInt32(fs.Length)), 100);
                 // Integer division runs before the conversion to double, so the size is in whole
                 // kilobytes rounded down. The limit applies to the thumbnail bytes, not the chosen
                 // file. For example, 1,024,999 bytes gives 1000 and passes, while 1,025,024 bytes
                 // gives 1001 and is rejected.
-                double bb = aa.Length / 1024;
-                if (bb > 1000)
+                double thumbnailKb = thumbnail.Length / 1024;
+                if (thumbnailKb > 1000)
                 {
                     this.HideWaitForm();
                     this.ShowErrorDialog("图片太大，请上传图片小于1M的图片", false);
                 }
                 else
                 {
-                    string img = Convert.ToBase64String(aa);
+                    string img = Convert.ToBase64String(thumbnail);
 
                     this.ShowWaitForm("系统正在处理中，请稍候...");
                     // The JSON is built by hand. Base64 output holds only letters, digits, '+',
@@ -521,24 +521,24 @@ namespace WindowsFormsApp1
         /// </summary>
         private void uiSymbolButton1_Click(object sender, EventArgs e)
         {
-            Model.Product role = new Model.Product();
-            role.CompanyId = int.Parse(_companyId);
-            role.BrandId=int.Parse(_brandId);
+            Model.Product product = new Model.Product();
+            product.CompanyId = int.Parse(_companyId);
+            product.BrandId=int.Parse(_brandId);
 
             //商品名称
-            string lgramName = edtAddress.Text.Trim();
-            if (lgramName.Length <= 0)
+            string productName = edtAddress.Text.Trim();
+            if (productName.Length <= 0)
             {
                 this.ShowErrorDialog("请输入商品名称", false);
                 return;
             }
-            role.ProductName = lgramName;
+            product.ProductName = productName;
 
             //商品类型-商品类型（一级类型）Id  必填
-            role.ProductTypeOneId = int.Parse(this.uiComboBox2.SelectedValue.ToString());
+            product.ProductTypeOneId = int.Parse(this.uiComboBox2.SelectedValue.ToString());
 
             //商品类型-商品类型（二级类型）Id  必填
-            role.ProductTypeTwoId = int.Parse(this.uiComboBox1.SelectedValue.ToString());
+            product.ProductTypeTwoId = int.Parse(this.uiComboBox1.SelectedValue.ToString());
 
             //商品类型-商品类型（三级类型）Id  必填
             if (uiComboBox3.SelectedValue == null)
@@ -546,75 +546,75 @@ namespace WindowsFormsApp1
                 this.ShowErrorDialog("请选择商品三级分类", false);
                 return;
             }
-            role.ProductTypeThreeId = int.Parse(uiComboBox3.SelectedValue.ToString());
+            product.ProductTypeThreeId = int.Parse(uiComboBox3.SelectedValue.ToString());
 
             //计量方式
             if (uiCheckBox1.Checked)
-                role.PackingType = Model.Packing.Quantitative;
+                product.PackingType = Model.Packing.Quantitative;
             if (uiCheckBox2.Checked)
-                role.PackingType = Model.Packing.Bulk;
+                product.PackingType = Model.Packing.Bulk;
             if (uiCheckBox10.Checked)
-                role.PackingType = Model.Packing.GiftBox;
+                product.PackingType = Model.Packing.GiftBox;
 
             //商品来源
             if (uiCheckBox6.Checked)
-                role.SourceType = Model.ProductSourceType.Domestic;
+                product.SourceType = Model.ProductSourceType.Domestic;
             else
-                role.SourceType = Model.ProductSourceType.Imported;
+                product.SourceType = Model.ProductSourceType.Imported;
 
             //供应商整件成本价  
-            string mscoreCount = uiTextBox1.Text.ToString().Trim();
+            string purchasingPrice = uiTextBox1.Text.ToString().Trim();
             // A price is accepted if PageValidate takes it as either a decimal or a whole number.
-            if (!PageValidate.IsDecimal(mscoreCount) && !PageValidate.IsNumber(mscoreCount))
+            if (!PageValidate.IsDecimal(purchasingPrice) && !PageValidate.IsNumber(purchasingPrice))
             {
                 this.ShowErrorDialog("请正确输入成本价格", false);
                 return;
             }
-            role.PurchasingPrice = decimal.Parse(mscoreCount);
+            product.PurchasingPrice = decimal.Parse(purchasingPrice);
             //订货单位
-            role.PurchasingUnit = this.uiComboBox4.Text;
+            product.PurchasingUnit = this.uiComboBox4.Text;
             //最小售卖单位
-            role.MinUnit = this.uiComboBox5.Text;
+            product.MinUnit = this.uiComboBox5.Text;
 
             //包装规格
-            string Specification = this.uiTextBox2.Text.Trim();
+            string stepLength = this.uiTextBox2.Text.Trim();
             // Pack size must be a whole number above zero.
-            if (!PageValidate.IsNumber(Specification))
+            if (!PageValidate.IsNumber(stepLength))
             {
                 this.ShowErrorDialog("请正确输入包装规格", false);
                 return;
             }
             else
             {
-                if (Convert.ToDouble(Specification) <= 0)
+                if (Convert.ToDouble(stepLength) <= 0)
                 {
                     this.ShowErrorDialog("请正确输入包装规格", false);
                     return;
                 }
             }
             //一件为**最小售卖单位
-            role.StepLength = decimal.Parse(Specification);
+            product.StepLength = decimal.Parse(stepLength);
             //region
-            role.ProvinceCode = "海南";
-            role.CityCode = "海口";
-            role.RegionCode = "龙华区";
+            product.ProvinceCode = "海南";
+            product.CityCode = "海口";
+            product.RegionCode = "龙华区";
 
             //商品条形码
-            string mprdBarCode = uiTextBox3.Text.Trim();
+            string barCode = uiTextBox3.Text.Trim();
             // The barcode must be all digits and exactly 13 characters long.
-            if (!PageValidate.IsNumber(mprdBarCode) || mprdBarCode.Length != 13)
+            if (!PageValidate.IsNumber(barCode) || barCode.Length != 13)
             {
                 this.ShowErrorDialog("请正确输入商品条码", false);
                 return;
             }
-            role.ProductBarCode = mprdBarCode;
+            product.ProductBarCode = barCode;
 
             // "Ignore shelf life" saves NoShelfLife with 0 days. Otherwise a positive whole number
             // of days is required.
             if (uiCheckBox3.Checked)
             {
-                role.QualityGuaranteeType = Model.QualityGuarantee.NoShelfLife;
-                role.QualityDays = 0;
+                product.QualityGuaranteeType = Model.QualityGuarantee.NoShelfLife;
+                product.QualityDays = 0;
             }
             else
             {
@@ -630,82 +630,82 @@ namespace WindowsFormsApp1
                         this.ShowErrorDialog("请正确输入保质期", false);
                         return;
                     }
-                    role.QualityGuaranteeType = Model.QualityGuarantee.HasShelfLife;
-                    role.QualityDays = int.Parse(uiTextBox5.Text.Trim());
+                    product.QualityGuaranteeType = Model.QualityGuarantee.HasShelfLife;
+                    product.QualityDays = int.Parse(uiTextBox5.Text.Trim());
                 }
             }
 
             //生产商
             if (uiCheckBox4.Checked)
-                role.Manufacturer = _companyName;
+                product.Manufacturer = _companyName;
             else
             {
-                role.Manufacturer = uiTextBox4.Text;
+                product.Manufacturer = uiTextBox4.Text;
             }
 
             //税票
             if(uiCheckBox7.Checked)
             {
-                role.TaxReceiptType = Model.TaxReceipt.NotProvided;
-                role.Tate = 0;
+                product.TaxReceiptType = Model.TaxReceipt.NotProvided;
+                product.Tate = 0;
             }
             else
             {
-                role.TaxReceiptType = Model.TaxReceipt.Provided;
-                role.Tate = decimal.Parse(uiComboBox6.Text);
+                product.TaxReceiptType = Model.TaxReceipt.Provided;
+                product.Tate = decimal.Parse(uiComboBox6.Text);
             }
                 
             //商品描述
-            role.Remarks = uiTextBox6.Text;
+            product.Remarks = uiTextBox6.Text;
 
             //成功后返回的文件地址
             if (ImgUrl == "")
             {
                 ImgUrl = "/Content/upload/product.jpg";
             }
-            role.Thumbs = ImgUrl;
-            role.Type = Model.OffProductType.Normal;
+            product.Thumbs = ImgUrl;
+            product.Type = Model.OffProductType.Normal;
             //规格
-            role.Specification = this.uiTextBox7.Text;
+            product.Specification = this.uiTextBox7.Text;
 
             //销售暂定价
-            string mSalePrice = uiTextBox8.Text;
-            if (!PageValidate.IsDecimal(mSalePrice) && !PageValidate.IsNumber(mSalePrice))
+            string provisionalPrice = uiTextBox8.Text;
+            if (!PageValidate.IsDecimal(provisionalPrice) && !PageValidate.IsNumber(provisionalPrice))
             {
                 this.ShowErrorDialog("请正确输入销售基准价", false);
                 return;
             }
-            role.ProvisionalPrice = decimal.Parse(mSalePrice);
+            product.ProvisionalPrice = decimal.Parse(provisionalPrice);
             //终端建议零售价
-            string mSalePrice_End = uiTextBox9.Text;
-            if (!PageValidate.IsDecimal(mSalePrice_End) && !PageValidate.IsNumber(mSalePrice_End))
+            string retailPrice = uiTextBox9.Text;
+            if (!PageValidate.IsDecimal(retailPrice) && !PageValidate.IsNumber(retailPrice))
             {
                 this.ShowErrorDialog("请正确输入终端建议零售价", false);
                 return;
             }
-            role.RetailPrice = decimal.Parse(mSalePrice_End);
+            product.RetailPrice = decimal.Parse(retailPrice);
 
 
             if (_product != null)
             {
-                SaveProduct(role);
+                SaveProduct(product);
                 return;
             }
-            Model.ProductData account = new Model.ProductData();
+            Model.ProductData addRequest = new Model.ProductData();
             // The server expects the product wrapped in a data property.
-            account.data = role;
+            addRequest.data = product;
 
-            string mdata = Newtonsoft.Json.JsonConvert.SerializeObject(account);
-            string res_w = Common.APIService.HttpPost("api/ResellerApp/OffLine/AddProduct", mdata, ModelServer.UserInfo.token);
+            string requestJson = Newtonsoft.Json.JsonConvert.SerializeObject(addRequest);
+            string addReply = Common.APIService.HttpPost("api/ResellerApp/OffLine/AddProduct", requestJson, ModelServer.UserInfo.token);
             // An empty response shows nothing and leaves the form open.
-            if (!string.IsNullOrEmpty(res_w))
+            if (!string.IsNullOrEmpty(addReply))
             {
-                JObject jo_w = JObject.Parse(res_w);
-                if (jo_w["success"].ToString().ToLower() == "true")
+                JObject reply = JObject.Parse(addReply);
+                if (reply["success"].ToString().ToLower() == "true")
                 {
-                    JObject jo_w_1 = JObject.Parse(jo_w["result"].ToString());
+                    JObject addResult = JObject.Parse(reply["result"].ToString());
                     // A false states value shows the server's tips text and keeps the form open.
-                    if (jo_w_1["states"].ToString().ToLower() == "true")
+                    if (addResult["states"].ToString().ToLower() == "true")
                     {
                         // The pending record is deleted only after the add succeeds. The delete
                         // response is not read.
@@ -718,7 +718,7 @@ namespace WindowsFormsApp1
                     }
                     else
                     {
-                        this.ShowWarningDialog(jo_w_1["tips"].ToString(), false);
+                        this.ShowWarningDialog(addResult["tips"].ToString(), false);
                     }
                 }
                 else
@@ -850,13 +850,13 @@ namespace WindowsFormsApp1
                     if ((PageValidate.IsDecimal(this.uiTextBox1.Text) || PageValidate.IsNumber(this.uiTextBox1.Text)) &&
                         (PageValidate.IsDecimal(this.uiTextBox2.Text) || PageValidate.IsNumber(this.uiTextBox2.Text)))
                     {
-                        double i = double.Parse(this.uiTextBox1.Text.ToString());
-                        double x = double.Parse(this.uiTextBox2.Text.ToString());
-                        double price = (double)(i / x);
+                        double caseCost = double.Parse(this.uiTextBox1.Text.ToString());
+                        double stepLength = double.Parse(this.uiTextBox2.Text.ToString());
+                        double price = (double)(caseCost / stepLength);
                         // N3 uses the current culture, so 1234.5 shows as "1,234.500" under
                         // English or Chinese settings.
-                        string a = price.ToString("N3");
-                        uiLabel32.Text = a + "元/" + this.uiComboBox5.Text;
+                        string priceText = price.ToString("N3");
+                        uiLabel32.Text = priceText + "元/" + this.uiComboBox5.Text;
                         this.uiTextBox8_TextChanged(null, null);
                         this.uiTextBox9_TextChanged(null, null);
                     }
@@ -882,11 +882,11 @@ namespace WindowsFormsApp1
                 if ((PageValidate.IsDecimal(this.uiTextBox8.Text) || PageValidate.IsNumber(this.uiTextBox8.Text)) &&
                     (PageValidate.IsDecimal(this.uiTextBox2.Text) || PageValidate.IsNumber(this.uiTextBox2.Text)))
                 {
-                    double i = Convert.ToDouble(uiTextBox2.Text);
-                    double x = Convert.ToDouble(uiTextBox8.Text);
-                    double price = (double)(i * x);
-                    string a = price.ToString("N3");
-                    uiLabel34.Text = a + "元/" + this.uiComboBox4.SelectedText.ToString();
+                    double stepLength = Convert.ToDouble(uiTextBox2.Text);
+                    double unitPrice = Convert.ToDouble(uiTextBox8.Text);
+                    double price = (double)(stepLength * unitPrice);
+                    string priceText = price.ToString("N3");
+                    uiLabel34.Text = priceText + "元/" + this.uiComboBox4.SelectedText.ToString();
                     uiLabel28.Text = "整（" + this.uiComboBox4.SelectedText.ToString() + "）基准价：";
 
                 }
@@ -904,11 +904,11 @@ namespace WindowsFormsApp1
                 if ((PageValidate.IsDecimal(this.uiTextBox9.Text) || PageValidate.IsNumber(this.uiTextBox9.Text)) &&
                     (PageValidate.IsDecimal(this.uiTextBox2.Text) || PageValidate.IsNumber(this.uiTextBox2.Text)))
                 {
-                    double i = Convert.ToDouble(uiTextBox2.Text);
-                    double x = Convert.ToDouble(uiTextBox9.Text);
-                    double price = (double)(i * x);
-                    string a = price.ToString("N3");
-                    uiLabel36.Text = a + "元/" + this.uiComboBox4.SelectedText.ToString();
+                    double stepLength = Convert.ToDouble(uiTextBox2.Text);
+                    double retailUnitPrice = Convert.ToDouble(uiTextBox9.Text);
+                    double price = (double)(stepLength * retailUnitPrice);
+                    string priceText = price.ToString("N3");
+                    uiLabel36.Text = priceText + "元/" + this.uiComboBox4.SelectedText.ToString();
                     uiLabel30.Text = "整（" + this.uiComboBox4.SelectedText.ToString() + "）：";
 
                 }
