@@ -62,12 +62,12 @@ namespace WindowsFormsApp1
 
             //绑定账号密码
             string sql = "select * from users";
-            DataSet getacount = new DataSet();
-            MiddinAccess.Get_DataSet(sql.ToString(), getacount);
-            if (getacount.Tables[0].Rows.Count > 0)
+            DataSet savedAccount = new DataSet();
+            MiddinAccess.Get_DataSet(sql.ToString(), savedAccount);
+            if (savedAccount.Tables[0].Rows.Count > 0)
             {
-                uiTextBox5.Text = getacount.Tables[0].Rows[0]["username"].ToString();
-                uiTextBox1.Text = getacount.Tables[0].Rows[0]["pwd"].ToString();
+                uiTextBox5.Text = savedAccount.Tables[0].Rows[0]["username"].ToString();
+                uiTextBox1.Text = savedAccount.Tables[0].Rows[0]["pwd"].ToString();
                 uiCheckBox1.Checked = true;
             }
             else
@@ -316,9 +316,9 @@ namespace WindowsFormsApp1
         private void ProductThree()
         {
             //先读取本地数据库是否有数据
-            ProductThree productTow = new ProductThree();
+            ProductThree productThree = new ProductThree();
             DataSet ds = new DataSet();
-            ds = productTow.GetList(1, "CompanyId in (0," + UserInfo.CompanyId.ToString() + ")", " TypeId desc ");
+            ds = productThree.GetList(1, "CompanyId in (0," + UserInfo.CompanyId.ToString() + ")", " TypeId desc ");
             string maxID = "0";//默认0
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -343,7 +343,7 @@ namespace WindowsFormsApp1
                             int ParentId = int.Parse(data[i]["parentId"].ToString());
                             int CompanyId = int.Parse(data[i]["companyId"].ToString());
 
-                            productTow.Add(TypeId, TypeName, SortId, ParentId, CompanyId);
+                            productThree.Add(TypeId, TypeName, SortId, ParentId, CompanyId);
                         }
                     }
                 }
@@ -356,9 +356,9 @@ namespace WindowsFormsApp1
         private void ProductUnit()
         {
             //先读取本地数据库是否有数据
-            DAL.ProductUnit productTow = new DAL.ProductUnit();
+            DAL.ProductUnit productUnit = new DAL.ProductUnit();
             DataSet ds = new DataSet();
-            ds = productTow.GetList(1, "", " productUnitId desc ");
+            ds = productUnit.GetList(1, "", " productUnitId desc ");
             string maxID = "0";//默认0
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -380,7 +380,7 @@ namespace WindowsFormsApp1
                             string productUnitId = data[i]["productUnitId"].ToString();
                             string productUnitTitle = data[i]["productUnitTitle"].ToString();
 
-                            productTow.Add(productUnitId, productUnitTitle);
+                            productUnit.Add(productUnitId, productUnitTitle);
                         }
                     }
                 }
