@@ -249,10 +249,10 @@ namespace WindowsFormsApp1
                     if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "联营")
                     {
                         model.CooperationType = 1;
-                        FrmShopQuoteContinueAdd from = new FrmShopQuoteContinueAdd(model);
+                        FrmShopQuoteContinueAdd quoteForm = new FrmShopQuoteContinueAdd(model);
 
-                        from.ShowDialog();
-                        if (from.DialogResult == DialogResult.OK)
+                        quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             BingDing("");
                         }
@@ -261,10 +261,10 @@ namespace WindowsFormsApp1
                     else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                     {
                         model.CooperationType = 2;
-                        FrmShopListPriceAdd from = new FrmShopListPriceAdd (model);
+                        FrmShopListPriceAdd quoteForm = new FrmShopListPriceAdd (model);
 
-                       from.ShowDialog();
-                        if (from.DialogResult == DialogResult.OK)
+                       quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             BingDing("");
                         }
@@ -279,10 +279,10 @@ namespace WindowsFormsApp1
                     {
 
                         model.CooperationType = 1;
-                        FrmShopQuoteContinueEdit from = new FrmShopQuoteContinueEdit(model);
+                        FrmShopQuoteContinueEdit quoteForm = new FrmShopQuoteContinueEdit(model);
 
-                        from.ShowDialog();
-                        if (from.DialogResult == DialogResult.OK)
+                        quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             BingDing("");
                         }
@@ -291,10 +291,10 @@ namespace WindowsFormsApp1
                     else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                     {
                         model.CooperationType = 2;
-                        FrmShopQuoteContinueEdit from = new FrmShopQuoteContinueEdit(model);
+                        FrmShopQuoteContinueEdit quoteForm = new FrmShopQuoteContinueEdit(model);
 
-                        from.ShowDialog();
-                        if (from.DialogResult == DialogResult.OK)
+                        quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             BingDing("");
                         }
@@ -307,10 +307,10 @@ namespace WindowsFormsApp1
                     {
 
                         model.CooperationType = 1;
-                        FrmShopListPriceEditOK from = new FrmShopListPriceEditOK(model);
+                        FrmShopListPriceEditOK quoteForm = new FrmShopListPriceEditOK(model);
 
-                        from.ShowDialog();
-                        if (from.DialogResult == DialogResult.OK)
+                        quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             BingDing("");
                         }
@@ -319,10 +319,10 @@ namespace WindowsFormsApp1
                     else if (dgv_Conveyancer.Rows[e.RowIndex].Cells["合作关系"].Value.ToString() == "购销")
                     {
                         model.CooperationType = 2;
-                        FrmShopListPriceEditOK from = new FrmShopListPriceEditOK(model);
+                        FrmShopListPriceEditOK quoteForm = new FrmShopListPriceEditOK(model);
 
-                        from.ShowDialog();
-                        if (from.DialogResult == DialogResult.OK)
+                        quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             BingDing("");
                         }
@@ -340,10 +340,10 @@ namespace WindowsFormsApp1
                         // ShopId. The connection form receives both.
                         model.ShopIdOld = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString());
 
-                        FrmShopListConnection from = new FrmShopListConnection(model);
+                        FrmShopListConnection quoteForm = new FrmShopListConnection(model);
 
-                        from.ShowDialog();
-                        if (from.DialogResult == DialogResult.OK)
+                        quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             BingDing("");
                         }
@@ -354,10 +354,10 @@ namespace WindowsFormsApp1
                         model.CooperationType = 2;
                         model.ShopIdOld = int.Parse(dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString());
 
-                        FrmShopListConnection from = new FrmShopListConnection(model);
+                        FrmShopListConnection quoteForm = new FrmShopListConnection(model);
 
-                        from.ShowDialog();
-                        if (from.DialogResult == DialogResult.OK)
+                        quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             BingDing("");
                         }

@@ -139,11 +139,11 @@ namespace WindowsFormsApp1
                     if (dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationType"].Value.ToString() == "1")
                     {
                         _Model.CooperationType = 1;
-                        FrmShopQuoteContinueAdd con = new FrmShopQuoteContinueAdd(_Model);
-                        con.ShowDialog();
+                        FrmShopQuoteContinueAdd quoteForm = new FrmShopQuoteContinueAdd(_Model);
+                        quoteForm.ShowDialog();
                         // The list closes with OK only when the entry dialog was confirmed;
                         // cancelling returns to the list.
-                        if (con.DialogResult == DialogResult.OK)
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             this.DialogResult = DialogResult.OK;
                             this.Close();
@@ -152,9 +152,9 @@ namespace WindowsFormsApp1
                     if (dgv_Conveyancer.Rows[e.RowIndex].Cells["CooperationType"].Value.ToString() == "2")
                     {
                         _Model.CooperationType = 2;
-                        FrmShopQuoteContinueAdd con = new FrmShopQuoteContinueAdd(_Model);
-                        con.ShowDialog();
-                        if (con.DialogResult == DialogResult.OK)
+                        FrmShopQuoteContinueAdd quoteForm = new FrmShopQuoteContinueAdd(_Model);
+                        quoteForm.ShowDialog();
+                        if (quoteForm.DialogResult == DialogResult.OK)
                         {
                             this.DialogResult = DialogResult.OK;
                             this.Close();
