@@ -673,11 +673,11 @@ namespace WindowsFormsApp1
             // The save step opens only with at least one quote line.
             if (shopAddList.Count > 0)
             {
-                FrmShopListPriceAddSave AddSave = new FrmShopListPriceAddSave(_Model, shopAddList);
-                AddSave.ShowDialog();
+                FrmShopListPriceAddSave saveForm = new FrmShopListPriceAddSave(_Model, shopAddList);
+                saveForm.ShowDialog();
                 // This form closes with OK only when the save dialog returns OK; otherwise the
                 // entered lines stay for more editing.
-                if (AddSave.DialogResult == DialogResult.OK)
+                if (saveForm.DialogResult == DialogResult.OK)
                 {
                     this.DialogResult = DialogResult.OK;
                     Close();
@@ -706,8 +706,8 @@ namespace WindowsFormsApp1
             else
             {
                 this.dgv_Conveyancer.DataBindings.Clear();
-                var tagList = shopBingDingList.Where(x => x.ProductBarCode.Contains(this.uiTextBox1.Text) || x.ProductName.Contains(this.uiTextBox1.Text)).ToList();
-                this.dgv_Conveyancer.DataSource = tagList;
+                var filteredRows = shopBingDingList.Where(x => x.ProductBarCode.Contains(this.uiTextBox1.Text) || x.ProductName.Contains(this.uiTextBox1.Text)).ToList();
+                this.dgv_Conveyancer.DataSource = filteredRows;
             }
 
             // Rebinding rebuilds the rows and their cell styles, so the shading and locks are set

@@ -93,12 +93,12 @@ namespace WindowsFormsApp1
             var jsonStr = APIService.HttpPost("api/ResellerApp/Booking/GetBrandList", "", UserInfo.token);
             try
             {
-                JObject objectS = JObject.Parse(jsonStr);
-                if (objectS["success"].ToString().ToLower() == "true")
+                JObject reply = JObject.Parse(jsonStr);
+                if (reply["success"].ToString().ToLower() == "true")
                 {
-                    if (objectS["result"].ToString() != "[]")
+                    if (reply["result"].ToString() != "[]")
                     {
-                        JArray brands = JArray.Parse(objectS["result"].ToString());
+                        JArray brands = JArray.Parse(reply["result"].ToString());
                         for (int i = 0; i < brands.Count; i++)
                         {
                             BtnBtand(brands[i]["brandId"].ToString(), brands[i]["brandName"].ToString(), "");
@@ -184,12 +184,12 @@ namespace WindowsFormsApp1
                 var quotationInfo = "{  \"data\": {   \"shopId\": " + _Model.ShopId.ToString() + " , \"cooperationId\": " + _Model.CooperationId.ToString() + "  , \"cTypes\": \"" + _Model.CTypes + "\"  }}";
 
                 var jsonStr = APIService.HttpPost("/api/ResellerApp/QuotationInfo/GetQuotationPrice", quotationInfo, UserInfo.token);
-                JObject objectS = JObject.Parse(jsonStr);
-                if (objectS["success"].ToString().ToLower() == "true")
+                JObject reply = JObject.Parse(jsonStr);
+                if (reply["success"].ToString().ToLower() == "true")
                 {
-                    if (objectS["result"].ToString() != "[]")
+                    if (reply["result"].ToString() != "[]")
                     {
-                        JArray quoteLines = JArray.Parse(objectS["result"].ToString());
+                        JArray quoteLines = JArray.Parse(reply["result"].ToString());
                         for (int i = 0; i < quoteLines.Count; i++)
                         {
                             // Only lines marked isFormal are loaded as quote lines. The
@@ -259,8 +259,8 @@ namespace WindowsFormsApp1
             var jsonString = APIService.HttpPost("api/ResellerApp/SalesmanStore/GetProductList", strData, UserInfo.token);
             try
             {
-                JObject objectS = JObject.Parse(jsonString);
-                if (objectS["success"].ToString().ToLower() == "true")
+                JObject reply = JObject.Parse(jsonString);
+                if (reply["success"].ToString().ToLower() == "true")
                 {
                     // Both lists are replaced only after the service reports success, so a failed
                     // call keeps the previous grid content.
@@ -270,9 +270,9 @@ namespace WindowsFormsApp1
                     shopBingDingList.Clear();
                     shopBingDingList = new List<ShopBingDing>();
 
-                    if (objectS["result"].ToString() != "[]")
+                    if (reply["result"].ToString() != "[]")
                     {
-                        JArray ProductList = JArray.Parse(objectS["result"].ToString());
+                        JArray ProductList = JArray.Parse(reply["result"].ToString());
                         for (int i = 0; i < ProductList.Count; i++)
                         {
                             ShopAddInfo productInfo = new ShopAddInfo();
@@ -518,9 +518,9 @@ namespace WindowsFormsApp1
             var updatedLines = shopAddList.Where(x => x.IsUpdate).ToList();
             if (updatedLines.Count > 0)
             {
-                FrmShopListPriceEditSaveOK frmAdd = new FrmShopListPriceEditSaveOK(this._Model, updatedLines, companyLevelId);
-                frmAdd.ShowDialog();
-                if (frmAdd.DialogResult == DialogResult.OK)
+                FrmShopListPriceEditSaveOK saveForm = new FrmShopListPriceEditSaveOK(this._Model, updatedLines, companyLevelId);
+                saveForm.ShowDialog();
+                if (saveForm.DialogResult == DialogResult.OK)
                 {
                     this.DialogResult = DialogResult.OK;
                     this.Close();

@@ -263,9 +263,9 @@ namespace WindowsFormsApp1
             product.brandId = brandId;
             product.packingType = packingType;
             productDatas.data = product;
-            string postData0 = JsonConvert.SerializeObject(productDatas);
+            string productSearchJson = JsonConvert.SerializeObject(productDatas);
 
-            string ResultMsgs = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetProductList", postData0, ModelServer.UserInfo.token);
+            string ResultMsgs = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetProductList", productSearchJson, ModelServer.UserInfo.token);
 
             try
             {
