@@ -268,17 +268,17 @@ namespace WindowsFormsApp1
                 string result = APIService.HttpPost("/api/ResellerApp/OffLine/GetOffLineProductTmpList?ctype=0", "".ToString(), UserInfo.token);
                 if (result != "")
                 {
-                    JObject o = JObject.Parse(result);
+                    JObject reply = JObject.Parse(result);
 
 
 
                     // The flag is compared as text, so a JSON true becomes "True" and passes once
                     // lowered; a missing "success" key throws here.
-                    if (o["success"].ToString().ToLower() == "true")
+                    if (reply["success"].ToString().ToLower() == "true")
                     {
                         // Every field below is read with ToString, so a missing key throws, while a
                         // JSON null gives an empty string.
-                        JArray products = JArray.Parse(o["result"].ToString());
+                        JArray products = JArray.Parse(reply["result"].ToString());
                         for (int i = 0; i < products.Count; i++)
                         {
                             // The row number is position plus one, so the third product shows 3; it is

@@ -270,16 +270,16 @@ namespace WindowsFormsApp1
                                     if (jsonObj["result"].ToString() != "[]")
                                     {
                                         ExcelPackage excel = new ExcelPackage();
-                                        var work = excel.Workbook.Worksheets.Add("sheet1");
-                                        work.Cells[1, 1].Value = "品牌名称";
-                                        work.Cells[1, 2].Value = "商品条码";
-                                        work.Cells[1, 3].Value = "商品名称";
-                                        work.Cells[1, 4].Value = "商品规格";
-                                        work.Cells[1, 5].Value = "包装规格";
-                                        work.Cells[1, 6].Value = "最小单位成本价格";
-                                        work.Cells[1, 7].Value = "终端定价";
-                                        work.Cells[1, 8].Value = "扣点";
-                                        work.Cells[1, 9].Value = "终端毛利率";
+                                        var sheet = excel.Workbook.Worksheets.Add("sheet1");
+                                        sheet.Cells[1, 1].Value = "品牌名称";
+                                        sheet.Cells[1, 2].Value = "商品条码";
+                                        sheet.Cells[1, 3].Value = "商品名称";
+                                        sheet.Cells[1, 4].Value = "商品规格";
+                                        sheet.Cells[1, 5].Value = "包装规格";
+                                        sheet.Cells[1, 6].Value = "最小单位成本价格";
+                                        sheet.Cells[1, 7].Value = "终端定价";
+                                        sheet.Cells[1, 8].Value = "扣点";
+                                        sheet.Cells[1, 9].Value = "终端毛利率";
 
                                         JArray array = JArray.Parse(jsonObj["result"].ToString());
                                         // j counts only formal lines, so exported rows stay
@@ -295,24 +295,24 @@ namespace WindowsFormsApp1
                                             if (bool.Parse(array[i]["isFormal"].ToString()))
                                             {
                                                 j = j + 1;
-                                                work.Cells[j + 1, 1].Value = array[i]["brandName"].ToString();
-                                                work.Cells[j + 1, 2].Value = array[i]["productBarCode"].ToString();
-                                                work.Cells[j + 1, 3].Value = array[i]["productName"].ToString();
-                                                work.Cells[j + 1, 4].Value = array[i]["specification"].ToString();
+                                                sheet.Cells[j + 1, 1].Value = array[i]["brandName"].ToString();
+                                                sheet.Cells[j + 1, 2].Value = array[i]["productBarCode"].ToString();
+                                                sheet.Cells[j + 1, 3].Value = array[i]["productName"].ToString();
+                                                sheet.Cells[j + 1, 4].Value = array[i]["specification"].ToString();
                                                 // Packing spec is stepLength, then the small unit,
                                                 // then "/" and the large unit. For example, "12",
                                                 // "瓶" and "箱" give "12瓶/箱".
-                                                work.Cells[j + 1, 5].Value = array[i]["stepLength"].ToString() + array[i]["minProductUnit"].ToString() + "/" + array[i]["maxProductUnit"].ToString();
+                                                sheet.Cells[j + 1, 5].Value = array[i]["stepLength"].ToString() + array[i]["minProductUnit"].ToString() + "/" + array[i]["maxProductUnit"].ToString();
                                                 // N3 gives three decimals with group separators in
                                                 // the current culture. For example, 1234.5 becomes
                                                 // "1,234.500元/" followed by the unit. float.Parse
                                                 // also uses the current culture.
-                                                work.Cells[j + 1, 6].Value = float.Parse(array[i]["minPurchasingPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//最小单位成本价格
-                                                work.Cells[j + 1, 7].Value = float.Parse(array[i]["minPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//终端定价 
+                                                sheet.Cells[j + 1, 6].Value = float.Parse(array[i]["minPurchasingPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//最小单位成本价格
+                                                sheet.Cells[j + 1, 7].Value = float.Parse(array[i]["minPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//终端定价 
                                                 // expenseAmount and the margin are copied as text
                                                 // with "%" appended, not reformatted.
-                                                work.Cells[j + 1, 8].Value = array[i]["expenseAmount"].ToString() + "%";//扣点
-                                                work.Cells[j + 1, 9].Value = array[i]["minRetailGrossMargin"].ToString() + "%";//终端毛利率                                                             
+                                                sheet.Cells[j + 1, 8].Value = array[i]["expenseAmount"].ToString() + "%";//扣点
+                                                sheet.Cells[j + 1, 9].Value = array[i]["minRetailGrossMargin"].ToString() + "%";//终端毛利率                                                             
                                             }
                                         }
 
@@ -386,20 +386,20 @@ namespace WindowsFormsApp1
                                     if (jsonObj["result"].ToString() != "[]")
                                     {
                                         ExcelPackage excel = new ExcelPackage();
-                                        var work = excel.Workbook.Worksheets.Add("sheet1");
-                                        work.Cells[1, 1].Value = "品牌名称";
-                                        work.Cells[1, 2].Value = "商品条码";
-                                        work.Cells[1, 3].Value = "商品名称";
-                                        work.Cells[1, 4].Value = "商品规格";
-                                        work.Cells[1, 5].Value = "包装规格";
-                                        work.Cells[1, 6].Value = "成本价格";
-                                        work.Cells[1, 7].Value = "整件销售基准价";
-                                        work.Cells[1, 8].Value = "整件销售价";
-                                        work.Cells[1, 9].Value = "最小单位销售基准价";
-                                        work.Cells[1, 10].Value = "最小单位销售价";
-                                        work.Cells[1, 11].Value = "销售毛利率";
-                                        work.Cells[1, 12].Value = "终端建议零售价";
-                                        work.Cells[1, 13].Value = "终端毛利率";
+                                        var sheet = excel.Workbook.Worksheets.Add("sheet1");
+                                        sheet.Cells[1, 1].Value = "品牌名称";
+                                        sheet.Cells[1, 2].Value = "商品条码";
+                                        sheet.Cells[1, 3].Value = "商品名称";
+                                        sheet.Cells[1, 4].Value = "商品规格";
+                                        sheet.Cells[1, 5].Value = "包装规格";
+                                        sheet.Cells[1, 6].Value = "成本价格";
+                                        sheet.Cells[1, 7].Value = "整件销售基准价";
+                                        sheet.Cells[1, 8].Value = "整件销售价";
+                                        sheet.Cells[1, 9].Value = "最小单位销售基准价";
+                                        sheet.Cells[1, 10].Value = "最小单位销售价";
+                                        sheet.Cells[1, 11].Value = "销售毛利率";
+                                        sheet.Cells[1, 12].Value = "终端建议零售价";
+                                        sheet.Cells[1, 13].Value = "终端毛利率";
 
                                         JArray array = JArray.Parse(jsonObj["result"].ToString());
                                         int j = 0;
@@ -410,23 +410,23 @@ namespace WindowsFormsApp1
                                             if (bool.Parse(array[i]["isFormal"].ToString()))
                                             {
                                                 j = j + 1;
-                                                work.Cells[j + 1, 1].Value = array[i]["brandName"].ToString();
-                                                work.Cells[j + 1, 2].Value = array[i]["productBarCode"].ToString();
-                                                work.Cells[j + 1, 3].Value = array[i]["productName"].ToString();
-                                                work.Cells[j + 1, 4].Value = array[i]["specification"].ToString();
-                                                work.Cells[j + 1, 5].Value = array[i]["stepLength"].ToString() + array[i]["minProductUnit"].ToString() + "/" + array[i]["maxProductUnit"].ToString();
+                                                sheet.Cells[j + 1, 1].Value = array[i]["brandName"].ToString();
+                                                sheet.Cells[j + 1, 2].Value = array[i]["productBarCode"].ToString();
+                                                sheet.Cells[j + 1, 3].Value = array[i]["productName"].ToString();
+                                                sheet.Cells[j + 1, 4].Value = array[i]["specification"].ToString();
+                                                sheet.Cells[j + 1, 5].Value = array[i]["stepLength"].ToString() + array[i]["minProductUnit"].ToString() + "/" + array[i]["maxProductUnit"].ToString();
                                                 // Whole-case prices are shown per large unit
                                                 // (maxProductUnit). The minimum-unit prices and the
                                                 // retail price below are shown per small unit
                                                 // (minProductUnit).
-                                                work.Cells[j + 1, 6].Value = float.Parse(array[i]["maxPurchasingPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["maxProductUnit"].ToString();//成本价格
-                                                work.Cells[j + 1, 7].Value = float.Parse(array[i]["maxProvisionalPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["maxProductUnit"].ToString();//整件销售基准价
-                                                work.Cells[j + 1, 8].Value = float.Parse(array[i]["maxPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["maxProductUnit"].ToString();//整件销售价 
-                                                work.Cells[j + 1, 9].Value = float.Parse(array[i]["minProvisionalPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//最小单位销售基准价  minProvisionalPrice
-                                                work.Cells[j + 1, 10].Value = float.Parse(array[i]["minPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//最小单位销售价
-                                                work.Cells[j + 1, 11].Value = array[i]["minGrossSalesMargin"].ToString() + "%";//销售毛利率
-                                                work.Cells[j + 1, 12].Value = float.Parse(array[i]["retailPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//终端建议零售价   retailPrice
-                                                work.Cells[j + 1, 13].Value = array[i]["minRetailGrossMargin"].ToString() + "%";//终端毛利率
+                                                sheet.Cells[j + 1, 6].Value = float.Parse(array[i]["maxPurchasingPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["maxProductUnit"].ToString();//成本价格
+                                                sheet.Cells[j + 1, 7].Value = float.Parse(array[i]["maxProvisionalPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["maxProductUnit"].ToString();//整件销售基准价
+                                                sheet.Cells[j + 1, 8].Value = float.Parse(array[i]["maxPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["maxProductUnit"].ToString();//整件销售价 
+                                                sheet.Cells[j + 1, 9].Value = float.Parse(array[i]["minProvisionalPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//最小单位销售基准价  minProvisionalPrice
+                                                sheet.Cells[j + 1, 10].Value = float.Parse(array[i]["minPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//最小单位销售价
+                                                sheet.Cells[j + 1, 11].Value = array[i]["minGrossSalesMargin"].ToString() + "%";//销售毛利率
+                                                sheet.Cells[j + 1, 12].Value = float.Parse(array[i]["retailPrice"].ToString()).ToString("N3") + "元" + "/" + array[i]["minProductUnit"].ToString();//终端建议零售价   retailPrice
+                                                sheet.Cells[j + 1, 13].Value = array[i]["minRetailGrossMargin"].ToString() + "%";//终端毛利率
                                             }
 
 
