@@ -64,8 +64,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 // to TotalAmount.
                 if (_resellerShoppingCartList[i].SellUnit == _resellerShoppingCartList[i].MaxUnit)
                 {
-                    decimal zS = _resellerShoppingCartList[i].ShopCarCount * _resellerShoppingCartList[i].Price;
-                    OrderInPutDto.TotalAmount = OrderInPutDto.TotalAmount + zS;
+                    decimal lineAmount = _resellerShoppingCartList[i].ShopCarCount * _resellerShoppingCartList[i].Price;
+                    OrderInPutDto.TotalAmount = OrderInPutDto.TotalAmount + lineAmount;
                 }
                 else
                 {
@@ -73,9 +73,9 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     // StepLength to get a per-SellUnit price. Example: Price 120, StepLength 12,
                     // ShopCarCount 30 gives 10 × 30 = 300. A StepLength of 0 makes the decimal
                     // division throw DivideByZeroException, and this runs inside the constructor.
-                    decimal pricedcc = _resellerShoppingCartList[i].Price / _resellerShoppingCartList[i].StepLength;
-                    decimal zS = _resellerShoppingCartList[i].ShopCarCount * pricedcc;
-                    OrderInPutDto.TotalAmount = OrderInPutDto.TotalAmount + zS;
+                    decimal sellUnitPrice = _resellerShoppingCartList[i].Price / _resellerShoppingCartList[i].StepLength;
+                    decimal lineAmount = _resellerShoppingCartList[i].ShopCarCount * sellUnitPrice;
+                    OrderInPutDto.TotalAmount = OrderInPutDto.TotalAmount + lineAmount;
                 }
                 //商品ID
                 sb.Append(_resellerShoppingCartList[i].ProductId.ToString() + "|");
@@ -141,17 +141,17 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
             uiPanel1.Visible = true;
             uiPanel2.Visible = true;
             ShowWaitForm("系统正在处理中，请稍候...");
-            string dsdcsd = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
-            JObject dsdcds = JObject.Parse(dsdcsd);
-            if (dsdcds["success"].ToString().ToLower() == "true")
+            string addressJson = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
+            JObject addressResponse = JObject.Parse(addressJson);
+            if (addressResponse["success"].ToString().ToLower() == "true")
             {
                 // An empty JSON array as "result" means there is no default address. uiPanel1 is
                 // then shown instead of the address panel.
-                if (dsdcds["result"].ToString() != "[]")
+                if (addressResponse["result"].ToString() != "[]")
                 {
                     uiPanel2.Visible = true;
-                    JObject dezgd1 = JObject.Parse(dsdcds["result"].ToString());
-                    OrderInPutDto.ProvinceCode = dezgd1["provinceCode"].ToString();
+                    JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
+                    OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
                     string ProvinceCode = "";
                     // Single quotes are doubled so the code stays inside the quoted literal of the
                     // filter string.
@@ -162,24 +162,24 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     {
                         ProvinceCode = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
                     }
-                    OrderInPutDto.CityCode = dezgd1["cityCode"].ToString();
+                    OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
                     string CityCode = "";
                     DataSet CityCodeds = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                     if (CityCodeds.Tables[0].Rows.Count > 0)
                     {
                         CityCode = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
                     }
-                    OrderInPutDto.RegionCode = dezgd1["regionCode"].ToString();
+                    OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                     string RegionCode = "";
                     DataSet RegionCodeds = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                     if (RegionCodeds.Tables[0].Rows.Count > 0)
                     {
                         RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                     }
-                    OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
-                    uiLabel3.Text = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
+                    OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
+                    uiLabel3.Text = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
                     // The submit handler parses this text back as ResellerAddressId.
-                    lblAddressID.Text = dezgd1["id"].ToString();
+                    lblAddressID.Text = defaultAddress["id"].ToString();
                 }
                 else
                 {
@@ -242,17 +242,17 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 ShowWaitForm("系统正在处理中，请稍候...");
                 try
                 {
-                    string sdf = Common.APIService.HttpPost(URL, OrderInPutDtoDataCs, UserInfo.token);
-                    JObject dezgd = JObject.Parse(sdf);
+                    string responseJson = Common.APIService.HttpPost(URL, OrderInPutDtoDataCs, UserInfo.token);
+                    JObject response = JObject.Parse(responseJson);
                     // The order counts as saved only when success is "true", result is not an
                     // empty array and states is "true" together. When states is "false", the
                     // server's tips text is shown.
-                    if (dezgd["success"].ToString().ToLower() == "true")
+                    if (response["success"].ToString().ToLower() == "true")
                     {
-                        if (dezgd["result"].ToString() != "[]")
+                        if (response["result"].ToString() != "[]")
                         {
-                            JObject sdd = JObject.Parse(dezgd["result"].ToString());
-                            if (sdd["states"].ToString().ToLower() == "true")
+                            JObject saveResult = JObject.Parse(response["result"].ToString());
+                            if (saveResult["states"].ToString().ToLower() == "true")
                             {
                                 // The wait form is hidden before every dialog so it does not stay
                                 // over the modal message.
@@ -266,7 +266,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                             else
                             {
                                 HideWaitForm();
-                                ShowErrorDialog(sdd["tips"].ToString(), false);
+                                ShowErrorDialog(saveResult["tips"].ToString(), false);
                             }
                         }
                         else
@@ -292,47 +292,47 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
         }
         private void uiSymbolButton6_Click(object sender, EventArgs e)
         {
-            WindowsFormsApp1.Address.Add listQH = new WindowsFormsApp1.Address.Add();
-            listQH.ShowDialog();
+            WindowsFormsApp1.Address.Add addAddressForm = new WindowsFormsApp1.Address.Add();
+            addAddressForm.ShowDialog();
             // A newly added address may become the default, so the default is fetched again. Both
             // panels are hidden first and only the matching one is shown again.
-            if (listQH.DialogResult == DialogResult.OK)
+            if (addAddressForm.DialogResult == DialogResult.OK)
             {
                 ShowWaitForm("系统正在处理中，请稍候...");
                 uiPanel1.Visible = false;
                 uiPanel2.Visible = false;
-                string dsdcsd = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
-                JObject dsdcds = JObject.Parse(dsdcsd);
-                if (dsdcds["success"].ToString().ToLower() == "true")
+                string addressJson = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
+                JObject addressResponse = JObject.Parse(addressJson);
+                if (addressResponse["success"].ToString().ToLower() == "true")
                 {
-                    if (dsdcds["result"].ToString() != "[]")
+                    if (addressResponse["result"].ToString() != "[]")
                     {
                         uiPanel2.Visible = true;
-                        JObject dezgd1 = JObject.Parse(dsdcds["result"].ToString());
-                        OrderInPutDto.ProvinceCode = dezgd1["provinceCode"].ToString();
+                        JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
+                        OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
                         string ProvinceCode = "";
                         DataSet provinceCodeds = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (provinceCodeds.Tables[0].Rows.Count > 0)
                         {
                             ProvinceCode = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.CityCode = dezgd1["cityCode"].ToString();
+                        OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
                         string CityCode = "";
                         DataSet CityCodeds = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (CityCodeds.Tables[0].Rows.Count > 0)
                         {
                             CityCode = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.RegionCode = dezgd1["regionCode"].ToString();
+                        OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                         string RegionCode = "";
                         DataSet RegionCodeds = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (RegionCodeds.Tables[0].Rows.Count > 0)
                         {
                             RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
-                        uiLabel3.Text = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
-                        lblAddressID.Text = dezgd1["id"].ToString();
+                        OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
+                        uiLabel3.Text = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
+                        lblAddressID.Text = defaultAddress["id"].ToString();
                     }
                     else
                     {
@@ -354,38 +354,38 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 ShowWaitForm("系统正在处理中，请稍候...");
                 uiPanel1.Visible = false;
                 uiPanel2.Visible = false;
-                string dsdcsd = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
-                JObject dsdcds = JObject.Parse(dsdcsd);
-                if (dsdcds["success"].ToString().ToLower() == "true")
+                string addressJson = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
+                JObject addressResponse = JObject.Parse(addressJson);
+                if (addressResponse["success"].ToString().ToLower() == "true")
                 {
-                    if (dsdcds["result"].ToString() != "[]")
+                    if (addressResponse["result"].ToString() != "[]")
                     {
                         uiPanel2.Visible = true;
-                        JObject dezgd1 = JObject.Parse(dsdcds["result"].ToString());
-                        OrderInPutDto.ProvinceCode = dezgd1["provinceCode"].ToString();
+                        JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
+                        OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
                         string ProvinceCode = "";
                         DataSet provinceCodeds = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (provinceCodeds.Tables[0].Rows.Count > 0)
                         {
                             ProvinceCode = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.CityCode = dezgd1["cityCode"].ToString();
+                        OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
                         string CityCode = "";
                         DataSet CityCodeds = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (CityCodeds.Tables[0].Rows.Count > 0)
                         {
                             CityCode = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.RegionCode = dezgd1["regionCode"].ToString();
+                        OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                         string RegionCode = "";
                         DataSet RegionCodeds = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (RegionCodeds.Tables[0].Rows.Count > 0)
                         {
                             RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
-                        uiLabel3.Text = ProvinceCode + CityCode + RegionCode + dezgd1["address"].ToString();
-                        lblAddressID.Text = dezgd1["id"].ToString();
+                        OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
+                        uiLabel3.Text = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
+                        lblAddressID.Text = defaultAddress["id"].ToString();
                     }
                     else
                     {
@@ -421,18 +421,18 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
             {
                 voucherList.Remove(VoucherListed[0]);
             }
-            decimal zVperferAmount;
-            zVperferAmount = 0;
+            decimal voucherTotal;
+            voucherTotal = 0;
             // All remaining vouchers are summed again rather than subtracting only the removed
             // one, so the result is the same whichever panel is closed. Example: total 1,000 with
             // vouchers of 200 and 50; removing the 50 leaves 1,000 − 200 = 800. The result is not
             // floored at zero.
             for (int m = 0; m < voucherList.Count; m++)
             {
-                zVperferAmount = zVperferAmount + voucherList[m].voucherAmount;
+                voucherTotal = voucherTotal + voucherList[m].voucherAmount;
             }
-            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - zVperferAmount).ToString("N3") + " 元";
-            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - zVperferAmount;
+            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherTotal).ToString("N3") + " 元";
+            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherTotal;
         }
 
         private void uiSymbolButton3_Click(object sender, EventArgs e)
@@ -454,14 +454,14 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
             {
                 voucherList.Remove(VoucherListed[0]);
             }
-            decimal zVperferAmount;
-            zVperferAmount = 0;
+            decimal voucherTotal;
+            voucherTotal = 0;
             for (int m = 0; m < voucherList.Count; m++)
             {
-                zVperferAmount = zVperferAmount + voucherList[m].voucherAmount;
+                voucherTotal = voucherTotal + voucherList[m].voucherAmount;
             }
-            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - zVperferAmount).ToString("N3") + " 元";
-            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - zVperferAmount;
+            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherTotal).ToString("N3") + " 元";
+            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherTotal;
         }
 
         private void uiSymbolButton5_Click(object sender, EventArgs e)
@@ -483,14 +483,14 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
             {
                 voucherList.Remove(VoucherListed[0]);
             }
-            decimal zVperferAmount;
-            zVperferAmount = 0;
+            decimal voucherTotal;
+            voucherTotal = 0;
             for (int m = 0; m < voucherList.Count; m++)
             {
-                zVperferAmount = zVperferAmount + voucherList[m].voucherAmount;
+                voucherTotal = voucherTotal + voucherList[m].voucherAmount;
             }
-            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - zVperferAmount).ToString("N3") + " 元";
-            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - zVperferAmount;
+            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherTotal).ToString("N3") + " 元";
+            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherTotal;
         }
 
         private void uiSymbolButton8_Click(object sender, EventArgs e)
@@ -512,14 +512,14 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
             {
                 voucherList.Remove(VoucherListed[0]);
             }
-            decimal zVperferAmount;
-            zVperferAmount = 0;
+            decimal voucherTotal;
+            voucherTotal = 0;
             for (int m = 0; m < voucherList.Count; m++)
             {
-                zVperferAmount = zVperferAmount + voucherList[m].voucherAmount;
+                voucherTotal = voucherTotal + voucherList[m].voucherAmount;
             }
-            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - zVperferAmount).ToString("N3") + " 元";
-            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - zVperferAmount;
+            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherTotal).ToString("N3") + " 元";
+            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherTotal;
         }
 
         private void uiSymbolButton11_Click(object sender, EventArgs e)
@@ -541,14 +541,14 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
             {
                 voucherList.Remove(VoucherListed[0]);
             }
-            decimal zVperferAmount;
-            zVperferAmount = 0;
+            decimal voucherTotal;
+            voucherTotal = 0;
             for (int m = 0; m < voucherList.Count; m++)
             {
-                zVperferAmount = zVperferAmount + voucherList[m].voucherAmount;
+                voucherTotal = voucherTotal + voucherList[m].voucherAmount;
             }
-            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - zVperferAmount).ToString("N3") + " 元";
-            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - zVperferAmount;
+            lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherTotal).ToString("N3") + " 元";
+            OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherTotal;
         }
 
         private void uiSymbolButton13_Click(object sender, EventArgs e)
