@@ -97,17 +97,17 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (PriceInfoList[i].SellUnit == PriceInfoList[i].MaxUnit)
                 {
                     price.ShopCarCount = PriceInfoList[i].ShopCarCount.ToString() + "("+ PriceInfoList[i].SellUnit + ")";
-                    decimal Pri = decimal.Parse(PriceInfoList[i].Price.ToString());
+                    decimal casePrice = decimal.Parse(PriceInfoList[i].Price.ToString());
                     decimal ShopCarCount = decimal.Parse(PriceInfoList[i].ShopCarCount.ToString());
-                    decimal yf = Pri * ShopCarCount;
-                    price.ShopCarCountMoney = yf.ToString("N3");
+                    decimal lineAmount = casePrice * ShopCarCount;
+                    price.ShopCarCountMoney = lineAmount.ToString("N3");
                 }
                 else
                 {
                     price.ShopCarCount = PriceInfoList[i].ShopCarCount.ToString() + "(" + PriceInfoList[i].SellUnit + ")";
                     decimal ShopCarCount = decimal.Parse(PriceInfoList[i].ShopCarCount.ToString());
-                    decimal yf = PurchasingPriceCount * ShopCarCount;
-                    price.ShopCarCountMoney = yf.ToString("N3");
+                    decimal lineAmount = PurchasingPriceCount * ShopCarCount;
+                    price.ShopCarCountMoney = lineAmount.ToString("N3");
                 }
                 priceList.Add(price);
             }
@@ -136,7 +136,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     priceList = BingDing(dingList);
                     uiDataGridView1.DataSource = priceList;
                     //计算列数量
-                    int CountCount = 0;
+                    int quantityTotal = 0;
                     decimal  OrderCarCountMoneytotal = 0;
                     for (int i = 0; i < priceList.Count; i++)
                     {
@@ -144,7 +144,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                         // inside the parentheses must hold neither, and the quantity must be
                         // whole, or Convert.ToInt32 throws. The sum adds the quantities as shown,
                         // whatever unit each row is counted in.
-                        CountCount = CountCount + Convert.ToInt32(Regex.Replace(priceList[i].ShopCarCount, "[^\\d.\\d]", ""));
+                        quantityTotal = quantityTotal + Convert.ToInt32(Regex.Replace(priceList[i].ShopCarCount, "[^\\d.\\d]", ""));
                         // Parses back the N3 text built in BingDing, for example "1,234.500". This
                         // works because both steps use the same current culture.
                         OrderCarCountMoneytotal = OrderCarCountMoneytotal + decimal.Parse(priceList[i].ShopCarCountMoney);
@@ -158,7 +158,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     // The totals label sits under the unit-price column, and the two totals go
                     // under the quantity and amount columns.
                     uiDataGridViewFooter1["最小单位成本价"] = "合计：";
-                    uiDataGridViewFooter1["最终核对数量"] = CountCount.ToString();
+                    uiDataGridViewFooter1["最终核对数量"] = quantityTotal.ToString();
                     uiDataGridViewFooter1["金额(元)"] = OrderCarCountMoneytotal.ToString("N3");
                     this.uiDataGridViewFooter1.DataGridView = this.uiDataGridView1;
                     this.panel1.Visible = true;
@@ -181,11 +181,11 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     priceList = BingDing(sanList);
                     uiDataGridView2.DataSource = priceList;
                     //计算列数量
-                    int CountCount = 0;
+                    int quantityTotal = 0;
                     decimal OrderCarCountMoneytotal = 0;
                     for (int i = 0; i < priceList.Count; i++)
                     {
-                        CountCount = CountCount + Convert.ToInt32(Regex.Replace(priceList[i].ShopCarCount, "[^\\d.\\d]", ""));
+                        quantityTotal = quantityTotal + Convert.ToInt32(Regex.Replace(priceList[i].ShopCarCount, "[^\\d.\\d]", ""));
                         OrderCarCountMoneytotal = OrderCarCountMoneytotal + decimal.Parse(priceList[i].ShopCarCountMoney);
                     }
                     //数据绑定前清楚
@@ -195,7 +195,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     uiDataGridViewFooter2["包装规格"] = "";
                     uiDataGridViewFooter2["整件成本价"] = "";
                     uiDataGridViewFooter2["最小单位成本价"] = "合计：";
-                    uiDataGridViewFooter2["最终核对数量"] = CountCount.ToString();
+                    uiDataGridViewFooter2["最终核对数量"] = quantityTotal.ToString();
                     uiDataGridViewFooter2["金额(元)"] = OrderCarCountMoneytotal.ToString("N3");
                     this.uiDataGridViewFooter2.DataGridView = this.uiDataGridView2;
                     this.panel2.Visible = true;
@@ -218,11 +218,11 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     priceList = BingDing(liList);
                     uiDataGridView3.DataSource = priceList;
                     //计算列数量
-                    int CountCount = 0;
+                    int quantityTotal = 0;
                     decimal OrderCarCountMoneytotal = 0;
                     for (int i = 0; i < priceList.Count; i++)
                     {
-                        CountCount = CountCount + Convert.ToInt32(Regex.Replace(priceList[i].ShopCarCount, "[^\\d.\\d]", ""));
+                        quantityTotal = quantityTotal + Convert.ToInt32(Regex.Replace(priceList[i].ShopCarCount, "[^\\d.\\d]", ""));
                         OrderCarCountMoneytotal = OrderCarCountMoneytotal + decimal.Parse(priceList[i].ShopCarCountMoney);
                     }
                     //数据绑定前清楚
@@ -232,7 +232,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     uiDataGridViewFooter3["包装规格"] = "";
                     uiDataGridViewFooter3["整件成本价"] = "";
                     uiDataGridViewFooter3["最小单位成本价"] = "合计：";
-                    uiDataGridViewFooter3["最终核对数量"] = CountCount.ToString();
+                    uiDataGridViewFooter3["最终核对数量"] = quantityTotal.ToString();
                     uiDataGridViewFooter3["金额(元)"] = OrderCarCountMoneytotal.ToString("N3");
                     this.uiDataGridViewFooter3.DataGridView = this.uiDataGridView3;
                     this.panel3.Visible = true;
