@@ -138,26 +138,26 @@ namespace WindowsFormsApp1.SupplierOrderReject
         private void BrandList(int SupplierId)
         {
             this.ShowWaitForm("系统正在处理中，请稍候...");
-            string resultTest = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetBrandByCompanyId?SupplierId=" + SupplierId.ToString(), "", ModelServer.UserInfo.token);
+            string brandJson = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetBrandByCompanyId?SupplierId=" + SupplierId.ToString(), "", ModelServer.UserInfo.token);
 
             // For online orders (Type 1) the offline brand result is replaced by the online
             // endpoint's result. Both requests are sent.
             if (this.GetEditModel.Type == 1)
             {
                 // 供应商在线下单 获取品牌
-                resultTest = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetBrandByCompanyIdOnLine?CompanyId=" + SupplierId.ToString(), "", ModelServer.UserInfo.token);
+                brandJson = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetBrandByCompanyIdOnLine?CompanyId=" + SupplierId.ToString(), "", ModelServer.UserInfo.token);
             }
 
             try
             {
-                JObject resultTest2 = JObject.Parse(resultTest);
+                JObject brandResponse = JObject.Parse(brandJson);
                 // A parse error or a missing field jumps to the catch block, which only closes the
                 // wait form.
-                if (resultTest2["success"].ToString().ToLower() == "true")
+                if (brandResponse["success"].ToString().ToLower() == "true")
                 {
-                    if (resultTest2["result"].ToString() != "[]")
+                    if (brandResponse["result"].ToString() != "[]")
                     {
-                        JArray BrandList = JArray.Parse(resultTest2["result"].ToString());
+                        JArray BrandList = JArray.Parse(brandResponse["result"].ToString());
 
                         for (int i = 0; i < BrandList.Count; i++)
                         {
@@ -174,8 +174,8 @@ namespace WindowsFormsApp1.SupplierOrderReject
                             // so the height is 150. Because the value is whole, its ToString
                             // parses back as an int.
                             double countBrandList = BrandList.Count / 10 + 1;
-                            int H = int.Parse(countBrandList.ToString()) * 50;
-                            this.uiFlowLayoutPanel1.Height = H;
+                            int panelHeight = int.Parse(countBrandList.ToString()) * 50;
+                            this.uiFlowLayoutPanel1.Height = panelHeight;
                         }
                     }
                 }
@@ -194,21 +194,21 @@ namespace WindowsFormsApp1.SupplierOrderReject
 
             // 初始化购物车数据
             string SelectJson = "{\"data\": {\"id\": " + this.GetEditModel.ID + " }}"; // 传购物车表主表ID
-            string resultTest = Common.APIService.HttpPost("api/ResellerApp/PlaceAndOrder/GetUnCompletedOrderDetail", SelectJson, ModelServer.UserInfo.token);
+            string cartJson = Common.APIService.HttpPost("api/ResellerApp/PlaceAndOrder/GetUnCompletedOrderDetail", SelectJson, ModelServer.UserInfo.token);
             // Malformed cart data shows an error, but product loading below still runs with
             // whatever was read.
             try
             {
-                JObject resultTest2 = JObject.Parse(resultTest);
-                if (resultTest2["success"].ToString().ToLower() == "true")
+                JObject cartResponse = JObject.Parse(cartJson);
+                if (cartResponse["success"].ToString().ToLower() == "true")
                 {
                     this.productListInfo.Clear();
 
                     // An empty result array is skipped, so the cart stays empty rather than
                     // failing to parse.
-                    if (resultTest2["result"].ToString() != "[]")
+                    if (cartResponse["result"].ToString() != "[]")
                     {
-                        JArray GetshopCarInfoList = JArray.Parse(resultTest2["result"].ToString());
+                        JArray GetshopCarInfoList = JArray.Parse(cartResponse["result"].ToString());
                         for (int i = 0; i < GetshopCarInfoList.Count; i++)
                         {
                             GetResellerShoppingCartOutDto GetModel = new GetResellerShoppingCartOutDto();
@@ -237,11 +237,11 @@ namespace WindowsFormsApp1.SupplierOrderReject
             {
                 UIButton btn = this.settingBtn[i] as UIButton;
                 // The brand button badge shows how many saved cart lines belong to that brand.
-                var A = this.getResellerShoppingCartOutDtoList.Where(x => x.BrandId == int.Parse(btn.Name)).ToList().Count();
-                if (A > 0)
+                var savedLineCount = this.getResellerShoppingCartOutDtoList.Where(x => x.BrandId == int.Parse(btn.Name)).ToList().Count();
+                if (savedLineCount > 0)
                 {
                     btn.ShowTips = true;
-                    btn.TipsText = A.ToString();
+                    btn.TipsText = savedLineCount.ToString();
 
                     if (i == this.settingBtn.Count - 1)
                     {
@@ -259,40 +259,40 @@ namespace WindowsFormsApp1.SupplierOrderReject
             }
 
             string[] brandIdString = stringBuilder.ToString().Split(',');
-            Model.FListOKLeading_Out.ProductSelect selectModelTest = new Model.FListOKLeading_Out.ProductSelect();
-            Model.FListOKLeading_Out.ProductSelecttData TestProducts = new Model.FListOKLeading_Out.ProductSelecttData();
-            selectModelTest.BrandId = brandIdString;
+            Model.FListOKLeading_Out.ProductSelect productQuery = new Model.FListOKLeading_Out.ProductSelect();
+            Model.FListOKLeading_Out.ProductSelecttData productQueryData = new Model.FListOKLeading_Out.ProductSelecttData();
+            productQuery.BrandId = brandIdString;
             // 0 requests every packing type, because the saved cart can span all of them.
-            selectModelTest.PackingType = 0;    // 0-全部 1-定量 2-散装 3-礼盒装
-            TestProducts.data = selectModelTest;
-            string sendqresultTest = JsonConvert.SerializeObject(TestProducts);
-            string resultBodyModelTest = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetProductListALL", sendqresultTest, ModelServer.UserInfo.token);
+            productQuery.PackingType = 0;    // 0-全部 1-定量 2-散装 3-礼盒装
+            productQueryData.data = productQuery;
+            string productRequestJson = JsonConvert.SerializeObject(productQueryData);
+            string productJson = Common.APIService.HttpPost("api/ResellerApp/SalesmanStore/GetProductListALL", productRequestJson, ModelServer.UserInfo.token);
 
             // Online orders (Type 1) take their products from the quotation endpoint instead. The
             // supplier id is sent as both company and customer.
             if (this.GetEditModel.Type == 1)
             {
                 // 在线下单报价
-                sendqresultTest = "{ \"data\": {    \"companyID\":  " + this.GetEditModel.SupplierID + ",   \"customerID\": " + this.GetEditModel.SupplierID + ",   \"cooperationId\": 0  }}";
-                resultBodyModelTest = Common.APIService.HttpPost("/api/ResellerApp/QuotationInfoNews/QuotationInfoNewProductOrder", sendqresultTest, ModelServer.UserInfo.token);
+                productRequestJson = "{ \"data\": {    \"companyID\":  " + this.GetEditModel.SupplierID + ",   \"customerID\": " + this.GetEditModel.SupplierID + ",   \"cooperationId\": 0  }}";
+                productJson = Common.APIService.HttpPost("/api/ResellerApp/QuotationInfoNews/QuotationInfoNewProductOrder", productRequestJson, ModelServer.UserInfo.token);
             }
 
-            JObject resultTest1 = JObject.Parse(resultBodyModelTest);
-            if (resultTest1["success"].ToString().ToLower() == "true")
+            JObject productResponse = JObject.Parse(productJson);
+            if (productResponse["success"].ToString().ToLower() == "true")
             {
-                if (resultTest1["result"].ToString() != "[]")
+                if (productResponse["result"].ToString() != "[]")
                 {
-                    JArray _ProductList = JArray.Parse(resultTest1["result"].ToString());
+                    JArray _ProductList = JArray.Parse(productResponse["result"].ToString());
 
                     for (int i = 0; i < _ProductList.Count; i++)
                     {
                         ResellerShoppingCart resellerShoppingCart = new ResellerShoppingCart();
                         // Only products already in the saved cart are copied into the working
                         // cart. The rest of the catalogue is ignored here.
-                        var AX = this.getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(_ProductList[i]["productId"].ToString())).ToList();
-                        if (AX.Count > 0)
+                        var savedLines = this.getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(_ProductList[i]["productId"].ToString())).ToList();
+                        if (savedLines.Count > 0)
                         {
-                            resellerShoppingCart.ID = AX[0].Id; // 产品唯一表示
+                            resellerShoppingCart.ID = savedLines[0].Id; // 产品唯一表示
                             resellerShoppingCart.ProductId = int.Parse(_ProductList[i]["productId"].ToString()); // 产品ID
                             resellerShoppingCart.BrandId = int.Parse(_ProductList[i]["brandId"].ToString());
                             resellerShoppingCart.ProductCode = _ProductList[i]["productBarCode"].ToString(); // 产品条码
@@ -313,20 +313,20 @@ namespace WindowsFormsApp1.SupplierOrderReject
                             resellerShoppingCart.MinUnit = _ProductList[i]["minUnit"].ToString(); // 小单位
                             resellerShoppingCart.StepLength = decimal.Parse(_ProductList[i]["stepLength"].ToString()); // 大转小基数
                             resellerShoppingCart.Price = decimal.Parse(_ProductList[i]["purchasingPrice"].ToString()); // 该价格为: 大单位 1.0 = 5.0小单位的价格
-                            resellerShoppingCart.InitialShopCarCount = AX[0].InitialShopCarCount; // 订货数量 大单位数量 该数值不等于0， 表示之前有选中过
-                            resellerShoppingCart.CheckedShopCarCount = AX[0].CheckedShopCarCount; // 大单位数量CheckedQuantity
+                            resellerShoppingCart.InitialShopCarCount = savedLines[0].InitialShopCarCount; // 订货数量 大单位数量 该数值不等于0， 表示之前有选中过
+                            resellerShoppingCart.CheckedShopCarCount = savedLines[0].CheckedShopCarCount; // 大单位数量CheckedQuantity
                             // A saved ShopCarCount of 0 falls back to the initial count, so an
                             // item never shows an empty quantity.
-                            if (AX[0].ShopCarCount != 0)
+                            if (savedLines[0].ShopCarCount != 0)
                             {
-                                resellerShoppingCart.ShopCarCount = AX[0].ShopCarCount; // 小单位数量Quantity
+                                resellerShoppingCart.ShopCarCount = savedLines[0].ShopCarCount; // 小单位数量Quantity
                             }
                             else
                             {
-                                resellerShoppingCart.ShopCarCount = AX[0].InitialShopCarCount; // 修改服务端保存后的数量。
+                                resellerShoppingCart.ShopCarCount = savedLines[0].InitialShopCarCount; // 修改服务端保存后的数量。
                             }
 
-                            resellerShoppingCart.IsChecked = AX[0].IsChecked; // Need
+                            resellerShoppingCart.IsChecked = savedLines[0].IsChecked; // Need
                             resellerShoppingCart.SupplierId = this.GetEditModel.SupplierID; // 供应商
                             resellerShoppingCart.PurchaserId = 0;
                             resellerShoppingCart.CreatorId = 0;
@@ -355,35 +355,35 @@ namespace WindowsFormsApp1.SupplierOrderReject
             try
             {
                 // 绑定商品基本信息
-                ProductSelecttData TestProductss = new ProductSelecttData();
-                ProductSelect selectModelTest = new ProductSelect();
-                string sendqresultTest = string.Empty;
-                string resultBodyModelTest = string.Empty;
-                selectModelTest.companyId = this.GetEditModel.SupplierID;
-                selectModelTest.brandId = int.Parse(brandId);
-                selectModelTest.productTypeThreeId = 0;
-                selectModelTest.productTitle = "";
-                TestProductss.data = selectModelTest;
-                sendqresultTest = JsonConvert.SerializeObject(TestProductss);
-                resultBodyModelTest = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetOffLineSaleProductList ", sendqresultTest, ModelServer.UserInfo.token);
+                ProductSelecttData productQueryData = new ProductSelecttData();
+                ProductSelect productQuery = new ProductSelect();
+                string productRequestJson = string.Empty;
+                string productJson = string.Empty;
+                productQuery.companyId = this.GetEditModel.SupplierID;
+                productQuery.brandId = int.Parse(brandId);
+                productQuery.productTypeThreeId = 0;
+                productQuery.productTitle = "";
+                productQueryData.data = productQuery;
+                productRequestJson = JsonConvert.SerializeObject(productQueryData);
+                productJson = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetOffLineSaleProductList ", productRequestJson, ModelServer.UserInfo.token);
 
                 if (this.GetEditModel.Type == 1)
                 {
                     // 在线下单报价
-                    sendqresultTest = "{ \"data\": {    \"companyID\": " + this.GetEditModel.SupplierID + ",   \"customerID\": " + this.GetEditModel.SupplierID + ",   \"cooperationId\":0 ,\"brandID\":  " + brandId + "}}";
-                    resultBodyModelTest = Common.APIService.HttpPost("/api/ResellerApp/QuotationInfoNews/QuotationInfoNewProductBrandOrder", sendqresultTest, ModelServer.UserInfo.token);
+                    productRequestJson = "{ \"data\": {    \"companyID\": " + this.GetEditModel.SupplierID + ",   \"customerID\": " + this.GetEditModel.SupplierID + ",   \"cooperationId\":0 ,\"brandID\":  " + brandId + "}}";
+                    productJson = Common.APIService.HttpPost("/api/ResellerApp/QuotationInfoNews/QuotationInfoNewProductBrandOrder", productRequestJson, ModelServer.UserInfo.token);
                 }
 
                 try
                 {
-                    JObject resultTest1 = JObject.Parse(resultBodyModelTest);
-                    if (resultTest1["success"].ToString().ToLower() == "true")
+                    JObject productResponse = JObject.Parse(productJson);
+                    if (productResponse["success"].ToString().ToLower() == "true")
                     {
                         this.productListInfo.Clear();
                         this.productShowsList = new List<Model.ResellerShoppingCartMainOK.ProductShow>();
-                        if (resultTest1["result"].ToString() != "[]")
+                        if (productResponse["result"].ToString() != "[]")
                         {
-                            JArray _ProductList = JArray.Parse(resultTest1["result"].ToString());
+                            JArray _ProductList = JArray.Parse(productResponse["result"].ToString());
 
                             for (int i = 0; i < _ProductList.Count; i++)
                             {
@@ -437,15 +437,15 @@ namespace WindowsFormsApp1.SupplierOrderReject
 
                                 // This only matches products the user already has in the working
                                 // cart. Others show blank amounts.
-                                var A = this.resellerShoppingCartList.Where(x => x.ProductId == model.ProductId).ToList();
-                                if (A.Count > 0)
+                                var cartLines = this.resellerShoppingCartList.Where(x => x.ProductId == model.ProductId).ToList();
+                                if (cartLines.Count > 0)
                                 {
                                     // A count of 0 means the product was never entered, so the
                                     // entered-data columns stay blank.
-                                    if (A[0].InitialShopCarCount.ToString() != "0")
+                                    if (cartLines[0].InitialShopCarCount.ToString() != "0")
                                     {
                                         // 初始录入值更新
-                                        model.initialShopCarCount = A[0].InitialShopCarCount.ToString() + "(" + model.MaxUnit + ")";
+                                        model.initialShopCarCount = cartLines[0].InitialShopCarCount.ToString() + "(" + model.MaxUnit + ")";
 
                                         // When the purchasing unit is the large unit, the amount
                                         // uses the whole-unit price. Otherwise it uses the
@@ -454,49 +454,49 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         // 180.000 against 15.000.
                                         if (_ProductList[i]["purchasingUnit"].ToString() == _ProductList[i]["maxUnit"].ToString())
                                         {
-                                            model.initialShopCarCountMoney = (A[0].InitialShopCarCount * decimal.Parse(_ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
+                                            model.initialShopCarCountMoney = (cartLines[0].InitialShopCarCount * decimal.Parse(_ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
                                         }
                                         else
                                         {
-                                            model.initialShopCarCountMoney = (A[0].InitialShopCarCount * decimal.Parse(AVGPrice.ToString())).ToString("N3");
+                                            model.initialShopCarCountMoney = (cartLines[0].InitialShopCarCount * decimal.Parse(AVGPrice.ToString())).ToString("N3");
                                         }
                                     }
 
                                     // A non-zero ShopCarCount (the server-side edited quantity)
                                     // takes priority. The initially entered count is only used
                                     // when ShopCarCount is 0.
-                                    if (A[0].ShopCarCount.ToString() != "0")
+                                    if (cartLines[0].ShopCarCount.ToString() != "0")
                                     {
                                         // 大单位数量
-                                        model.Num = A[0].ShopCarCount.ToString();
+                                        model.Num = cartLines[0].ShopCarCount.ToString();
                                         if (_ProductList[i]["purchasingUnit"].ToString() == _ProductList[i]["maxUnit"].ToString())
                                         {
-                                            model.Money = (A[0].ShopCarCount * decimal.Parse(_ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
+                                            model.Money = (cartLines[0].ShopCarCount * decimal.Parse(_ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
                                         }
                                         else
                                         {
-                                            model.Money = (A[0].ShopCarCount * decimal.Parse(AVGPrice.ToString())).ToString("N3");
+                                            model.Money = (cartLines[0].ShopCarCount * decimal.Parse(AVGPrice.ToString())).ToString("N3");
                                         }
                                     }
                                     else
                                     {
                                         // 初始录入值更新
-                                        model.Num = A[0].InitialShopCarCount.ToString();
+                                        model.Num = cartLines[0].InitialShopCarCount.ToString();
                                         if (_ProductList[i]["purchasingUnit"].ToString() == _ProductList[i]["maxUnit"].ToString())
                                         {
-                                            model.Money = (A[0].InitialShopCarCount * decimal.Parse(_ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
+                                            model.Money = (cartLines[0].InitialShopCarCount * decimal.Parse(_ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
                                         }
                                         else
                                         {
-                                            model.Money = (A[0].InitialShopCarCount * decimal.Parse(AVGPrice.ToString())).ToString("N3");
+                                            model.Money = (cartLines[0].InitialShopCarCount * decimal.Parse(AVGPrice.ToString())).ToString("N3");
                                         }
                                     }
 
                                     ResellerShoppingCart resellerShoppingCart = new ResellerShoppingCart();
-                                    var AX = this.getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(_ProductList[i]["productId"].ToString())).ToList();
-                                    if (AX.Count > 0)
+                                    var savedLines = this.getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(_ProductList[i]["productId"].ToString())).ToList();
+                                    if (savedLines.Count > 0)
                                     {
-                                        resellerShoppingCart.ID = AX[0].Id; // 产品唯一表示
+                                        resellerShoppingCart.ID = savedLines[0].Id; // 产品唯一表示
                                         resellerShoppingCart.ProductId = int.Parse(_ProductList[i]["productId"].ToString()); // 产品ID
                                         resellerShoppingCart.BrandId = int.Parse(_ProductList[i]["brandId"].ToString());
                                         resellerShoppingCart.ProductName = _ProductList[i]["productName"].ToString(); // 产品名称
@@ -513,9 +513,9 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         resellerShoppingCart.Price = decimal.Parse(_ProductList[i]["purchasingPrice"].ToString()); // 该价格为: 大单位 1.0 = 5.0小单位的价格
                                         // The quantities come from the working cart, so one typed
                                         // this session survives the reload.
-                                        resellerShoppingCart.InitialShopCarCount = A[0].InitialShopCarCount; // 订货数量 大单位数量 该数值不等于0， 表示之前有选中过
-                                        resellerShoppingCart.CheckedShopCarCount = A[0].CheckedShopCarCount; // 大单位数量CheckedQuantity
-                                        resellerShoppingCart.ShopCarCount = A[0].ShopCarCount; // 小单位数量Quantity
+                                        resellerShoppingCart.InitialShopCarCount = cartLines[0].InitialShopCarCount; // 订货数量 大单位数量 该数值不等于0， 表示之前有选中过
+                                        resellerShoppingCart.CheckedShopCarCount = cartLines[0].CheckedShopCarCount; // 大单位数量CheckedQuantity
+                                        resellerShoppingCart.ShopCarCount = cartLines[0].ShopCarCount; // 小单位数量Quantity
 
                                         resellerShoppingCart.IsChecked = false; // Need
                                         resellerShoppingCart.SupplierId = this.GetEditModel.SupplierID; // 供应商
@@ -556,8 +556,8 @@ namespace WindowsFormsApp1.SupplierOrderReject
 
                             if (this.GetEditModel.ID != 0)
                             {
-                                var B = this.getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(this.dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString())).ToList();
-                                if (B.Count > 0)
+                                var rowSavedLines = this.getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(this.dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString())).ToList();
+                                if (rowSavedLines.Count > 0)
                                 {
                                 }
                                 else
@@ -595,11 +595,11 @@ namespace WindowsFormsApp1.SupplierOrderReject
             for (int i = 0; i < this.settingBtn.Count; i++)
             {
                 UIButton btn = this.settingBtn[i] as UIButton;
-                var A = this.resellerShoppingCartList.Where(x => x.BrandId == int.Parse(btn.Name)).ToList().Count();
-                if (A > 0)
+                var cartLineCount = this.resellerShoppingCartList.Where(x => x.BrandId == int.Parse(btn.Name)).ToList().Count();
+                if (cartLineCount > 0)
                 {
                     btn.ShowTips = true;
-                    btn.TipsText = A.ToString();
+                    btn.TipsText = cartLineCount.ToString();
                 }
                 else
                 {
@@ -638,8 +638,8 @@ namespace WindowsFormsApp1.SupplierOrderReject
             else
             {
                 this.dgv_Conveyancer.DataBindings.Clear();
-                var itemsSource1 = this.productShowsList.Where(x => x.ProductBarCode.Contains(this.uiTextBox1.Text) || x.ProductName.Contains(this.uiTextBox1.Text)).ToList();
-                this.dgv_Conveyancer.DataSource = new BindingList<Model.ResellerShoppingCartMainOK.ProductShow>(itemsSource1);
+                var matchingProducts = this.productShowsList.Where(x => x.ProductBarCode.Contains(this.uiTextBox1.Text) || x.ProductName.Contains(this.uiTextBox1.Text)).ToList();
+                this.dgv_Conveyancer.DataSource = new BindingList<Model.ResellerShoppingCartMainOK.ProductShow>(matchingProducts);
             }
 
             for (int i = 0; i < this.dgv_Conveyancer.Rows.Count; i++)
@@ -699,10 +699,10 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                 // The saved line id is reused when the product was already in the
                                 // server cart, so saving updates that line instead of adding a new
                                 // one.
-                                var productListInfos2 = this.getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(ID)).ToList();
-                                if (productListInfos2.Count > 0)
+                                var savedLines = this.getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(ID)).ToList();
+                                if (savedLines.Count > 0)
                                 {
-                                    resellerShoppingCart.ID = productListInfos2[0].Id; // 产品唯一表示
+                                    resellerShoppingCart.ID = savedLines[0].Id; // 产品唯一表示
                                 }
 
                                 resellerShoppingCart.ProductId = productListInfos[0].productId; // 产品ID
@@ -824,13 +824,13 @@ namespace WindowsFormsApp1.SupplierOrderReject
                     string ID = dgv.Rows[e.RowIndex].Cells["ProductId"].Value.ToString();
                     if (ColumnsName.ToString().Contains("录入数据") == true)
                     {
-                        string ryValue = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                        string enteredValue = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                         // Everything except digits and dots is stripped, so "3(箱)" becomes "3"
                         // before it is copied into the input column.
-                        ryValue = Regex.Replace(ryValue, @"[^\d.\d]", "");
+                        enteredValue = Regex.Replace(enteredValue, @"[^\d.\d]", "");
                         // The entered-data column (7) plus 2 is the Num column (9), so the earlier
                         // entry is copied there and focus moves to it.
-                        this.dgv_Conveyancer.CurrentRow.Cells[e.ColumnIndex + 2].Value = ryValue; // 3
+                        this.dgv_Conveyancer.CurrentRow.Cells[e.ColumnIndex + 2].Value = enteredValue; // 3
                         this.dgv_Conveyancer.CurrentCell = this.dgv_Conveyancer.Rows[e.RowIndex].Cells[e.ColumnIndex + 2];
                     }
                 }
