@@ -145,18 +145,18 @@ namespace WindowsFormsApp1.Storehouse
             // The wait form is hidden in both the catch block and after it. Every exit path
             // therefore closes it.
             this.ShowWaitForm("系统正在处理中，请稍候...");
-            var result2 = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetBrandByCompanyId?SupplierId=" + SupplierId.ToString(), "", ModelServer.UserInfo.token);
+            var brandJson = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetBrandByCompanyId?SupplierId=" + SupplierId.ToString(), "", ModelServer.UserInfo.token);
             try
             {
-                Newtonsoft.Json.Linq.JObject dsInfo2 = Newtonsoft.Json.Linq.JObject.Parse(result2);
+                Newtonsoft.Json.Linq.JObject brandResponse = Newtonsoft.Json.Linq.JObject.Parse(brandJson);
 
-                if (dsInfo2["success"].ToString().ToLower() == "true")
+                if (brandResponse["success"].ToString().ToLower() == "true")
                 {
                     // An empty result array skips button creation entirely, and the brand id stays
                     // "".
-                    if (dsInfo2["result"].ToString() != "[]")
+                    if (brandResponse["result"].ToString() != "[]")
                     {
-                        Newtonsoft.Json.Linq.JArray BrandOutDto = Newtonsoft.Json.Linq.JArray.Parse(dsInfo2["result"].ToString());
+                        Newtonsoft.Json.Linq.JArray BrandOutDto = Newtonsoft.Json.Linq.JArray.Parse(brandResponse["result"].ToString());
 
                         for (int i = 0; i < BrandOutDto.Count; i++)
                         {
@@ -177,9 +177,9 @@ namespace WindowsFormsApp1.Storehouse
 
                             // size always holds a whole number, so its string form parses as an
                             // int.
-                            int H = int.Parse(size.ToString()) * 50;
+                            int panelHeight = int.Parse(size.ToString()) * 50;
 
-                            uiFlowLayoutPanel1.Height = H; // 动态高度
+                            uiFlowLayoutPanel1.Height = panelHeight; // 动态高度
                         }
                     }
                 }
@@ -207,18 +207,18 @@ namespace WindowsFormsApp1.Storehouse
                                 "    \"purchaserId\": 0  " +
                                 "}}";
 
-            var result2 = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetResellerShoppingCart ", jsonString, ModelServer.UserInfo.token);
+            var cartJson = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetResellerShoppingCart ", jsonString, ModelServer.UserInfo.token);
            
             try
             {
-                Newtonsoft.Json.Linq.JObject dsInfo2 = Newtonsoft.Json.Linq.JObject.Parse(result2);
+                Newtonsoft.Json.Linq.JObject cartResponse = Newtonsoft.Json.Linq.JObject.Parse(cartJson);
 
-                if (dsInfo2["success"].ToString().ToLower() == "true")
+                if (cartResponse["success"].ToString().ToLower() == "true")
                 {
                     productListInfo.Clear();
-                    if (dsInfo2["result"].ToString() != "[]")
+                    if (cartResponse["result"].ToString() != "[]")
                     {
-                        Newtonsoft.Json.Linq.JArray ProductList = Newtonsoft.Json.Linq.JArray.Parse(dsInfo2["result"].ToString());
+                        Newtonsoft.Json.Linq.JArray ProductList = Newtonsoft.Json.Linq.JArray.Parse(cartResponse["result"].ToString());
 
                         for (int o = 0; o < ProductList.Count; o++)
                         {
@@ -285,31 +285,31 @@ namespace WindowsFormsApp1.Storehouse
 
             try
             {
-                Model.Supplier.ProductSelecttData selectModel = new Model.Supplier.ProductSelecttData();
+                Model.Supplier.ProductSelecttData productQueryData = new Model.Supplier.ProductSelecttData();
 
-                Model.Supplier.ProductSelect model2 = new Model.Supplier.ProductSelect();
+                Model.Supplier.ProductSelect productQuery = new Model.Supplier.ProductSelect();
 
                 // companyId takes the supplier id, and an empty title with type id 0 asks for the
                 // brand's whole list.
-                model2.companyId = GetSupplierOut.SupplierId;
+                productQuery.companyId = GetSupplierOut.SupplierId;
 
-                model2.brandId = int.Parse(brandId);
+                productQuery.brandId = int.Parse(brandId);
 
-                model2.productTypeThreeId = 0;
+                productQuery.productTypeThreeId = 0;
 
-                model2.productTitle = "";
+                productQuery.productTitle = "";
 
-                selectModel.data = model2;
+                productQueryData.data = productQuery;
 
-                string dataModel = Newtonsoft.Json.JsonConvert.SerializeObject(selectModel);
+                string productRequestJson = Newtonsoft.Json.JsonConvert.SerializeObject(productQueryData);
 
-                var result = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetOffLineSaleProductList ", dataModel, ModelServer.UserInfo.token);
+                var result = Common.APIService.HttpPost("api/ResellerApp/OffLine/GetOffLineSaleProductList ", productRequestJson, ModelServer.UserInfo.token);
                
                 try
                 {
-                    Newtonsoft.Json.Linq.JObject dsInfo2 = Newtonsoft.Json.Linq.JObject.Parse(result);
+                    Newtonsoft.Json.Linq.JObject productResponse = Newtonsoft.Json.Linq.JObject.Parse(result);
 
-                    if (dsInfo2["success"].ToString().ToLower() == "true")
+                    if (productResponse["success"].ToString().ToLower() == "true")
                     {
                         // Both lists are cleared only after a successful response. A failed call
                         // leaves the previous brand's products in place.
@@ -317,9 +317,9 @@ namespace WindowsFormsApp1.Storehouse
 
                         productShowsList.Clear();
                         
-                        if (dsInfo2["result"].ToString() != "[]")
+                        if (productResponse["result"].ToString() != "[]")
                         {
-                            Newtonsoft.Json.Linq.JArray ProductList = Newtonsoft.Json.Linq.JArray.Parse(dsInfo2["result"].ToString());
+                            Newtonsoft.Json.Linq.JArray ProductList = Newtonsoft.Json.Linq.JArray.Parse(productResponse["result"].ToString());
 
                             for (int i = 0; i < ProductList.Count; i++)
                             {
@@ -376,17 +376,17 @@ namespace WindowsFormsApp1.Storehouse
 
                                 // Only the first matching cart entry is used. A quantity whose
                                 // text is "0" is left blank in the grid.
-                                var json2 = getResellerShoppingCartOutDtoList.Where(x => x.productId == model.ProductId);
+                                var savedLines = getResellerShoppingCartOutDtoList.Where(x => x.productId == model.ProductId);
 
-                                if(json2.ToList().Count > 0)
+                                if(savedLines.ToList().Count > 0)
                                 {
-                                    if(json2.ToList()[0].InitialShopCarCount.ToString() != "0")
+                                    if(savedLines.ToList()[0].InitialShopCarCount.ToString() != "0")
                                     {
-                                        model.initialShopCarCount = json2.ToList()[0].InitialShopCarCount.ToString();
+                                        model.initialShopCarCount = savedLines.ToList()[0].InitialShopCarCount.ToString();
                                     }
-                                    if (json2.ToList()[0].CheckedShopCarCount.ToString() != "0")
+                                    if (savedLines.ToList()[0].CheckedShopCarCount.ToString() != "0")
                                     {
-                                        model.Num = json2.ToList()[0].CheckedShopCarCount.ToString();
+                                        model.Num = savedLines.ToList()[0].CheckedShopCarCount.ToString();
                                     }
 
                                     var localEntry = resellerShoppingCartList.FirstOrDefault(j => j.ProductId == model.ProductId);
@@ -399,37 +399,37 @@ namespace WindowsFormsApp1.Storehouse
                                     // cart once, even when their packing type is not the one
                                     // shown, so a quantity typed since then is kept. The brand
                                     // counts therefore cover all packing types.
-                                    Model.Supplier.ResellerShoppingCart model5 = new Model.Supplier.ResellerShoppingCart();
+                                    Model.Supplier.ResellerShoppingCart cartEntry = new Model.Supplier.ResellerShoppingCart();
 
-                                    var json3 = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(ProductList[i]["productId"].ToString()));
+                                    var savedLinesById = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(ProductList[i]["productId"].ToString()));
 
-                                    if (json3.ToList().Count > 0 && localEntry == null)
+                                    if (savedLinesById.ToList().Count > 0 && localEntry == null)
                                     {
-                                        model5.ID = json3.ToList()[0].Id;
-                                        model5.ProductId = int.Parse(ProductList[i]["productId"].ToString());
-                                        model5.BrandId = int.Parse(ProductList[i]["brandId"].ToString());
-                                        model5.ProductName = ProductList[i]["productName"].ToString();
-                                        model5.Specification = ProductList[i]["specification"].ToString();
-                                        model5.SellUnit = ProductList[i]["purchasingUnit"].ToString();
-                                        model5.MaxUnit = ProductList[i]["purchasingUnit"].ToString();
-                                        model5.MinUnit = ProductList[i]["minUnit"].ToString();
-                                        model5.StepLength = decimal.Parse(ProductList[i]["stepLength"].ToString());
-                                        model5.Price = decimal.Parse(ProductList[i]["purchasingPrice"].ToString());
-                                        model5.InitialShopCarCount = json3.ToList()[0].InitialShopCarCount;
-                                        model5.CheckedShopCarCount = json3.ToList()[0].CheckedShopCarCount;
-                                        model5.ShopCarCount = json3.ToList()[0].ShopCarCount;
-                                        model5.IsChecked = json3.ToList()[0].IsChecked;
-                                        model5.SupplierId = GetSupplierOut.SupplierId;
-                                        model5.PurchaserId = 0;
-                                        model5.CreatorId = 0;
-                                        model5.CreateTime = DateTime.Now;
-                                        model5.Remark = "";
-                                        model5.IsGift = 0;
-                                        model5.PackingType = int.Parse(ProductList[i]["packingType"].ToString());
+                                        cartEntry.ID = savedLinesById.ToList()[0].Id;
+                                        cartEntry.ProductId = int.Parse(ProductList[i]["productId"].ToString());
+                                        cartEntry.BrandId = int.Parse(ProductList[i]["brandId"].ToString());
+                                        cartEntry.ProductName = ProductList[i]["productName"].ToString();
+                                        cartEntry.Specification = ProductList[i]["specification"].ToString();
+                                        cartEntry.SellUnit = ProductList[i]["purchasingUnit"].ToString();
+                                        cartEntry.MaxUnit = ProductList[i]["purchasingUnit"].ToString();
+                                        cartEntry.MinUnit = ProductList[i]["minUnit"].ToString();
+                                        cartEntry.StepLength = decimal.Parse(ProductList[i]["stepLength"].ToString());
+                                        cartEntry.Price = decimal.Parse(ProductList[i]["purchasingPrice"].ToString());
+                                        cartEntry.InitialShopCarCount = savedLinesById.ToList()[0].InitialShopCarCount;
+                                        cartEntry.CheckedShopCarCount = savedLinesById.ToList()[0].CheckedShopCarCount;
+                                        cartEntry.ShopCarCount = savedLinesById.ToList()[0].ShopCarCount;
+                                        cartEntry.IsChecked = savedLinesById.ToList()[0].IsChecked;
+                                        cartEntry.SupplierId = GetSupplierOut.SupplierId;
+                                        cartEntry.PurchaserId = 0;
+                                        cartEntry.CreatorId = 0;
+                                        cartEntry.CreateTime = DateTime.Now;
+                                        cartEntry.Remark = "";
+                                        cartEntry.IsGift = 0;
+                                        cartEntry.PackingType = int.Parse(ProductList[i]["packingType"].ToString());
                                         // Removing before adding keeps at most one local cart
                                         // entry per product id.
                                         resellerShoppingCartList.RemoveAll(j => j.ProductId == int.Parse(ProductList[i]["productId"].ToString()));
-                                        resellerShoppingCartList.Add(model5);
+                                        resellerShoppingCartList.Add(cartEntry);
                                     }
 
                                    
@@ -464,9 +464,9 @@ namespace WindowsFormsApp1.Storehouse
                             // can be changed.
                             if (GetSupplierOut.Edit == 1)
                             {
-                                var json2 = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(this.dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString())).ToList();
+                                var savedLines = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(this.dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString())).ToList();
 
-                                if (json2.Count > 0)
+                                if (savedLines.Count > 0)
                                 {
                                 }
                                 else
@@ -555,9 +555,9 @@ namespace WindowsFormsApp1.Storehouse
             {
                 this.dgv_Conveyancer.DataBindings.Clear();
 
-                var json2 = productShowsList.Where(x => x.ProductBarCode.Contains(uiTextBox1.Text) || x.ProductName.Contains(uiTextBox1.Text));
+                var matchingProducts = productShowsList.Where(x => x.ProductBarCode.Contains(uiTextBox1.Text) || x.ProductName.Contains(uiTextBox1.Text));
 
-                this.dgv_Conveyancer.DataSource = new BindingList<Model.Storehouse.ProductShow>(json2.ToList());
+                this.dgv_Conveyancer.DataSource = new BindingList<Model.Storehouse.ProductShow>(matchingProducts.ToList());
 
             }
 
@@ -570,9 +570,9 @@ namespace WindowsFormsApp1.Storehouse
 
                 if (GetSupplierOut.Edit == 1)
                 {
-                    var json2 = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(this.dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString())).ToList();                   
+                    var savedLines = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(this.dgv_Conveyancer.Rows[i].Cells["ProductId"].Value.ToString())).ToList();                   
 
-                    if (json2.Count > 0)
+                    if (savedLines.Count > 0)
                     {
 
                     }
@@ -640,31 +640,31 @@ namespace WindowsFormsApp1.Storehouse
                             {
                                 // The entry is built from productListInfo, which holds only the
                                 // current brand's products.
-                                var json3 = productListInfo.Where(x => x.productId == int.Parse(ID)).ToList();
+                                var matchingProducts = productListInfo.Where(x => x.productId == int.Parse(ID)).ToList();
 
-                                if (json3.Count > 0)
+                                if (matchingProducts.Count > 0)
                                 {
                                     Model.Supplier.ResellerShoppingCart model = new Model.Supplier.ResellerShoppingCart();
 
-                                    var json2 = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(ID)).ToList();
+                                    var savedLines = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(ID)).ToList();
 
                                     // The server cart id and clerk count are kept when they exist,
                                     // so saving updates that row instead of adding one.
-                                    if (json2.Count > 0)
+                                    if (savedLines.Count > 0)
                                     {
-                                        model.ID = json2[0].Id;
-                                        model.InitialShopCarCount = json2[0].InitialShopCarCount;
+                                        model.ID = savedLines[0].Id;
+                                        model.InitialShopCarCount = savedLines[0].InitialShopCarCount;
                                     }
 
-                                    model.ProductId = json3[0].productId;
-                                    model.BrandId = json3[0].BrandId;
-                                    model.ProductName = json3[0].ProductName;
-                                    model.Specification = json3[0].Specification;
-                                    model.SellUnit = json3[0].PurchasingUnit;
-                                    model.MaxUnit = json3[0].PurchasingUnit;
-                                    model.MinUnit = json3[0].MinUnit;
-                                    model.StepLength = json3[0].StepLength;
-                                    model.Price = json3[0].PurchasingPrice;
+                                    model.ProductId = matchingProducts[0].productId;
+                                    model.BrandId = matchingProducts[0].BrandId;
+                                    model.ProductName = matchingProducts[0].ProductName;
+                                    model.Specification = matchingProducts[0].Specification;
+                                    model.SellUnit = matchingProducts[0].PurchasingUnit;
+                                    model.MaxUnit = matchingProducts[0].PurchasingUnit;
+                                    model.MinUnit = matchingProducts[0].MinUnit;
+                                    model.StepLength = matchingProducts[0].StepLength;
+                                    model.Price = matchingProducts[0].PurchasingPrice;
                                     // decimal.Parse throws on text such as "1.2.3". The empty
                                     // catch then leaves the cart unchanged.
                                     model.CheckedShopCarCount = decimal.Parse(Num);
@@ -723,8 +723,8 @@ namespace WindowsFormsApp1.Storehouse
         private void dgv_Conveyancer_MouseClick(object sender, MouseEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            DataGridViewRow P = GetClickedRow(dgv, e.Y);
-            if (P == null)
+            DataGridViewRow clickedRow = GetClickedRow(dgv, e.Y);
+            if (clickedRow == null)
             {
                 uiLabel27.Focus();
             }
