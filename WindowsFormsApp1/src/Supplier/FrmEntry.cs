@@ -45,13 +45,13 @@ namespace WindowsFormsApp1.Supplier
             {
                 this.Text = "新增";
             }
-            DataGridViewTextBoxColumn dgtb1 = new DataGridViewTextBoxColumn();
-            dgtb1.Name = "ProductId";
-            dgtb1.DataPropertyName = "ProductId";
-            dgtb1.HeaderText = "ID";
-            dgtb1.Width = 50;
-            dgtb1.Visible = false;
-            dgv_Conveyancer.Columns.Add(dgtb1);
+            DataGridViewTextBoxColumn productIdColumn = new DataGridViewTextBoxColumn();
+            productIdColumn.Name = "ProductId";
+            productIdColumn.DataPropertyName = "ProductId";
+            productIdColumn.HeaderText = "ID";
+            productIdColumn.Width = 50;
+            productIdColumn.Visible = false;
+            dgv_Conveyancer.Columns.Add(productIdColumn);
 
             dgv_Conveyancer.AddColumn("商品条码", "ProductBarCode", 100, DataGridViewContentAlignment.MiddleCenter);
             dgv_Conveyancer.AddColumn("商品名称", "ProductName", 100, DataGridViewContentAlignment.MiddleCenter);
@@ -59,20 +59,20 @@ namespace WindowsFormsApp1.Supplier
             dgv_Conveyancer.AddColumn("包装规格", "StepLength", 100, DataGridViewContentAlignment.MiddleCenter);
             dgv_Conveyancer.AddColumn("整件成本价", "PurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter);
             dgv_Conveyancer.AddColumn("最小单位成本价", "MinPurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter);
-            DataGridViewTextBoxColumn dgtb7 = new DataGridViewTextBoxColumn();
-            dgtb7.Name = "Num";
-            dgtb7.DataPropertyName = "Num";
-            dgtb7.HeaderText = "输入下单数量";
-            dgtb7.Width = 60;
-            dgv_Conveyancer.Columns.Add(dgtb7);
-            DataGridViewTextBoxColumn dgtb2 = new DataGridViewTextBoxColumn();
-            dgtb2.Name = "MaxUnit";
-            dgtb2.DataPropertyName = "MaxUnit";
-            dgtb2.HeaderText = "单位";
-            dgtb2.Width = 50;
-            dgtb2.ReadOnly = true;
-            dgtb2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv_Conveyancer.Columns.Add(dgtb2);
+            DataGridViewTextBoxColumn numColumn = new DataGridViewTextBoxColumn();
+            numColumn.Name = "Num";
+            numColumn.DataPropertyName = "Num";
+            numColumn.HeaderText = "输入下单数量";
+            numColumn.Width = 60;
+            dgv_Conveyancer.Columns.Add(numColumn);
+            DataGridViewTextBoxColumn maxUnitColumn = new DataGridViewTextBoxColumn();
+            maxUnitColumn.Name = "MaxUnit";
+            maxUnitColumn.DataPropertyName = "MaxUnit";
+            maxUnitColumn.HeaderText = "单位";
+            maxUnitColumn.Width = 50;
+            maxUnitColumn.ReadOnly = true;
+            maxUnitColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv_Conveyancer.Columns.Add(maxUnitColumn);
 
             dgv_Conveyancer.AddColumn("金额(元)", "Money", 100, DataGridViewContentAlignment.MiddleCenter);
             dgv_Conveyancer.AddColumn("当前库存", "QuantityUnit", 100, DataGridViewContentAlignment.MiddleCenter);
@@ -183,9 +183,9 @@ namespace WindowsFormsApp1.Supplier
 
                             // One row of 50 px for every 10 brands, rounded up by one. 9 brands
                             // give 50, 10 give 100, 25 give 150.
-                            var ddd = _BrandList.Count / 10 + 1;
-                            int aa = (int.Parse(ddd.ToString()) * 50);
-                            uiFlowLayoutPanel1.Height = aa;
+                            var brandRows = _BrandList.Count / 10 + 1;
+                            int panelHeight = (int.Parse(brandRows.ToString()) * 50);
+                            uiFlowLayoutPanel1.Height = panelHeight;
                         }
                        
                     }
@@ -456,16 +456,16 @@ namespace WindowsFormsApp1.Supplier
                                 productShow.QuantityUnit = _ProductList[i]["quantity"].ToString() + _ProductList[i]["productUnit"].ToString();
 
                                 //判断是否有购物车
-                                List<ResellerShoppingCart> resellerShoppingCartList1= resellerShoppingCartList.Where(x => x.ProductId == productShow.ProductId).ToList();
+                                List<ResellerShoppingCart> cartLines= resellerShoppingCartList.Where(x => x.ProductId == productShow.ProductId).ToList();
 
                                 // A quantity already in the local cart is restored into the row,
                                 // whether it was entered this session or loaded on edit. Money
                                 // here is quantity × case price, with no unit conversion and no N3
                                 // format, unlike CellLeave.
-                                if (resellerShoppingCartList1.Count > 0)
+                                if (cartLines.Count > 0)
                                 {
-                                    productShow.Num = resellerShoppingCartList1[0].InitialShopCarCount.ToString();
-                                    productShow.Money = (resellerShoppingCartList1[0].InitialShopCarCount * decimal.Parse(_ProductList[i]["purchasingPrice"].ToString())).ToString();
+                                    productShow.Num = cartLines[0].InitialShopCarCount.ToString();
+                                    productShow.Money = (cartLines[0].InitialShopCarCount * decimal.Parse(_ProductList[i]["purchasingPrice"].ToString())).ToString();
 
                                     //默认购物车信息
                                     ResellerShoppingCart resellerShoppingCart = new ResellerShoppingCart();
@@ -491,7 +491,7 @@ namespace WindowsFormsApp1.Supplier
                                         resellerShoppingCart.MinUnit = _ProductList[i]["minUnit"].ToString();
                                         resellerShoppingCart.StepLength = decimal.Parse(_ProductList[i]["stepLength"].ToString());
                                         resellerShoppingCart.Price = decimal.Parse(_ProductList[i]["purchasingPrice"].ToString());
-                                        resellerShoppingCart.InitialShopCarCount = resellerShoppingCartList1[0].InitialShopCarCount;
+                                        resellerShoppingCart.InitialShopCarCount = cartLines[0].InitialShopCarCount;
                                         resellerShoppingCart.CheckedShopCarCount = getResellerShoppingCartOutDtos[0].CheckedShopCarCount;
                                         resellerShoppingCart.ShopCarCount = getResellerShoppingCartOutDtos[0].ShopCarCount;
                                         resellerShoppingCart.IsChecked = false;
@@ -803,8 +803,8 @@ namespace WindowsFormsApp1.Supplier
             {
                 if (dgv.Rows[top].Visible == true)
                 {
-                    Rectangle recta = dgv.GetRowDisplayRectangle(top, true);
-                    if (recta.Top <= mouseY && mouseY < recta.Bottom)
+                    Rectangle rowRect = dgv.GetRowDisplayRectangle(top, true);
+                    if (rowRect.Top <= mouseY && mouseY < rowRect.Bottom)
                         return dgv.Rows[top];
                     // don't increment rows unless visible
                     i++;
