@@ -23,7 +23,7 @@ namespace WindowsFormsApp1.DuiBi
     /// </summary>
     public class FrmList : UIPage
     {
-        private DataTable DT;
+        private DataTable importedTable;
         private UIPanel uiPanel2;
         private UISymbolButton uiSymbolButton2;
         private UIComboBox uiComboBox1;
@@ -187,21 +187,21 @@ namespace WindowsFormsApp1.DuiBi
         {
             // Reset before the dialog, so a cancelled selection leaves an empty table and the
             // confirm button falls through to its warning.
-            DT = new DataTable();
+            importedTable = new DataTable();
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = "Excel 工作簿(*.xlsx)|*.xlsx|Excel 97-2003 工作簿(*.xls)|*.xls";
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string upload = openFileDialog.FileName;
-                // DT is null when the extension is neither .xlsx nor .xls or the file cannot be
+                // importedTable is null when the extension is neither .xlsx nor .xls or the file cannot be
                 // read, and the catch below handles that.
-                DT = ImportToTable(upload);
+                importedTable = ImportToTable(upload);
                 try
                 {
-                    if (DT.Rows.Count > 0)
+                    if (importedTable.Rows.Count > 0)
                     {
-                        uiLabel6.Text = "总条数：" + DT.Rows.Count.ToString();
+                        uiLabel6.Text = "总条数：" + importedTable.Rows.Count.ToString();
                         uiSymbolButton1.Enabled = true;
                     }
                     else
@@ -230,20 +230,20 @@ namespace WindowsFormsApp1.DuiBi
                 return;
             }
 
-            if (DT.Rows.Count > 0)
+            if (importedTable.Rows.Count > 0)
             {
                 try
                 {
                     ProductNamesList productNames = new ProductNamesList();//创建对象
-                    List<ProductName> productNamess = new List<ProductName>();
+                    List<ProductName> nameEntries = new List<ProductName>();
 
-                    for (int i = 0; i < DT.Rows.Count; i++)
+                    for (int i = 0; i < importedTable.Rows.Count; i++)
                     {
                         ProductName productName = new ProductName();
                         // The import sheet needs a header cell named 商品全名. A missing column throws
                         // into the outer catch, before the wait form is shown.
-                        productName.Name = DT.Rows[i]["商品全名"].ToString();
-                        productNamess.Add(productName);
+                        productName.Name = importedTable.Rows[i]["商品全名"].ToString();
+                        nameEntries.Add(productName);
 
                     }
 
@@ -251,14 +251,14 @@ namespace WindowsFormsApp1.DuiBi
                     // the outer catch with no wait form to hide.
                     ShowWaitForm("系统正在处理中，请稍候...");
 
-                    productNames.productNames = productNamess;
+                    productNames.productNames = nameEntries;
                     // Serialized as {"data":{"BanrID":5,"productNames":[{"Name":"..."}]}} for
                     // brand 5, with property names exactly as declared.
                     productNames.BanrID = int.Parse(uiComboBox1.SelectedValue.ToString());
 
-                    ProductNamesData productNamess1 = new ProductNamesData();
-                    productNamess1.data = productNames;
-                    var dataParam = JsonConvert.SerializeObject(productNamess1); //转Json
+                    ProductNamesData requestData = new ProductNamesData();
+                    requestData.data = productNames;
+                    var dataParam = JsonConvert.SerializeObject(requestData); //转Json
                     var response = APIService.HttpPost("/api/ResellerApp/OffLine/ProductNameDuiBi", dataParam, UserInfo.token);
                     // Hidden before any dialog below is shown. The later calls repeat it
                     // harmlessly.
@@ -289,9 +289,9 @@ namespace WindowsFormsApp1.DuiBi
                                     ws.Cells[2, 4].Value = "商品全名";
 
                                     // Starts at 1 and is incremented before use, so the first
-                                    // record lands on sheet row xxxx+1 = 3, under the title row 1
+                                    // record lands on sheet row rowIndex+1 = 3, under the title row 1
                                     // and the header row 2.
-                                    int xxxx = 1;
+                                    int rowIndex = 1;
                                     for (int i = 0; i < data.Count; i++)
                                     {
                                         // Single quotes are doubled to escape the DataTable.Select
@@ -299,13 +299,13 @@ namespace WindowsFormsApp1.DuiBi
                                         // matching row is used. A returned name with no exact
                                         // match in 商品全名 makes row[0] throw, which the catch below
                                         // reports as a data error.
-                                        DataRow[] row = DT.Select("商品全名='" + data[i]["name"].ToString().Replace("'", "''") + "'");
-                                        xxxx++;
+                                        DataRow[] row = importedTable.Select("商品全名='" + data[i]["name"].ToString().Replace("'", "''") + "'");
+                                        rowIndex++;
 
-                                        ws.Cells[xxxx + 1, 1].Value = row[0]["行号"].ToString();
-                                        ws.Cells[xxxx + 1, 2].Value = row[0]["商品编号"].ToString();
-                                        ws.Cells[xxxx + 1, 3].Value = row[0]["单位关系"].ToString();
-                                        ws.Cells[xxxx + 1, 4].Value = row[0]["商品全名"].ToString();
+                                        ws.Cells[rowIndex + 1, 1].Value = row[0]["行号"].ToString();
+                                        ws.Cells[rowIndex + 1, 2].Value = row[0]["商品编号"].ToString();
+                                        ws.Cells[rowIndex + 1, 3].Value = row[0]["单位关系"].ToString();
+                                        ws.Cells[rowIndex + 1, 4].Value = row[0]["商品全名"].ToString();
 
 
                                     }
@@ -335,7 +335,7 @@ namespace WindowsFormsApp1.DuiBi
                                         }
                                         HideWaitForm();
                                         ShowSuccessTip("导出完成 - 成功", 1000, true);
-                                        productNamess = new List<ProductName>();
+                                        nameEntries = new List<ProductName>();
                                         return;
 
                                     }
