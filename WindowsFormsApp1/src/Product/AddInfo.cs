@@ -212,16 +212,16 @@ namespace WindowsFormsApp1.Product
             // down.
             ds = productOne.GetList(1, "CompanyId in (0," + ModelServer.UserInfo.CompanyId + ")", " TypeId desc ");
             // "0" is sent when no local row exists yet.
-            string TypeIdn = "0";
+            string lastTypeId = "0";
             if (ds.Tables[0].Rows.Count > 0)
             {
-                TypeIdn = ds.Tables[0].Rows[0]["TypeId"].ToString();
+                lastTypeId = ds.Tables[0].Rows[0]["TypeId"].ToString();
             }
-            string getoneRet = APIService.GetFunction("api/Common/Sys/GetProductTypeOneID/" + TypeIdn + "?CompanyId=" + ModelServer.UserInfo.CompanyId, "");
+            string typesJson = APIService.GetFunction("api/Common/Sys/GetProductTypeOneID/" + lastTypeId + "?CompanyId=" + ModelServer.UserInfo.CompanyId, "");
             // An empty reply skips the refresh without any message.
-            if (!string.IsNullOrEmpty(getoneRet))
+            if (!string.IsNullOrEmpty(typesJson))
             {
-                JObject jsonObject = JObject.Parse(getoneRet);
+                JObject jsonObject = JObject.Parse(typesJson);
                 // A JSON boolean converts to "True", so it is lowered before the compare.
                 if (jsonObject["success"].ToString().ToLower() == "true")
                 {
@@ -254,15 +254,15 @@ namespace WindowsFormsApp1.Product
             DAL.ProductTwo productTwo = new DAL.ProductTwo();
             DataSet ds = new DataSet();
             ds = productTwo.GetList(1, "CompanyId in (0," + ModelServer.UserInfo.CompanyId + ")", " TypeId desc ");
-            string TypeIdn = "0";
+            string lastTypeId = "0";
             if (ds.Tables[0].Rows.Count > 0)
             {
-                TypeIdn = ds.Tables[0].Rows[0]["TypeId"].ToString();
+                lastTypeId = ds.Tables[0].Rows[0]["TypeId"].ToString();
             }
-            string getoneRet = APIService.GetFunction("api/Common/Sys/GetProductTypeTwoID/" + TypeIdn + "?CompanyId=" + ModelServer.UserInfo.CompanyId, "");
-            if (!string.IsNullOrEmpty(getoneRet))
+            string typesJson = APIService.GetFunction("api/Common/Sys/GetProductTypeTwoID/" + lastTypeId + "?CompanyId=" + ModelServer.UserInfo.CompanyId, "");
+            if (!string.IsNullOrEmpty(typesJson))
             {
-                JObject jsonObject = JObject.Parse(getoneRet);
+                JObject jsonObject = JObject.Parse(typesJson);
                 if (jsonObject["success"].ToString().ToLower() == "true")
                 {
                     if (jsonObject["result"].ToString() != "[]")
@@ -290,15 +290,15 @@ namespace WindowsFormsApp1.Product
             DAL.ProductThree productThree = new DAL.ProductThree();
             DataSet ds = new DataSet();
             ds = productThree.GetList(1, "CompanyId in (0," + ModelServer.UserInfo.CompanyId + ")", " TypeId desc ");
-            string TypeIdn = "0";
+            string lastTypeId = "0";
             if (ds.Tables[0].Rows.Count > 0)
             {
-                TypeIdn = ds.Tables[0].Rows[0]["TypeId"].ToString();
+                lastTypeId = ds.Tables[0].Rows[0]["TypeId"].ToString();
             }
-            string getoneRet = APIService.GetFunction("api/Common/Sys/GetProductTypeThreeID/" + TypeIdn + "?CompanyId=" + ModelServer.UserInfo.CompanyId, "");
-            if (!string.IsNullOrEmpty(getoneRet))
+            string typesJson = APIService.GetFunction("api/Common/Sys/GetProductTypeThreeID/" + lastTypeId + "?CompanyId=" + ModelServer.UserInfo.CompanyId, "");
+            if (!string.IsNullOrEmpty(typesJson))
             {
-                JObject jsonObject = JObject.Parse(getoneRet);
+                JObject jsonObject = JObject.Parse(typesJson);
                 if (jsonObject["success"].ToString().ToLower() == "true")
                 {
                     if (jsonObject["result"].ToString() != "[]")
