@@ -60,50 +60,50 @@ namespace WindowsFormsApp1.Product.Price
             // CompanyList returns.
             this.ShowWaitForm("系统正在处理中，请稍候...");
 
-            var ToPushOn = Common.APIService.HttpGet("/api/ResellerApp/Product/GetProductModel/" + ProductID.ToString(), ModelServer.UserInfo.token);
-            Newtonsoft.Json.Linq.JObject models = Newtonsoft.Json.Linq.JObject.Parse(ToPushOn);
-            if (models["success"].ToString().ToLower() == "true")
+            var productJson = Common.APIService.HttpGet("/api/ResellerApp/Product/GetProductModel/" + ProductID.ToString(), ModelServer.UserInfo.token);
+            Newtonsoft.Json.Linq.JObject productResponse = Newtonsoft.Json.Linq.JObject.Parse(productJson);
+            if (productResponse["success"].ToString().ToLower() == "true")
             {
                 // A result of "[]" leaves _ProductInfo with its default values, and every derived
                 // price below is then computed from zeros.
-                if (models["result"].ToString() != "[]")
+                if (productResponse["result"].ToString() != "[]")
                 {
-                    Newtonsoft.Json.Linq.JObject modellis = Newtonsoft.Json.Linq.JObject.Parse(models["result"].ToString());
+                    Newtonsoft.Json.Linq.JObject productData = Newtonsoft.Json.Linq.JObject.Parse(productResponse["result"].ToString());
 
-                    _ProductInfo.ID = int.Parse(modellis["id"].ToString());
-                    _ProductInfo.CompanyId = int.Parse(modellis["companyId"].ToString());
-                    _ProductInfo.BrandId = int.Parse(modellis["brandId"].ToString());
-                    _ProductInfo.ProductName = modellis["productName"].ToString();
-                    _ProductInfo.ProductTypeOneId = int.Parse(modellis["productTypeOneId"].ToString());
-                    _ProductInfo.ProductTypeTwoId = int.Parse(modellis["productTypeTwoId"].ToString());
-                    _ProductInfo.ProductTypeThreeId = int.Parse(modellis["productTypeThreeId"].ToString());
+                    _ProductInfo.ID = int.Parse(productData["id"].ToString());
+                    _ProductInfo.CompanyId = int.Parse(productData["companyId"].ToString());
+                    _ProductInfo.BrandId = int.Parse(productData["brandId"].ToString());
+                    _ProductInfo.ProductName = productData["productName"].ToString();
+                    _ProductInfo.ProductTypeOneId = int.Parse(productData["productTypeOneId"].ToString());
+                    _ProductInfo.ProductTypeTwoId = int.Parse(productData["productTypeTwoId"].ToString());
+                    _ProductInfo.ProductTypeThreeId = int.Parse(productData["productTypeThreeId"].ToString());
                     // PurchasingPrice goes through int.Parse, so the server value must be
                     // whole-number text or the constructor throws.
-                    _ProductInfo.PurchasingPrice = int.Parse(modellis["purchasingPrice"].ToString());
-                    _ProductInfo.PurchasingUnit = modellis["purchasingUnit"].ToString();
-                    _ProductInfo.MinUnit = modellis["minUnit"].ToString();
-                    _ProductInfo.StepLength = decimal.Parse(modellis["stepLength"].ToString());
-                    _ProductInfo.ProductBarCode = modellis["productBarCode"].ToString();
-                    _ProductInfo.QualityDays = int.Parse(modellis["qualityDays"].ToString());
+                    _ProductInfo.PurchasingPrice = int.Parse(productData["purchasingPrice"].ToString());
+                    _ProductInfo.PurchasingUnit = productData["purchasingUnit"].ToString();
+                    _ProductInfo.MinUnit = productData["minUnit"].ToString();
+                    _ProductInfo.StepLength = decimal.Parse(productData["stepLength"].ToString());
+                    _ProductInfo.ProductBarCode = productData["productBarCode"].ToString();
+                    _ProductInfo.QualityDays = int.Parse(productData["qualityDays"].ToString());
                     // A packingType other than "1", "2" or "3" leaves PackingType at its default.
-                    if (modellis["packingType"].ToString() == "1")
+                    if (productData["packingType"].ToString() == "1")
                     {
                         _ProductInfo.PackingType = Model.Packing.Pack;
                     }
-                    if (modellis["packingType"].ToString() == "2")
+                    if (productData["packingType"].ToString() == "2")
                     {
                         _ProductInfo.PackingType = Model.Packing.Filling;
                     }
-                    if (modellis["packingType"].ToString() == "3")
+                    if (productData["packingType"].ToString() == "3")
                     {
                         _ProductInfo.PackingType = Model.Packing.GiftBox;
                     }
-                    _ProductInfo.Specification = modellis["specification"].ToString();
-                    _ProductInfo.ProvisionalPrice = decimal.Parse(modellis["provisionalPrice"].ToString());
-                    _ProductInfo.RetailPrice = decimal.Parse(modellis["retailPrice"].ToString());
-                    _ProductInfo.ProductType = int.Parse(modellis["productType"].ToString());
-                    _ProductInfo.IsFoundry = int.Parse(modellis["isFoundry"].ToString());
-                    _ProductInfo.FoundryCompanyID = int.Parse(modellis["foundryCompanyID"].ToString());
+                    _ProductInfo.Specification = productData["specification"].ToString();
+                    _ProductInfo.ProvisionalPrice = decimal.Parse(productData["provisionalPrice"].ToString());
+                    _ProductInfo.RetailPrice = decimal.Parse(productData["retailPrice"].ToString());
+                    _ProductInfo.ProductType = int.Parse(productData["productType"].ToString());
+                    _ProductInfo.IsFoundry = int.Parse(productData["isFoundry"].ToString());
+                    _ProductInfo.FoundryCompanyID = int.Parse(productData["foundryCompanyID"].ToString());
                 }
             }
 
@@ -227,8 +227,8 @@ namespace WindowsFormsApp1.Product.Price
                                 // For example, 100 / 12 = 8.333. A StepLength of 0 would throw
                                 // DivideByZeroException, which is caught below and leaves the grid
                                 // unbound.
-                                var minmax = _ProductInfo.PurchasingPrice / _ProductInfo.StepLength;
-                                productShow.MinPurchasingPrice = minmax.ToString("N3") + "元/" + _ProductInfo.MinUnit;
+                                var unitCost = _ProductInfo.PurchasingPrice / _ProductInfo.StepLength;
+                                productShow.MinPurchasingPrice = unitCost.ToString("N3") + "元/" + _ProductInfo.MinUnit;
                                 // ProvisionalPrice is per smallest unit, so the package reference
                                 // price is that unit price times StepLength.
                                 var maxprice = _ProductInfo.ProvisionalPrice * _ProductInfo.StepLength;
@@ -257,43 +257,43 @@ namespace WindowsFormsApp1.Product.Price
 
         private void CheckBoxBtand(string ID, string NameText, bool restult)
         {
-            UICheckBox uiC = new UICheckBox();
-            uiC.Name = ID;
-            uiC.Text = NameText;
-            uiC.Width = 240;
+            UICheckBox shopCheckBox = new UICheckBox();
+            shopCheckBox.Name = ID;
+            shopCheckBox.Text = NameText;
+            shopCheckBox.Width = 240;
             if (restult)
             {
-                uiC.Checked = true;
+                shopCheckBox.Checked = true;
             }
-            uiC.Click += CheckBox_Click;
-            uiFlowLayoutPanel1.Add(uiC);
+            shopCheckBox.Click += CheckBox_Click;
+            uiFlowLayoutPanel1.Add(shopCheckBox);
         }
 
         private void CheckBox_Click(object sender, EventArgs e)
         {
-            UICheckBox uiC = (UICheckBox)sender;
-            string Id = uiC.Name;
-            string Name = uiC.Text;
+            UICheckBox shopCheckBox = (UICheckBox)sender;
+            string Id = shopCheckBox.Name;
+            string Name = shopCheckBox.Text;
 
-            if (uiC.Checked)
+            if (shopCheckBox.Checked)
             {        //当checkbox为选中状态时
                 // Ticking a shop adds a fresh row with empty prices and 0% margins. Any price
                 // previously typed for that shop is not restored.
-                var onlyone = PriceShopListOutputList.Where(x => x.ID == int.Parse(Id) && x.ShopName == Name).FirstOrDefault();
-                if (onlyone != null)
+                var matchedShop = PriceShopListOutputList.Where(x => x.ID == int.Parse(Id) && x.ShopName == Name).FirstOrDefault();
+                if (matchedShop != null)
                 {
                     Dto.ProductShow productShow = new Dto.ProductShow();
-                    productShow.ShopID = onlyone.ID;
-                    productShow.ShopName = onlyone.ShopName;
-                    productShow.CTypes = onlyone.CTypes;
+                    productShow.ShopID = matchedShop.ID;
+                    productShow.ShopName = matchedShop.ShopName;
+                    productShow.CTypes = matchedShop.CTypes;
                     productShow.ProductId = _ProductInfo.ID;
                     productShow.ProductBarCode = _ProductInfo.ProductBarCode;
                     productShow.ProductName = _ProductInfo.ProductName;
                     productShow.Specification = _ProductInfo.Specification;
                     productShow.StepLength = _ProductInfo.StepLength.ToString() + _ProductInfo.MinUnit + "/" + _ProductInfo.PurchasingUnit;
                     productShow.PurchasingPrice = _ProductInfo.PurchasingPrice.ToString("N3") + "元/" + _ProductInfo.PurchasingUnit;
-                    var minmax = _ProductInfo.PurchasingPrice / _ProductInfo.StepLength;
-                    productShow.MinPurchasingPrice = minmax.ToString("N3") + "元/" + _ProductInfo.MinUnit;
+                    var unitCost = _ProductInfo.PurchasingPrice / _ProductInfo.StepLength;
+                    productShow.MinPurchasingPrice = unitCost.ToString("N3") + "元/" + _ProductInfo.MinUnit;
                     var maxprice = _ProductInfo.ProvisionalPrice * _ProductInfo.StepLength;
                     productShow.MaxProvisionalPrice = maxprice.ToString("N3") + "元/" + _ProductInfo.PurchasingUnit;
                     productShow.MinProvisionalPrice = _ProductInfo.ProvisionalPrice.ToString("N3") + "元/" + _ProductInfo.MinUnit;
@@ -577,10 +577,10 @@ namespace WindowsFormsApp1.Product.Price
             {
                 if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
-                    string k = dgv.Columns[e.ColumnIndex].Name;
+                    string columnName = dgv.Columns[e.ColumnIndex].Name;
                     // The column is matched by a substring of the header text. This only works if
                     // AddColumn uses that text as the column Name.
-                    if (k.ToString().Contains("整件销售基准价"))
+                    if (columnName.ToString().Contains("整件销售基准价"))
                     {
                         var Num = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                         // The pattern keeps only digits and dots. For example, "12.500元/箱" becomes
@@ -598,7 +598,7 @@ namespace WindowsFormsApp1.Product.Price
                         dgv_Conveyancer.Rows[e.RowIndex].Cells[11].Style.BackColor = Color.FromArgb(220, 236, 255);
                         dgv_Conveyancer.Rows[e.RowIndex].Cells[11].ReadOnly = true;
                     }
-                    if (k.ToString().Contains("最小单位销售基准价"))
+                    if (columnName.ToString().Contains("最小单位销售基准价"))
                     {
                         var Num = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                         Num = System.Text.RegularExpressions.Regex.Replace(Num, @"[^\d.\d]", "");
