@@ -99,10 +99,10 @@ namespace WindowsFormsApp1.QuotedPrice
             {
                 uiFlowLayoutPanel1.Clear();
 
-                string p = "{  \"data\": {    \"fullName\": \"\"  }}";
+                string requestJson = "{  \"data\": {    \"fullName\": \"\"  }}";
 
                 var HttpPostResult = APIService.HttpPost("/api/ResellerApp/SuperManagement/GetCompanyAccountList"
-                    , p, ModelServer.UserInfo.token);
+                    , requestJson, ModelServer.UserInfo.token);
 
                 JObject HttpPostResultJson = JObject.Parse(HttpPostResult);
 
@@ -154,19 +154,19 @@ namespace WindowsFormsApp1.QuotedPrice
                     JArray arrJson = JArray.Parse(HttpPostResultJson["result"].ToString());
                     for (int i = 0; i < arrJson.Count; i++)
                     {
-                        JArray tip = JArray.Parse(arrJson[i]["reviewContent"].ToString());
+                        JArray reviewers = JArray.Parse(arrJson[i]["reviewContent"].ToString());
 
-                        if (tip.Count > 0)
+                        if (reviewers.Count > 0)
                         {
                             uiLabel2.Text = "开始";
-                            for (int t = 0; t < tip.Count; t++)
+                            for (int t = 0; t < reviewers.Count; t++)
                             {
-                                PeopleModel p = new PeopleModel();
-                                p.Id = tip[t]["Id"].ToString();
-                                p.Name = tip[t]["Name"].ToString();
-                                PeopleModelList.Add(p);
+                                PeopleModel reviewer = new PeopleModel();
+                                reviewer.Id = reviewers[t]["Id"].ToString();
+                                reviewer.Name = reviewers[t]["Name"].ToString();
+                                PeopleModelList.Add(reviewer);
 
-                                uiLabel2.Text += " → " + tip[t]["Name"].ToString();
+                                uiLabel2.Text += " → " + reviewers[t]["Name"].ToString();
                             }
                             uiLabel2.Text += " → 结束";
                         }
