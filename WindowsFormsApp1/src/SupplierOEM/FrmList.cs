@@ -37,12 +37,12 @@ namespace WindowsFormsApp1.SupplierOEM
                 // field while the grid keeps the previous binding.
                 OrderProductListOEMOutput = new List<OrderProductListOEMOutput>();
                 var data = new OrderProductListOEMInputData();
-                var da = new OrderProductListOEMInput();
+                var searchInput = new OrderProductListOEMInput();
                 // The request always asks for OEM products (IsFoundry = 1); CompanyId is left at
                 // 0.
-                da.IsFoundry = 1;
-                da.Keyword = keywords;
-                data.data = da;
+                searchInput.IsFoundry = 1;
+                searchInput.Keyword = keywords;
+                data.data = searchInput;
                 string postData = JsonConvert.SerializeObject(data);
                 string result = Common.APIService.HttpPost("api/ResellerApp/ProductOwnInfo/OrderProductListOEM", postData, ModelServer.UserInfo.token);
 
@@ -152,7 +152,7 @@ namespace WindowsFormsApp1.SupplierOEM
                     string ID = dgv_Conveyancer.Rows[e.RowIndex].Cells["ID"].Value.ToString();//索引
                     // Reads the clicked cell itself, so only a click on the link column can match
                     // "新增" or "编辑".
-                    string Names = dgv_Conveyancer.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                    string actionText = dgv_Conveyancer.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                     Supplier.SupplierId = int.Parse(ID);
                     Supplier.SupplierName = dgv_Conveyancer.Rows[e.RowIndex].Cells["companyName"].Value.ToString();
 
@@ -162,24 +162,24 @@ namespace WindowsFormsApp1.SupplierOEM
 
 
 
-                    if (Names == "新增" || Names == "编辑")
+                    if (actionText == "新增" || actionText == "编辑")
                     {
 
                         // With purchase approval on, an approval workflow must exist first; an
                         // empty review list shows an error instead of opening a form.
                         if(Supplier.PurchaseApprove)
                         {
-                            var results = Common.APIService.HttpGet("/api/ResellerApp/OrderReviews/GetOrderReviewList", ModelServer.UserInfo.token);
+                            var reviewJson = Common.APIService.HttpGet("/api/ResellerApp/OrderReviews/GetOrderReviewList", ModelServer.UserInfo.token);
 
 
 
-                            JObject obj2 = JObject.Parse(results);
+                            JObject reviewResponse = JObject.Parse(reviewJson);
 
-                            if (obj2["success"].ToString().ToLower() == "true")
+                            if (reviewResponse["success"].ToString().ToLower() == "true")
                             {
 
 
-                                if (obj2["result"].ToString() != "[]")
+                                if (reviewResponse["result"].ToString() != "[]")
                                 {
 
 
@@ -211,7 +211,7 @@ namespace WindowsFormsApp1.SupplierOEM
                                     }
                                     else
                                     {
-                                        Supplier.Edit = Names == "编辑" ? 1 : 0;
+                                        Supplier.Edit = actionText == "编辑" ? 1 : 0;
                                         var frm = new FrmEntry(Supplier);
                                         frm.ShowDialog();
                                         if (frm.DialogResult == DialogResult.OK)
