@@ -148,14 +148,14 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                 ShowWaitForm("系统正在处理中，请稍候...");
                 // Only packing types 1, 2 and 3 get a grid. Items of any other type are not shown,
                 // but they are still sent on submit because the whole cart list is posted.
-                var list = resellerShoppingCartList.Where(x => x.PackingType == 1).ToList();
-                if (list.Count > 0)
+                var fixedPackItems = resellerShoppingCartList.Where(x => x.PackingType == 1).ToList();
+                if (fixedPackItems.Count > 0)
                 {
 
                     uiDataGridView1.DataBindings.Clear();
 
                     List<Price> pricelist = new List<Price>();
-                    pricelist = BingDing(list);
+                    pricelist = BingDing(fixedPackItems);
                     uiDataGridView1.DataSource = pricelist;
                     int count = 0;
                     decimal money = 0;
@@ -188,8 +188,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                     uiPanel1.Visible = true;
                     // The height is 25 px per row plus 70 px for the header and footer. Example: 4
                     // rows gives 170 px. The third group adds 80 instead of 70.
-                    int g = list.Count * 25 + 70;
-                    uiPanel1.Height = g;
+                    int panelHeight = fixedPackItems.Count * 25 + 70;
+                    uiPanel1.Height = panelHeight;
 
                 }
                 else
@@ -199,14 +199,14 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                 }
 
 
-                var list2 = resellerShoppingCartList.Where(x => x.PackingType == 2).ToList();
-                if (list2.Count > 0)
+                var bulkItems = resellerShoppingCartList.Where(x => x.PackingType == 2).ToList();
+                if (bulkItems.Count > 0)
                 {
 
                     uiDataGridView2.DataBindings.Clear();
 
                     List<Price> pricelist = new List<Price>();
-                    pricelist = BingDing(list2);
+                    pricelist = BingDing(bulkItems);
                     uiDataGridView2.DataSource = pricelist;
                     int count = 0;
                     decimal money = 0;
@@ -230,8 +230,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                     uiDataGridViewFooter2.DataGridView = uiDataGridView2;
                     panel2.Visible = true;
                     uiPanel2.Visible = true;
-                    int g = list2.Count * 25 + 70;
-                    uiPanel2.Height = g;
+                    int panelHeight = bulkItems.Count * 25 + 70;
+                    uiPanel2.Height = panelHeight;
 
                 }
                 else
@@ -240,14 +240,14 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                     uiPanel2.Visible = false;
                 }
 
-                var list3 = resellerShoppingCartList.Where(x => x.PackingType == 3).ToList();
-                if (list3.Count > 0)
+                var giftBoxItems = resellerShoppingCartList.Where(x => x.PackingType == 3).ToList();
+                if (giftBoxItems.Count > 0)
                 {
 
                     uiDataGridView3.DataBindings.Clear();
 
                     List<Price> pricelist = new List<Price>();
-                    pricelist = BingDing(list3);
+                    pricelist = BingDing(giftBoxItems);
                     uiDataGridView3.DataSource = pricelist;
                     int count = 0;
                     decimal money = 0;
@@ -271,8 +271,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                     uiDataGridViewFooter3.DataGridView = uiDataGridView3;
                     panel3.Visible = true;
                     uiPanel3.Visible = true;
-                    int g = list3.Count * 25 + 80;
-                    uiPanel3.Height = g;
+                    int panelHeight = giftBoxItems.Count * 25 + 80;
+                    uiPanel3.Height = panelHeight;
 
                 }
                 else
@@ -323,8 +323,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                 {
                     if (jObject["result"].ToString() != "[]")
                     {
-                        JObject jObject1 = JObject.Parse(jObject["result"].ToString());
-                        if (jObject1["states"].ToString().ToLower() == "true")
+                        JObject saveResult = JObject.Parse(jObject["result"].ToString());
+                        if (saveResult["states"].ToString().ToLower() == "true")
                         {
                             // DialogResult is set before the dialog so that the caller sees OK
                             // once this form closes.
@@ -337,7 +337,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMain
                         {
                             HideWaitForm();
 
-                            ShowErrorDialog(jObject1["tips"].ToString());
+                            ShowErrorDialog(saveResult["tips"].ToString());
                         }
                     }
                     else
