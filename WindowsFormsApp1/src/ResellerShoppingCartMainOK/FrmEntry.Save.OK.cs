@@ -142,18 +142,18 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
             try
             {
 
-                string a = uiTextBox15.Text;
-                double b = double.Parse(uiTextBox15.Text);
-                if (b >= 0 && b <= 100)
+                string prepaidPercentText = uiTextBox15.Text;
+                double prepaidPercent = double.Parse(uiTextBox15.Text);
+                if (prepaidPercent >= 0 && prepaidPercent <= 100)
                 {
-                    double a1 = 100 - b;
-                    uiTextBox25.Text = a1.ToString();
+                    double remainingPercent = 100 - prepaidPercent;
+                    uiTextBox25.Text = remainingPercent.ToString();
                     // The double goes through its string form, so the decimal holds the digits the
                     // double prints rather than a binary-rounding tail.
-                    decimal DD = decimal.Parse(b.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    uiTextBox24.Text = DD.ToString("N3");
-                    decimal A1 = decimal.Parse(a1.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    uiTextBox26.Text = A1.ToString("N3");
+                    decimal prepaidAmount = decimal.Parse(prepaidPercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    uiTextBox24.Text = prepaidAmount.ToString("N3");
+                    decimal remainingAmount = decimal.Parse(remainingPercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    uiTextBox26.Text = remainingAmount.ToString("N3");
                 }
                 else
                 {
@@ -179,15 +179,15 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         {
             try
             {
-                double b = double.Parse(uiTextBox25.Text);
-                if (b >= 0 && b <= 100)
+                double remainingPercent = double.Parse(uiTextBox25.Text);
+                if (remainingPercent >= 0 && remainingPercent <= 100)
                 {
-                    double a1 = 100 - b;
-                    uiTextBox15.Text = a1.ToString();
-                    decimal DD = decimal.Parse(a1.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    uiTextBox24.Text = DD.ToString("N3");
-                    decimal A1 = decimal.Parse(b.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    uiTextBox26.Text = A1.ToString("N3");
+                    double prepaidPercent = 100 - remainingPercent;
+                    uiTextBox15.Text = prepaidPercent.ToString();
+                    decimal prepaidAmount = decimal.Parse(prepaidPercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    uiTextBox24.Text = prepaidAmount.ToString("N3");
+                    decimal remainingAmount = decimal.Parse(remainingPercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    uiTextBox26.Text = remainingAmount.ToString("N3");
                 }
                 else
                 {
@@ -212,14 +212,14 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         {
             try
             {
-                decimal b = decimal.Parse(uiTextBox24.Text);
-                if (b >= 0 && b <= OrderInPutDto.TotalActualAmount)
+                decimal prepaidAmount = decimal.Parse(uiTextBox24.Text);
+                if (prepaidAmount >= 0 && prepaidAmount <= OrderInPutDto.TotalActualAmount)
                 {
-                    uiTextBox26.Text = (OrderInPutDto.TotalActualAmount - b).ToString("N3");
+                    uiTextBox26.Text = (OrderInPutDto.TotalActualAmount - prepaidAmount).ToString("N3");
                     // With a zero TotalActualAmount only 0 passes the range check, and this
                     // division then throws after uiTextBox26 has already been set. The catch
                     // leaves both percentage boxes as they were.
-                    uiTextBox15.Text = (b / OrderInPutDto.TotalActualAmount * 100).ToString();
+                    uiTextBox15.Text = (prepaidAmount / OrderInPutDto.TotalActualAmount * 100).ToString();
                     // Remaining percentage is derived from the text just written to uiTextBox15,
                     // so it follows whatever that box now shows.
                     uiTextBox25.Text = (100 - double.Parse(uiTextBox15.Text)).ToString();
@@ -247,11 +247,11 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
         {
             try
             {
-                decimal b = decimal.Parse(uiTextBox26.Text);
-                if (b >= 0 && b <= OrderInPutDto.TotalActualAmount)
+                decimal remainingAmount = decimal.Parse(uiTextBox26.Text);
+                if (remainingAmount >= 0 && remainingAmount <= OrderInPutDto.TotalActualAmount)
                 {
-                    uiTextBox24.Text = (OrderInPutDto.TotalActualAmount - b).ToString("N3");
-                    uiTextBox25.Text = (b / OrderInPutDto.TotalActualAmount * 100).ToString();
+                    uiTextBox24.Text = (OrderInPutDto.TotalActualAmount - remainingAmount).ToString("N3");
+                    uiTextBox25.Text = (remainingAmount / OrderInPutDto.TotalActualAmount * 100).ToString();
                     uiTextBox15.Text = (100 - double.Parse(uiTextBox25.Text)).ToString();
                 }
                 else
