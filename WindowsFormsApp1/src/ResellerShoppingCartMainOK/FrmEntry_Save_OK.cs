@@ -289,28 +289,28 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                     if (jsonObject["result"].ToString() != "[]")
                     {
                         uiPanel2.Visible = true;
-                        JObject jsonObjectdr = JObject.Parse(jsonObject["result"].ToString());//result为字符串
-                        OrderInPutDto.ProvinceCode = jsonObjectdr["provinceCode"].ToString();
+                        JObject defaultAddress = JObject.Parse(jsonObject["result"].ToString());//result为字符串
+                        OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
 
-                        string sName = "";
+                        string provinceName = "";
                         // Single quotes are doubled because the code is placed inside a quoted
                         // filter string. An unknown code leaves its name part empty.
                         DataSet dsprovince = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (dsprovince.Tables[0].Rows.Count > 0)
                         {
-                            sName = dsprovince.Tables[0].Rows[0]["PName"].ToString();
+                            provinceName = dsprovince.Tables[0].Rows[0]["PName"].ToString();
                         }
 
 
-                        OrderInPutDto.CityCode = jsonObjectdr["cityCode"].ToString();
-                        string qh = "";
+                        OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
+                        string cityName = "";
                         DataSet dscity = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (dscity.Tables[0].Rows.Count > 0)
                         {
-                            qh = dscity.Tables[0].Rows[0]["PName"].ToString();
+                            cityName = dscity.Tables[0].Rows[0]["PName"].ToString();
                         }
 
-                        OrderInPutDto.RegionCode = jsonObjectdr["regionCode"].ToString();
+                        OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                         string REGION_NAME = "";
                         DataSet dsarea = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (dsarea.Tables[0].Rows.Count > 0)
@@ -319,11 +319,11 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                         }
 
                         // The stored address includes the province, city and region names.
-                        OrderInPutDto.DeliveryAddress = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = provinceName + cityName + REGION_NAME + defaultAddress["address"].ToString();
 
 
-                        uiLabel3.Text = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
-                        lblAddressID.Text = jsonObjectdr["id"].ToString();
+                        uiLabel3.Text = provinceName + cityName + REGION_NAME + defaultAddress["address"].ToString();
+                        lblAddressID.Text = defaultAddress["id"].ToString();
 
                     }
                     else
@@ -444,8 +444,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 {
                     if (jsonObject["result"].ToString() != "[]")
                     {
-                        JObject jsonObjectdr = JObject.Parse(jsonObject["result"].ToString());//通过jObject转对象解析  
-                        if (jsonObjectdr["states"].ToString().ToLower() == "true")
+                        JObject saveResult = JObject.Parse(jsonObject["result"].ToString());//通过jObject转对象解析  
+                        if (saveResult["states"].ToString().ToLower() == "true")
                         {
                             HideWaitForm();
                             ShowSuccessDialog("成功");
@@ -457,7 +457,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                             HideWaitForm();
                             // A false states carries the server's message in tips, and that
                             // message is shown as is.
-                            ShowErrorDialog(jsonObjectdr["tips"].ToString());
+                            ShowErrorDialog(saveResult["tips"].ToString());
                         }
                     }
                     else
@@ -500,25 +500,25 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                     if (jsonObject["result"].ToString() != "[]")
                     {
                         uiPanel2.Visible = true;
-                        JObject jsonObjectdr = JObject.Parse(jsonObject["result"].ToString());//result为字符串
-                        OrderInPutDto.ProvinceCode = jsonObjectdr["provinceCode"].ToString();
-                        string sName = "";
+                        JObject defaultAddress = JObject.Parse(jsonObject["result"].ToString());//result为字符串
+                        OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
+                        string provinceName = "";
                         DataSet dsprovince = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (dsprovince.Tables[0].Rows.Count > 0)
                         {
-                            sName = dsprovince.Tables[0].Rows[0]["PName"].ToString();
+                            provinceName = dsprovince.Tables[0].Rows[0]["PName"].ToString();
                         }
 
 
-                        OrderInPutDto.CityCode = jsonObjectdr["cityCode"].ToString();
-                        string qh = "";
+                        OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
+                        string cityName = "";
                         DataSet dscity = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (dscity.Tables[0].Rows.Count > 0)
                         {
-                            qh = dscity.Tables[0].Rows[0]["PName"].ToString();
+                            cityName = dscity.Tables[0].Rows[0]["PName"].ToString();
                         }
 
-                        OrderInPutDto.RegionCode = jsonObjectdr["regionCode"].ToString();
+                        OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                         string REGION_NAME = "";
                         DataSet dsarea = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (dsarea.Tables[0].Rows.Count > 0)
@@ -526,10 +526,10 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                             REGION_NAME = dsarea.Tables[0].Rows[0]["PName"].ToString();
                         }
 
-                        OrderInPutDto.DeliveryAddress = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = provinceName + cityName + REGION_NAME + defaultAddress["address"].ToString();
 
-                        uiLabel3.Text = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
-                        lblAddressID.Text = jsonObjectdr["id"].ToString();
+                        uiLabel3.Text = provinceName + cityName + REGION_NAME + defaultAddress["address"].ToString();
+                        lblAddressID.Text = defaultAddress["id"].ToString();
 
                     }
                     else
@@ -563,25 +563,25 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                     if (jsonObject["result"].ToString() != "[]")
                     {
                         uiPanel2.Visible = true;
-                        JObject jsonObjectdr = JObject.Parse(jsonObject["result"].ToString());//result为字符串
-                        OrderInPutDto.ProvinceCode = jsonObjectdr["provinceCode"].ToString();
-                        string sName = "";
+                        JObject defaultAddress = JObject.Parse(jsonObject["result"].ToString());//result为字符串
+                        OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
+                        string provinceName = "";
                         DataSet dsprovince = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (dsprovince.Tables[0].Rows.Count > 0)
                         {
-                            sName = dsprovince.Tables[0].Rows[0]["PName"].ToString();
+                            provinceName = dsprovince.Tables[0].Rows[0]["PName"].ToString();
                         }
 
 
-                        OrderInPutDto.CityCode = jsonObjectdr["cityCode"].ToString();
-                        string qh = "";
+                        OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
+                        string cityName = "";
                         DataSet dscity = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (dscity.Tables[0].Rows.Count > 0)
                         {
-                            qh = dscity.Tables[0].Rows[0]["PName"].ToString();
+                            cityName = dscity.Tables[0].Rows[0]["PName"].ToString();
                         }
 
-                        OrderInPutDto.RegionCode = jsonObjectdr["regionCode"].ToString();
+                        OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                         string REGION_NAME = "";
                         DataSet dsarea = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (dsarea.Tables[0].Rows.Count > 0)
@@ -589,10 +589,10 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                             REGION_NAME = dsarea.Tables[0].Rows[0]["PName"].ToString();
                         }
 
-                        OrderInPutDto.DeliveryAddress = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = provinceName + cityName + REGION_NAME + defaultAddress["address"].ToString();
 
-                        uiLabel3.Text = sName + qh + REGION_NAME + jsonObjectdr["address"].ToString();
-                        lblAddressID.Text = jsonObjectdr["id"].ToString();
+                        uiLabel3.Text = provinceName + cityName + REGION_NAME + defaultAddress["address"].ToString();
+                        lblAddressID.Text = defaultAddress["id"].ToString();
 
                     }
                     else
