@@ -219,43 +219,43 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
                 // Integer division, so this is whole kilobytes of the thumbnail bytes. For
                 // example, 1,025,023 bytes gives 1000 and passes, while 1,025,024 gives 1001 and
                 // is refused.
-                double MB = bts.Length / 1024;
+                double sizeKb = bts.Length / 1024;
 
-                if (MB > 1000)
+                if (sizeKb > 1000)
                 {
                     ShowErrorDialog("图片太大，请上传图片小于1M的图片", false);
                     return;
                 }
-                string str = Convert.ToBase64String(bts);
-                string MessageString = "请输入上传图片标题名称";
-                // MessageString is prefilled as the prompt text and replaced by what the user
+                string base64Image = Convert.ToBase64String(bts);
+                string imageTitle = "请输入上传图片标题名称";
+                // imageTitle is prefilled as the prompt text and replaced by what the user
                 // types. It is used as the image title.
-                bool isOk = UIInputDialog.InputStringDialog(this, ref MessageString, true, "请输入上传图片标题名称：", true);
+                bool isOk = UIInputDialog.InputStringDialog(this, ref imageTitle, true, "请输入上传图片标题名称：", true);
                 if (isOk)
                 {
                     this.ShowWaitForm("系统正在处理中，请稍候...");
                     // Base64 output holds only letters, digits, '+', '/' and '=', so it needs no
                     // JSON escaping when concatenated.
-                    string Data = "{\"content\": \"" + str + "\"}";
-                    string strSaveResultImgs = APIService.HttpPost("api/Common/Upload/Image", Data, UserInfo.token);
+                    string Data = "{\"content\": \"" + base64Image + "\"}";
+                    string uploadJson = APIService.HttpPost("api/Common/Upload/Image", Data, UserInfo.token);
                     try
                     {
-                        JObject SaveResultImgsobj = JObject.Parse(strSaveResultImgs);
-                        if (SaveResultImgsobj["success"].ToString().ToLower() == "true")
+                        JObject uploadResponse = JObject.Parse(uploadJson);
+                        if (uploadResponse["success"].ToString().ToLower() == "true")
                         {
                             // An empty result array means the service stored nothing, and the user
                             // is asked to upload again.
-                            if (SaveResultImgsobj["result"].ToString() != "[]")
+                            if (uploadResponse["result"].ToString() != "[]")
                             {
-                                JObject SaveResultImgsobj2 = JObject.Parse(SaveResultImgsobj["result"].ToString());
+                                JObject uploadedImage = JObject.Parse(uploadResponse["result"].ToString());
 
                                 ImgUrl imgUrl = new ImgUrl();
                                 // The ID is taken before the item is added, so it equals the
                                 // item's index. The delete handler keeps it that way, so a new ID
                                 // cannot clash with an existing one.
                                 imgUrl.ID = imgUrlList.Count;
-                                imgUrl.Title = MessageString;
-                                imgUrl.Path = SaveResultImgsobj2["url"].ToString();
+                                imgUrl.Title = imageTitle;
+                                imgUrl.Path = uploadedImage["url"].ToString();
                                 Draw(imgUrl.Title, imgUrl.Path, imgUrl.ID.ToString());
                                 imgUrlList.Add(imgUrl);
                                 this.HideWaitForm();
@@ -335,29 +335,29 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
             // Only title and path are sent. IDs exist only inside this form.
             if (imgUrlList != null && imgUrlList.Count > 0)
             {
-                List<OrderContractImgList> LList = new List<OrderContractImgList>();
+                List<OrderContractImgList> contractImgs = new List<OrderContractImgList>();
                 foreach (var item in imgUrlList)
                 {
-                    OrderContractImgList Model = new OrderContractImgList();
-                    Model.Title = item.Title;
-                    Model.Path = item.Path;
-                    LList.Add(Model);
+                    OrderContractImgList contractImg = new OrderContractImgList();
+                    contractImg.Title = item.Title;
+                    contractImg.Path = item.Path;
+                    contractImgs.Add(contractImg);
 
                 }
-                model.OrderContractImgList = LList;
+                model.OrderContractImgList = contractImgs;
             }
             
-            OrderContractAddSaveData modelStr = new OrderContractAddSaveData();
-            modelStr.data = model;
-            string ModelJsonString = Newtonsoft.Json.JsonConvert.SerializeObject(modelStr);
+            OrderContractAddSaveData saveData = new OrderContractAddSaveData();
+            saveData.data = model;
+            string ModelJsonString = Newtonsoft.Json.JsonConvert.SerializeObject(saveData);
             string resultStr = APIService.HttpPost("/api/ResellerApp/OrderContractInfo/OrderContractAdd", ModelJsonString, UserInfo.token);
             // An empty reply shows nothing, and the form stays open.
             if (!string.IsNullOrEmpty(resultStr))
             {
-                JObject OrderShippingObject = JObject.Parse(resultStr);
-                if (OrderShippingObject["success"].ToString().ToLower() == "true")
+                JObject saveResponse = JObject.Parse(resultStr);
+                if (saveResponse["success"].ToString().ToLower() == "true")
                 {
-                    JObject resultObj = JObject.Parse(OrderShippingObject["result"].ToString());
+                    JObject resultObj = JObject.Parse(saveResponse["result"].ToString());
                     // The call succeeded, but the service can still reject the contract, with the
                     // reason in "tips".
                     if (resultObj["states"].ToString().ToLower() == "true")
