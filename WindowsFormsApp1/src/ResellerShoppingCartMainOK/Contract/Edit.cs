@@ -33,75 +33,75 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
             _ID = ID;
 
             ShowWaitForm("系统正在处理中，请稍候...");
-            string Resout = APIService.HttpGet("/api/ResellerApp/OrderContractInfo/GetOrderContractByID/" + ID.ToString(), UserInfo.token);
+            string contractJson = APIService.HttpGet("/api/ResellerApp/OrderContractInfo/GetOrderContractByID/" + ID.ToString(), UserInfo.token);
 
             try
             {
-                JObject outjo = JObject.Parse(Resout);
+                JObject contractResponse = JObject.Parse(contractJson);
                 // A JSON boolean gives "True" from ToString, so the comparison lowercases first.
-                if (outjo["success"].ToString().ToLower() == "true")
+                if (contractResponse["success"].ToString().ToLower() == "true")
                 {
                     // An empty array in "result" means no contract came back. Parsing it as an
                     // object would throw.
-                    if (outjo["result"].ToString() != "[]")
+                    if (contractResponse["result"].ToString() != "[]")
                     {
-                        JObject resultjo = JObject.Parse(outjo["result"].ToString());
-                        if (resultjo != null)
+                        JObject contractInfo = JObject.Parse(contractResponse["result"].ToString());
+                        if (contractInfo != null)
                         {
-                            OrderContractAdd.SupplierId = int.Parse(resultjo["supplierId"].ToString());
-                            OrderContractAdd.SupplierName = resultjo["supplierName"].ToString();
-                            uiLabel1.Text = "供货商名称：" + resultjo["supplierName"].ToString();
-                            uiTextBox23.Text = resultjo["contractName"].ToString();
+                            OrderContractAdd.SupplierId = int.Parse(contractInfo["supplierId"].ToString());
+                            OrderContractAdd.SupplierName = contractInfo["supplierName"].ToString();
+                            uiLabel1.Text = "供货商名称：" + contractInfo["supplierName"].ToString();
+                            uiTextBox23.Text = contractInfo["contractName"].ToString();
                             // Codes 1, 2 and 3 map to full payment, pay on delivery and staged
                             // payment. Any other value leaves all three boxes unchecked.
-                            if (resultjo["paymentType"].ToString() == "1")
+                            if (contractInfo["paymentType"].ToString() == "1")
                             {
                                 uiCheckBox8.Checked = true;
                             }
-                            if (resultjo["paymentType"].ToString() == "2")
+                            if (contractInfo["paymentType"].ToString() == "2")
                             {
                                 uiCheckBox9.Checked = true;
                             }
-                            if (resultjo["paymentType"].ToString() == "3")
+                            if (contractInfo["paymentType"].ToString() == "3")
                             {
                                 uiCheckBox7.Checked = true;
                             }
-                            if (resultjo["invoiceType"].ToString() == "1")
+                            if (contractInfo["invoiceType"].ToString() == "1")
                             {
                                 uiCheckBox11.Checked = true;
                             }
-                            if (resultjo["invoiceType"].ToString() == "2")
+                            if (contractInfo["invoiceType"].ToString() == "2")
                             {
                                 uiCheckBox12.Checked = true;
                             }
-                            if (resultjo["invoiceType"].ToString() == "3")
+                            if (contractInfo["invoiceType"].ToString() == "3")
                             {
                                 uiCheckBox10.Checked = true;
                             }
-                            if (resultjo["freight"].ToString() == "1")
+                            if (contractInfo["freight"].ToString() == "1")
                             {
                                 uiCheckBox13.Checked = true;
                             }
-                            if (resultjo["freight"].ToString() == "2")
+                            if (contractInfo["freight"].ToString() == "2")
                             {
                                 uiCheckBox14.Checked = true;
                             }
 
                             // The image list must be present. A missing key throws and ends
                             // loading at that point.
-                            JArray resultAr = JArray.Parse(resultjo["orderContractImgInfoList"].ToString());
-                            if (resultAr != null && resultAr.Count > 0)
+                            JArray contractImgs = JArray.Parse(contractInfo["orderContractImgInfoList"].ToString());
+                            if (contractImgs != null && contractImgs.Count > 0)
                             {
-                                for (int i = 0; i < resultAr.Count; i++)
+                                for (int i = 0; i < contractImgs.Count; i++)
                                 {
                                     ImgUrl imgUrl = new ImgUrl();
-                                    imgUrl.Title = resultAr[i]["title"].ToString();
-                                    imgUrl.Path = resultAr[i]["path"].ToString();
+                                    imgUrl.Title = contractImgs[i]["title"].ToString();
+                                    imgUrl.Path = contractImgs[i]["path"].ToString();
                                     // The ID is the position in the server's list, not a server
                                     // key. Draw puts it in the tile's control names.
                                     imgUrl.ID = i;
                                     imgUrlList.Add(imgUrl);
-                                    Draw(resultAr[i]["title"].ToString(), resultAr[i]["path"].ToString(), i.ToString());
+                                    Draw(contractImgs[i]["title"].ToString(), contractImgs[i]["path"].ToString(), i.ToString());
                                 }
                             }
                         }
@@ -318,15 +318,15 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
                             // Base64 text holds only letters, digits, '+', '/' and '=', so it can
                             // be placed in the JSON string without escaping.
                             string strInput = @"{""content"": """ + base64_string + @"""}";
-                            string OutuploadImginfo = APIService.HttpPost("api/Common/Upload/Image", strInput, ModelServer.UserInfo.token);
+                            string uploadJson = APIService.HttpPost("api/Common/Upload/Image", strInput, ModelServer.UserInfo.token);
                             try
                             {
-                                JObject outuploadjo = JObject.Parse(OutuploadImginfo);
-                                if (outuploadjo["success"].ToString().ToLower() == "true")
+                                JObject uploadResponse = JObject.Parse(uploadJson);
+                                if (uploadResponse["success"].ToString().ToLower() == "true")
                                 {
-                                    if (outuploadjo["result"].ToString() != "[]")
+                                    if (uploadResponse["result"].ToString() != "[]")
                                     {
-                                        JObject y2 = JObject.Parse(outuploadjo["result"].ToString());
+                                        JObject uploadedImage = JObject.Parse(uploadResponse["result"].ToString());
 
                                         ImgUrl imgUrl = new ImgUrl();
                                         // Taking the ID from the count before Add keeps ID equal
@@ -334,7 +334,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
                                         // on.
                                         imgUrl.ID = imgUrlList.Count;
                                         imgUrl.Title = Title;
-                                        imgUrl.Path = y2["url"].ToString();
+                                        imgUrl.Path = uploadedImage["url"].ToString();
                                         Draw(imgUrl.Title, imgUrl.Path, imgUrl.ID.ToString());
                                         imgUrlList.Add(imgUrl);
                                         HideWaitForm();
@@ -439,10 +439,10 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
                 JObject jo = JObject.Parse(AddOutput);
                 if (jo["success"].ToString().ToLower() == "true")
                 {
-                    JObject jo1 = JObject.Parse(jo["result"].ToString());
+                    JObject saveResult = JObject.Parse(jo["result"].ToString());
                     // "states" reports whether the server accepted the update. When it did not,
                     // "tips" holds the message shown to the user.
-                    if (jo1["states"].ToString().ToLower() == "true")
+                    if (saveResult["states"].ToString().ToLower() == "true")
                     {
                         ShowSuccessDialog("成功");
                         // Setting OK before closing lets the caller of ShowDialog know the
@@ -452,7 +452,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.Contract
                     }
                     else
                     {
-                        ShowWarningDialog(jo1["tips"].ToString());
+                        ShowWarningDialog(saveResult["tips"].ToString());
                     }
                 }
                 else
