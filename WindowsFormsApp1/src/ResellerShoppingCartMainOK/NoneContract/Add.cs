@@ -249,10 +249,10 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract
                     // The Base64 alphabet has no quote or backslash, so plain concatenation still
                     // gives valid JSON.
                     string Json = "{\"content\": \"" + Img_base64 + "\"}";
-                    string list = APIService.HttpPost("api/Common/Upload/Image", Json, UserInfo.token);
+                    string uploadJson = APIService.HttpPost("api/Common/Upload/Image", Json, UserInfo.token);
                     try
                     {
-                        JObject jsonObj = JObject.Parse(list);
+                        JObject jsonObj = JObject.Parse(uploadJson);
                         if (jsonObj["success"].ToString().ToLower() == "true")
                         {
                             // A result of "[]" means the server returned no image, and the user is
@@ -260,13 +260,13 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract
                             if (((JObject)jsonObj)["result"].ToString() != "[]")
                             {
                                 //存储图片path（Tittle）--多张图片就要使用List
-                                JObject x1 = JObject.Parse(((JObject)jsonObj)["result"].ToString());
+                                JObject uploadedImage = JObject.Parse(((JObject)jsonObj)["result"].ToString());
                                 Model.ResellerShoppingCartMainOK.Contract.ImgUrl imgUrl = new Model.ResellerShoppingCartMainOK.Contract.ImgUrl();
                                 // The ID is taken from Count before Add, so it equals the new
                                 // item's index in the list.
                                 imgUrl.ID = imgUrlList.Count;
                                 imgUrl.Title = title;
-                                imgUrl.Path = x1["url"].ToString();
+                                imgUrl.Path = uploadedImage["url"].ToString();
                                 Draw(imgUrl.Title, imgUrl.Path, imgUrl.ID.ToString());
                                 imgUrlList.Add(imgUrl);
                                 //关闭加载层
@@ -347,15 +347,15 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.NoneContract
             //拍照上传的图片
             if (imgUrlList != null && imgUrlList.Count > 0)
             {
-                List<Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg> img = new List<Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg>();
+                List<Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg> contractImgs = new List<Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg>();
                 foreach (var item in imgUrlList)
                 {
-                    Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg img1 = new Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg();
-                    img1.Title = item.Title;
-                    img1.Path = item.Path;
-                    img.Add(img1);
+                    Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg contractImg = new Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg();
+                    contractImg.Title = item.Title;
+                    contractImg.Path = item.Path;
+                    contractImgs.Add(contractImg);
                 }
-                modelList.resellerShoppingCartMainContractImgs = img;
+                modelList.resellerShoppingCartMainContractImgs = contractImgs;
             }
             // _modelList is replaced only here. If the dialog closes any other way,
             // _OrderContractInfo returns the empty instance created with the form.

@@ -242,18 +242,18 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.SpecialContract
 
                     // The 1000 KB limit applies to these converted bytes, not to the file as read
                     // from disk.
-                    byte[] by = ZoomImageUtil.ConvertToThumbnail(imagebytes, 100, 0, 0);
+                    byte[] thumbnailBytes = ZoomImageUtil.ConvertToThumbnail(imagebytes, 100, 0, 0);
                     // The integer division happens before the conversion to double, so the size is
                     // whole kilobytes rounded down. For example, 1,025,023 bytes gives 1000 and
                     // passes, while 1,025,024 gives 1001 and is refused.
-                    double file = by.Length / 1024;
-                    if (file > 1000)
+                    double sizeKb = thumbnailBytes.Length / 1024;
+                    if (sizeKb > 1000)
                     {
                         ShowErrorDialog("图片太大，请上传图片小于1M的图片");
                     }
                     else
                     {
-                        string strbaser64 = Convert.ToBase64String(by);
+                        string base64Image = Convert.ToBase64String(thumbnailBytes);
                         string title = "请输入上传图片标题名称";
                         // The title is passed by ref and the dialog writes the entered text back
                         // into it. If the user leaves the pre-filled text, that prompt text
@@ -264,26 +264,26 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.SpecialContract
                             // The JSON is built by hand. Base64 text only contains letters,
                             // digits, '+', '/' and '=', none of which need escaping in a JSON
                             // string.
-                            var content = "{\"content\": \"" + strbaser64 + "\"}";
-                            var searchResult = APIService.HttpPost("api/Common/Upload/Image", content, UserInfo.token);
+                            var content = "{\"content\": \"" + base64Image + "\"}";
+                            var uploadJson = APIService.HttpPost("api/Common/Upload/Image", content, UserInfo.token);
                             try
                             {
-                                JObject jobj = JObject.Parse(searchResult);
+                                JObject uploadResponse = JObject.Parse(uploadJson);
                                 // Newtonsoft renders a boolean token as "True", so the text is
                                 // lower-cased before comparing.
-                                if (jobj["success"].ToString().ToLower() == "true")
+                                if (uploadResponse["success"].ToString().ToLower() == "true")
                                 {
                                     // A result of "[]" carries no URL and is treated as a failed
                                     // upload.
-                                    if (jobj["result"].ToString() != "[]")
+                                    if (uploadResponse["result"].ToString() != "[]")
                                     {
-                                        JObject jobj2 = JObject.Parse(jobj["result"].ToString());
+                                        JObject uploadedImage = JObject.Parse(uploadResponse["result"].ToString());
                                         Model.ResellerShoppingCartMainOK.Contract.ImgUrl img = new Model.ResellerShoppingCartMainOK.Contract.ImgUrl();
                                         // The ID is taken from Count before the Add, so it equals
                                         // the index the image gets in imgUrlList.
                                         img.ID = imgUrlList.Count;
                                         img.Title = title;
-                                        img.Path = jobj2["url"].ToString();
+                                        img.Path = uploadedImage["url"].ToString();
                                         Draw(img.Title, img.Path, img.ID.ToString());
                                         imgUrlList.Add(img);
                                         HideWaitForm();
@@ -382,10 +382,10 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK.SpecialContract
                     List<Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg> resellerShoppingCartMainContractImgs = new List<Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg>();
                     foreach (var item in imgUrlList)
                     {
-                        Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg p = new Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg();
-                        p.Title = item.Title;
-                        p.Path = item.Path;
-                        resellerShoppingCartMainContractImgs.Add(p);
+                        Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg contractImg = new Model.ResellerShoppingCartMainOK.Contract.ResellerShoppingCartMainContractImg();
+                        contractImg.Title = item.Title;
+                        contractImg.Path = item.Path;
+                        resellerShoppingCartMainContractImgs.Add(contractImg);
                     }
                     orderContractInfo.resellerShoppingCartMainContractImgs= resellerShoppingCartMainContractImgs;
                 }
