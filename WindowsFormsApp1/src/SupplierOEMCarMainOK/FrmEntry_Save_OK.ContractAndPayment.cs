@@ -138,10 +138,10 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     // Percent is a double but the amounts are decimal, so it is converted through
                     // its string form. For 30 percent of a 1000 total this gives an advance of
                     // 300.000 and a balance of 700.000.
-                    decimal amountMoney = decimal.Parse(percent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    this.uiTextBox24.Text = amountMoney.ToString("N3");
-                    decimal amountMoney1 = decimal.Parse(remainPercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    this.uiTextBox26.Text = amountMoney1.ToString("N3");
+                    decimal advanceAmount = decimal.Parse(percent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    this.uiTextBox24.Text = advanceAmount.ToString("N3");
+                    decimal balanceAmount = decimal.Parse(remainPercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    this.uiTextBox26.Text = balanceAmount.ToString("N3");
                 }
                 else
                 {
@@ -169,10 +169,10 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 {
                     double remainPercent = 100 - percent;
                     this.uiTextBox15.Text = remainPercent.ToString();
-                    decimal amountMoney = decimal.Parse(remainPercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    this.uiTextBox24.Text = amountMoney.ToString("N3");
-                    decimal amountMoney1 = decimal.Parse(percent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    this.uiTextBox26.Text = amountMoney1.ToString("N3");
+                    decimal advanceAmount = decimal.Parse(remainPercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    this.uiTextBox24.Text = advanceAmount.ToString("N3");
+                    decimal balanceAmount = decimal.Parse(percent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    this.uiTextBox26.Text = balanceAmount.ToString("N3");
                 }
                 else
                 {
