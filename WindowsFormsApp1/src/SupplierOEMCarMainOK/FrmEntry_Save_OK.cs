@@ -260,21 +260,21 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             //加载默认地址
             ShowWaitForm("系统正在处理中，请稍候...");
             //加载默认地址
-            string chkStr = APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
+            string addressJson = APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
             // Parsing and the success check run outside the try, so a response that is not JSON,
             // or one without "success", throws out of Load.
-            JObject codeJson = JObject.Parse(chkStr);
-            if (codeJson["success"].ToString().ToLower() == "true")
+            JObject addressResponse = JObject.Parse(addressJson);
+            if (addressResponse["success"].ToString().ToLower() == "true")
             {//权限验证成功
                 try
                 {
                     // The service returns "[]" when there is no default address. Otherwise it
                     // returns an object with provinceCode, cityCode, regionCode, address and id.
-                    if (codeJson["result"].ToString() != "[]")
+                    if (addressResponse["result"].ToString() != "[]")
                     {
                         uiPanel2.Visible = true;
-                        JObject _jArray = JObject.Parse(codeJson["result"].ToString());
-                        OrderInPutDto.ProvinceCode = _jArray["provinceCode"].ToString();
+                        JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
+                        OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
                         string ProvinceName = "";
                         // Single quotes are doubled so the code stays inside the quoted filter
                         // literal. If no row matches, the name stays empty and is left out of the
@@ -284,14 +284,14 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                         {
                             ProvinceName = _dsProvince.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.CityCode = _jArray["cityCode"].ToString();
+                        OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
                         string CityName = "";
                         DataSet _dsCity = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (_dsCity.Tables[0].Rows.Count > 0)
                         {
                             CityName = _dsCity.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.RegionCode = _jArray["regionCode"].ToString();
+                        OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                         string RegionName = "";
                         DataSet _dsRegion = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (_dsRegion.Tables[0].Rows.Count > 0)
@@ -300,9 +300,9 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                         }
                         // In Load, DeliveryAddress gets the province, city and region names in
                         // front of the street part, the same text as the label.
-                        OrderInPutDto.DeliveryAddress = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
-                        uiLabel3.Text = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
-                        lblAddressID.Text = _jArray["id"].ToString();
+                        OrderInPutDto.DeliveryAddress = (ProvinceName + CityName + RegionName + defaultAddress["address"].ToString());
+                        uiLabel3.Text = (ProvinceName + CityName + RegionName + defaultAddress["address"].ToString());
+                        lblAddressID.Text = defaultAddress["id"].ToString();
                     }
                     else
                     {
@@ -405,16 +405,16 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             {
                 string resultStr = APIService.HttpPost(path, strjson, UserInfo.token);
                 HideWaitForm();
-                JObject _jobject = JObject.Parse(resultStr);
+                JObject saveResponse = JObject.Parse(resultStr);
                 // There are three outcomes. A false "success" or an empty "[]" result shows the
                 // network message. Otherwise "states" decides success, and "tips" carries the
                 // message shown on failure.
-                if (_jobject["success"].ToString().ToLower() == "true")
+                if (saveResponse["success"].ToString().ToLower() == "true")
                 {//保存成功
-                    if (_jobject["result"].ToString() != "[]")
+                    if (saveResponse["result"].ToString() != "[]")
                     {
-                        JObject _jArray = JObject.Parse(_jobject["result"].ToString());
-                        if (_jArray["states"].ToString().ToLower() == "true")
+                        JObject saveResult = JObject.Parse(saveResponse["result"].ToString());
+                        if (saveResult["states"].ToString().ToLower() == "true")
                         {
                             HideWaitForm();
                             ShowSuccessDialog("成功");
@@ -425,7 +425,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                         else
                         {
                             HideWaitForm();
-                            ShowErrorDialog(_jArray["tips"].ToString());
+                            ShowErrorDialog(saveResult["tips"].ToString());
                         }
                     }
                     else
@@ -462,38 +462,38 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 // shown.
                 uiPanel1.Visible = false;
                 uiPanel2.Visible = false;
-                string chkStr = APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
-                JObject codeJson = JObject.Parse(chkStr);
-                if (codeJson["success"].ToString().ToLower() == "true")
+                string addressJson = APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
+                JObject addressResponse = JObject.Parse(addressJson);
+                if (addressResponse["success"].ToString().ToLower() == "true")
                 {//权限验证成功
-                    if (codeJson["result"].ToString() != "[]")
+                    if (addressResponse["result"].ToString() != "[]")
                     {
                         uiPanel2.Visible = true;
-                        JObject _jArray = JObject.Parse(codeJson["result"].ToString());
-                        OrderInPutDto.ProvinceCode = _jArray["provinceCode"].ToString();
+                        JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
+                        OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
                         string ProvinceName = "";
                         DataSet _dsProvince = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (_dsProvince.Tables[0].Rows.Count > 0)
                         {
                             ProvinceName = _dsProvince.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.CityCode = _jArray["cityCode"].ToString();
+                        OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
                         string CityName = "";
                         DataSet _dsCity = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (_dsCity.Tables[0].Rows.Count > 0)
                         {
                             CityName = _dsCity.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.RegionCode = _jArray["regionCode"].ToString();
+                        OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                         string RegionName = "";
                         DataSet _dsRegion = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (_dsRegion.Tables[0].Rows.Count > 0)
                         {
                             RegionName = _dsRegion.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
-                        uiLabel3.Text = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
-                        lblAddressID.Text = _jArray["id"].ToString();
+                        OrderInPutDto.DeliveryAddress = (ProvinceName + CityName + RegionName + defaultAddress["address"].ToString());
+                        uiLabel3.Text = (ProvinceName + CityName + RegionName + defaultAddress["address"].ToString());
+                        lblAddressID.Text = defaultAddress["id"].ToString();
                     }
                     else
                     {
@@ -519,38 +519,38 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 ShowWaitForm("系统正在处理中，请稍候...");
                 uiPanel1.Visible = false;
                 uiPanel2.Visible = false;
-                string chkStr = APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
-                JObject codeJson = JObject.Parse(chkStr);
-                if (codeJson["success"].ToString().ToLower() == "true")
+                string addressJson = APIService.HttpPost("api/ResellerApp/OffLine/GetDefaultAddress", "", UserInfo.token);
+                JObject addressResponse = JObject.Parse(addressJson);
+                if (addressResponse["success"].ToString().ToLower() == "true")
                 {//权限验证成功
-                    if (codeJson["result"].ToString() != "[]")
+                    if (addressResponse["result"].ToString() != "[]")
                     {
                         uiPanel2.Visible = true;
-                        JObject _jArray = JObject.Parse(codeJson["result"].ToString());
-                        OrderInPutDto.ProvinceCode = _jArray["provinceCode"].ToString();
+                        JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
+                        OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
                         string ProvinceName = "";
                         DataSet _dsProvince = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (_dsProvince.Tables[0].Rows.Count > 0)
                         {
                             ProvinceName = _dsProvince.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.CityCode = _jArray["cityCode"].ToString();
+                        OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
                         string CityName = "";
                         DataSet _dsCity = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (_dsCity.Tables[0].Rows.Count > 0)
                         {
                             CityName = _dsCity.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.RegionCode = _jArray["regionCode"].ToString();
+                        OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
                         string RegionName = "";
                         DataSet _dsRegion = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (_dsRegion.Tables[0].Rows.Count > 0)
                         {
                             RegionName = _dsRegion.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
-                        uiLabel3.Text = (ProvinceName + CityName + RegionName + _jArray["address"].ToString());
-                        lblAddressID.Text = _jArray["id"].ToString();
+                        OrderInPutDto.DeliveryAddress = (ProvinceName + CityName + RegionName + defaultAddress["address"].ToString());
+                        uiLabel3.Text = (ProvinceName + CityName + RegionName + defaultAddress["address"].ToString());
+                        lblAddressID.Text = defaultAddress["id"].ToString();
                     }
                     else
                     {
