@@ -129,18 +129,18 @@ namespace WindowsFormsApp1.SupplierOrderReject
             // other boxes then keep their last values with no message.
             try
             {
-                double Tscc = double.Parse(uiTextBox15.Text);
+                double advancePercent = double.Parse(uiTextBox15.Text);
                 // Outside 0 to 100, all four boxes are reset to 0 by Moneys().
-                if (Tscc >= 0 && Tscc <= 100)
+                if (advancePercent >= 0 && advancePercent <= 100)
                 {
-                    double b = 100 - Tscc;
-                    uiTextBox25.Text = b.ToString();
+                    double balancePercent = 100 - advancePercent;
+                    uiTextBox25.Text = balancePercent.ToString();
                     // The double percentage goes through its string to become a decimal, so the
                     // amount is worked out in decimal.
-                    decimal AZ = decimal.Parse(Tscc.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    uiTextBox24.Text = AZ.ToString("N3");
-                    decimal Z = decimal.Parse(b.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    uiTextBox26.Text = Z.ToString("N3");
+                    decimal advanceAmount = decimal.Parse(advancePercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    uiTextBox24.Text = advanceAmount.ToString("N3");
+                    decimal balanceAmount = decimal.Parse(balancePercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    uiTextBox26.Text = balanceAmount.ToString("N3");
                 }
                 else
                 {
@@ -165,15 +165,15 @@ namespace WindowsFormsApp1.SupplierOrderReject
         {
             try
             {
-                double Tscc = double.Parse(uiTextBox25.Text);
-                if (Tscc >= 0 && Tscc <= 100)
+                double balancePercent = double.Parse(uiTextBox25.Text);
+                if (balancePercent >= 0 && balancePercent <= 100)
                 {
-                    double b = 100 - Tscc;
-                    uiTextBox15.Text = b.ToString();
-                    decimal Z = decimal.Parse(b.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    uiTextBox24.Text = Z.ToString("N3");
-                    decimal AZ = decimal.Parse(Tscc.ToString()) * OrderInPutDto.TotalActualAmount / 100;
-                    uiTextBox26.Text = AZ.ToString("N3");
+                    double advancePercent = 100 - balancePercent;
+                    uiTextBox15.Text = advancePercent.ToString();
+                    decimal advanceAmount = decimal.Parse(advancePercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    uiTextBox24.Text = advanceAmount.ToString("N3");
+                    decimal balanceAmount = decimal.Parse(balancePercent.ToString()) * OrderInPutDto.TotalActualAmount / 100;
+                    uiTextBox26.Text = balanceAmount.ToString("N3");
                 }
                 else
                 {
@@ -196,19 +196,19 @@ namespace WindowsFormsApp1.SupplierOrderReject
         {
             try
             {
-                decimal Tscc = decimal.Parse(uiTextBox24.Text);
+                decimal advanceAmount = decimal.Parse(uiTextBox24.Text);
                 // If TotalActualAmount is 0, only 0 passes this check. The division below then
                 // throws, and the empty catch swallows it.
-                if (Tscc >= 0 && Tscc <= OrderInPutDto.TotalActualAmount)
+                if (advanceAmount >= 0 && advanceAmount <= OrderInPutDto.TotalActualAmount)
                 {
-                    decimal b = OrderInPutDto.TotalActualAmount - Tscc;
+                    decimal balanceAmount = OrderInPutDto.TotalActualAmount - advanceAmount;
 
 
-                    uiTextBox26.Text = b.ToString("N3");
+                    uiTextBox26.Text = balanceAmount.ToString("N3");
                     // The percentage is not rounded. One third of the total shows as 33.3333… in
                     // uiTextBox15.
-                    decimal c = Tscc / OrderInPutDto.TotalActualAmount * 100;
-                    uiTextBox15.Text = c.ToString();
+                    decimal advancePercent = advanceAmount / OrderInPutDto.TotalActualAmount * 100;
+                    uiTextBox15.Text = advancePercent.ToString();
                     // The balance percent is read back from the text just written, so it follows
                     // that unrounded value.
                     uiTextBox25.Text = (100 - double.Parse(uiTextBox15.Text)).ToString();
@@ -232,14 +232,14 @@ namespace WindowsFormsApp1.SupplierOrderReject
         {
             try
             {
-                decimal Tscc = decimal.Parse(uiTextBox26.Text);
-                if (Tscc >= 0 && Tscc <= OrderInPutDto.TotalActualAmount)
+                decimal balanceAmount = decimal.Parse(uiTextBox26.Text);
+                if (balanceAmount >= 0 && balanceAmount <= OrderInPutDto.TotalActualAmount)
                 {
 
-                    decimal b = OrderInPutDto.TotalActualAmount - Tscc;
-                    uiTextBox24.Text = b.ToString("N3");
-                    decimal c = Tscc / OrderInPutDto.TotalActualAmount * 100;
-                    uiTextBox15.Text = c.ToString();
+                    decimal advanceAmount = OrderInPutDto.TotalActualAmount - balanceAmount;
+                    uiTextBox24.Text = advanceAmount.ToString("N3");
+                    decimal balancePercent = balanceAmount / OrderInPutDto.TotalActualAmount * 100;
+                    uiTextBox15.Text = balancePercent.ToString();
                     uiTextBox25.Text = (100 - double.Parse(uiTextBox15.Text)).ToString();
                 }
                 else
