@@ -35,13 +35,13 @@ namespace WindowsFormsApp1.SupplierOrderReject
             InitializeComponent();
             GetEditModel = info;
             uiLabel1.Text = info.SupplierName + "下单";
-            DataGridViewTextBoxColumn dc = new DataGridViewTextBoxColumn();
-            dc.Name = "ProductId";
-            dc.DataPropertyName = "ProductId";
-            dc.HeaderText = "ID";
-            dc.Width = 50;
-            dc.Visible = false;
-            dgv_Conveyancer.Columns.Add(dc);
+            DataGridViewTextBoxColumn productIdColumn = new DataGridViewTextBoxColumn();
+            productIdColumn.Name = "ProductId";
+            productIdColumn.DataPropertyName = "ProductId";
+            productIdColumn.HeaderText = "ID";
+            productIdColumn.Width = 50;
+            productIdColumn.Visible = false;
+            dgv_Conveyancer.Columns.Add(productIdColumn);
             dgv_Conveyancer.AddColumn("商品条码", "ProductBarCode", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("商品名称", "ProductName", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("商品规格", "Specification", 100, DataGridViewContentAlignment.MiddleCenter, true);
@@ -50,18 +50,18 @@ namespace WindowsFormsApp1.SupplierOrderReject
             dgv_Conveyancer.AddColumn("最小单位成本价", "MinPurchasingPrice", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("录入数据", "InitialShopCarCount", 100, DataGridViewContentAlignment.MiddleCenter, true);
             dgv_Conveyancer.AddColumn("金额(元)", "InitialShopCarCountMoney", 100, DataGridViewContentAlignment.MiddleCenter, true);
-            DataGridViewTextBoxColumn dc1 = new DataGridViewTextBoxColumn();
-            dc1.Name = "Num";
-            dc1.DataPropertyName = "Num";
-            dc1.HeaderText = "输入下单数量";
-            dc1.Width = 60;
-            dgv_Conveyancer.Columns.Add(dc1);
-            DataGridViewTextBoxColumn dc2 = new DataGridViewTextBoxColumn();
-            dc2.Name = "MaxUnit";
-            dc2.DataPropertyName = "MaxUnit";
-            dc2.HeaderText = "单位";
-            dc2.Width = 50;dc2.DefaultCellStyle.Alignment= DataGridViewContentAlignment.MiddleLeft;
-            dgv_Conveyancer.Columns.Add(dc2);
+            DataGridViewTextBoxColumn numColumn = new DataGridViewTextBoxColumn();
+            numColumn.Name = "Num";
+            numColumn.DataPropertyName = "Num";
+            numColumn.HeaderText = "输入下单数量";
+            numColumn.Width = 60;
+            dgv_Conveyancer.Columns.Add(numColumn);
+            DataGridViewTextBoxColumn maxUnitColumn = new DataGridViewTextBoxColumn();
+            maxUnitColumn.Name = "MaxUnit";
+            maxUnitColumn.DataPropertyName = "MaxUnit";
+            maxUnitColumn.HeaderText = "单位";
+            maxUnitColumn.Width = 50;maxUnitColumn.DefaultCellStyle.Alignment= DataGridViewContentAlignment.MiddleLeft;
+            dgv_Conveyancer.Columns.Add(maxUnitColumn);
             dgv_Conveyancer.AddColumn("金额(元)", "Money", 100, DataGridViewContentAlignment.MiddleCenter, true);
             BrandList(info.SupplierID);
         }
@@ -138,22 +138,22 @@ namespace WindowsFormsApp1.SupplierOrderReject
                 {
                     if (((object)jObject["result"]).ToString() != "[]")
                     {
-                        JArray jArray1 = JArray.Parse(((object)jObject["result"]).ToString());
-                        for (int i = 0; i < ((JContainer)jArray1).Count; i++)
+                        JArray brandList = JArray.Parse(((object)jObject["result"]).ToString());
+                        for (int i = 0; i < ((JContainer)brandList).Count; i++)
                         {
                             // The first brand returned is kept as the selected brand id for the
                             // packing-type buttons.
-                            _BardID = ((object)jArray1[0]["brandId"]).ToString();
-                            BtnBtand(((object)jArray1[i]["brandId"]).ToString(), ((object)jArray1[i]["brandName"]).ToString(), "");
+                            _BardID = ((object)brandList[0]["brandId"]).ToString();
+                            BtnBtand(((object)brandList[i]["brandId"]).ToString(), ((object)brandList[i]["brandName"]).ToString(), "");
                         }
-                        if (((JContainer)jArray1).Count > 0)
+                        if (((JContainer)brandList).Count > 0)
                         {
                             // The brand strip grows by 50 px for every started block of ten
                             // buttons. Integer division happens before the +1, so 25 brands give
                             // 25/10 + 1 = 3 rows, which is 150 px. Exactly 10 brands give 2 rows.
-                            double TatalPages = ((JContainer)jArray1).Count / 10 + 1;
-                            int Height = int.Parse(TatalPages.ToString()) * 50;
-                            uiFlowLayoutPanel1.Height = Height;
+                            double brandRows = ((JContainer)brandList).Count / 10 + 1;
+                            int panelHeight = int.Parse(brandRows.ToString()) * 50;
+                            uiFlowLayoutPanel1.Height = panelHeight;
                         }
                         
                     }
@@ -185,17 +185,17 @@ namespace WindowsFormsApp1.SupplierOrderReject
                     productListInfo.Clear();
                     if (((object)jObject["result"]).ToString() != "[]")
                     {
-                        JArray jArray1 = JArray.Parse(((object)jObject["result"]).ToString());
-                        for (int i = 0; i < ((JContainer)jArray1).Count; i++)
+                        JArray cartLines = JArray.Parse(((object)jObject["result"]).ToString());
+                        for (int i = 0; i < ((JContainer)cartLines).Count; i++)
                         {
                             Model.Supplier.GetResellerShoppingCartOutDto model = new Model.Supplier.GetResellerShoppingCartOutDto();
-                            model.Id = int.Parse(((object)jArray1[i]["id"]).ToString());
-                            model.productId = int.Parse(((object)jArray1[i]["productId"]).ToString());
-                            model.BrandId = int.Parse(((object)jArray1[i]["brandId"]).ToString());
-                            model.InitialShopCarCount = decimal.Parse(((object)jArray1[i]["initialShopCarCount"]).ToString());
-                            model.CheckedShopCarCount = decimal.Parse(((object)jArray1[i]["checkedShopCarCount"]).ToString());
-                            model.ShopCarCount = decimal.Parse(((object)jArray1[i]["shopCarCount"]).ToString());
-                            model.IsChecked = bool.Parse(((object)jArray1[i]["isChecked"]).ToString());
+                            model.Id = int.Parse(((object)cartLines[i]["id"]).ToString());
+                            model.productId = int.Parse(((object)cartLines[i]["productId"]).ToString());
+                            model.BrandId = int.Parse(((object)cartLines[i]["brandId"]).ToString());
+                            model.InitialShopCarCount = decimal.Parse(((object)cartLines[i]["initialShopCarCount"]).ToString());
+                            model.CheckedShopCarCount = decimal.Parse(((object)cartLines[i]["checkedShopCarCount"]).ToString());
+                            model.ShopCarCount = decimal.Parse(((object)cartLines[i]["shopCarCount"]).ToString());
+                            model.IsChecked = bool.Parse(((object)cartLines[i]["isChecked"]).ToString());
                             getResellerShoppingCartOutDtoList.Add(model);
                         }
                     }
@@ -213,11 +213,11 @@ namespace WindowsFormsApp1.SupplierOrderReject
 
                 // A brand button's Name holds its brand id. The count of saved order lines per
                 // brand becomes the badge number.
-                int jjjCount = getResellerShoppingCartOutDtoList.Where(x => x.BrandId == int.Parse(((Control)btn).Name)).Count();
-                if (jjjCount > 0)
+                int savedLineCount = getResellerShoppingCartOutDtoList.Where(x => x.BrandId == int.Parse(((Control)btn).Name)).Count();
+                if (savedLineCount > 0)
                 {
                     btn.ShowTips = true;
-                    btn.TipsText = jjjCount.ToString();
+                    btn.TipsText = savedLineCount.ToString();
                     // Brand ids with saved lines are joined with commas, and the last button gets
                     // no trailing comma.
                     if (i == settingBtn.Count-1)
@@ -235,19 +235,19 @@ namespace WindowsFormsApp1.SupplierOrderReject
                 }
             }
             string[] BrandId = sb.ToString().Split(',');
-            Model.FListOKLeading_Out.ProductSelect t = new Model.FListOKLeading_Out.ProductSelect();
-            Model.FListOKLeading_Out.ProductSelecttData t1 = new Model.FListOKLeading_Out.ProductSelecttData();
-            t.BrandId = BrandId;
-            t.PackingType = 0;
-            t1.data = t;
-            string json = JsonConvert.SerializeObject(t1);
-            string result1 = APIService.HttpPost("api/ResellerApp/OffLine/GetOffLineSaleProductList ", JsonStr, UserInfo.token);
-            JObject jObject1 = JObject.Parse(result1);
-            if (((object)jObject1["success"]).ToString().ToLower() == "true")
+            Model.FListOKLeading_Out.ProductSelect productQuery = new Model.FListOKLeading_Out.ProductSelect();
+            Model.FListOKLeading_Out.ProductSelecttData productQueryData = new Model.FListOKLeading_Out.ProductSelecttData();
+            productQuery.BrandId = BrandId;
+            productQuery.PackingType = 0;
+            productQueryData.data = productQuery;
+            string productQueryJson = JsonConvert.SerializeObject(productQueryData);
+            string productJson = APIService.HttpPost("api/ResellerApp/OffLine/GetOffLineSaleProductList ", JsonStr, UserInfo.token);
+            JObject productResponse = JObject.Parse(productJson);
+            if (((object)productResponse["success"]).ToString().ToLower() == "true")
             {
-                if (((object)jObject1["result"]).ToString() != "[]")
+                if (((object)productResponse["result"]).ToString() != "[]")
                 {
-                    JArray _ProductList = JArray.Parse(((object)jObject1["result"]).ToString());
+                    JArray _ProductList = JArray.Parse(((object)productResponse["result"]).ToString());
                     {
                         #region 界面加载
                         for (int j = 0; j < ((JContainer)_ProductList).Count; j++)
@@ -310,14 +310,14 @@ namespace WindowsFormsApp1.SupplierOrderReject
             base.ShowWaitForm("系统正在处理中，请稍候...");
             try
             {
-                Model.Supplier.ProductSelecttData t1 = new Model.Supplier.ProductSelecttData();
-                Model.Supplier.ProductSelect t = new Model.Supplier.ProductSelect();
-                t.companyId = GetEditModel.SupplierID;
-                t.brandId = int.Parse(brandId);
-                t.productTypeThreeId = 0;
-                t.productTitle = "";
-                t1.data = t;
-                string json = JsonConvert.SerializeObject(t1);
+                Model.Supplier.ProductSelecttData productQueryData = new Model.Supplier.ProductSelecttData();
+                Model.Supplier.ProductSelect productQuery = new Model.Supplier.ProductSelect();
+                productQuery.companyId = GetEditModel.SupplierID;
+                productQuery.brandId = int.Parse(brandId);
+                productQuery.productTypeThreeId = 0;
+                productQuery.productTitle = "";
+                productQueryData.data = productQuery;
+                string productQueryJson = JsonConvert.SerializeObject(productQueryData);
                 string JsonStr = "{ \"data\": {    \"companyID\": " + GetEditModel.SupplierID + ","
                 + "   \"customerID\": " + GetEditModel.SupplierID + ""
                 + ",   \"cooperationId\":0 ,\"brandID\":  " + brandId + "}}";
@@ -377,8 +377,8 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                 // 5.000. The value is kept as a double and reused below for
                                 // amounts in the smaller unit.
                                 model.PurchasingPrice=float.Parse(((object)ProductList[i]["purchasingPrice"]).ToString()).ToString("N3") + "元/" + ((object)ProductList[i]["maxUnit"]).ToString();
-                                double jjjj = Convert.ToDouble(((object)ProductList[i]["purchasingPrice"]).ToString()) / Convert.ToDouble(((object)ProductList[i]["stepLength"]).ToString());
-                                model.MinPurchasingPrice= jjjj.ToString("N3") + "元/" + ((object)ProductList[i]["minUnit"]).ToString();
+                                double minUnitPrice = Convert.ToDouble(((object)ProductList[i]["purchasingPrice"]).ToString()) / Convert.ToDouble(((object)ProductList[i]["stepLength"]).ToString());
+                                model.MinPurchasingPrice= minUnitPrice.ToString("N3") + "元/" + ((object)ProductList[i]["minUnit"]).ToString();
                                 model.MaxUnit = ((object)ProductList[i]["purchasingUnit"]).ToString();
                                 List<Model.Supplier.ResellerShoppingCart> ShoppingCarList = resellerShoppingCartList.Where(x => x.ProductId == model.ProductId).ToList();
                                 if (ShoppingCarList.Count > 0)
@@ -400,7 +400,7 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         }
                                         else
                                         {
-                                            model.initialShopCarCountMoney = (decimal.Parse(ShoppingCarList[0].InitialShopCarCount.ToString()) * decimal.Parse(jjjj.ToString())).ToString("N3");
+                                            model.initialShopCarCountMoney = (decimal.Parse(ShoppingCarList[0].InitialShopCarCount.ToString()) * decimal.Parse(minUnitPrice.ToString())).ToString("N3");
                                         }
                                         
                                     }
@@ -417,7 +417,7 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         }
                                         else
                                         {
-                                            model.Money = (decimal.Parse(ShoppingCarList[0].ShopCarCount.ToString()) * decimal.Parse(jjjj.ToString())).ToString("N3");
+                                            model.Money = (decimal.Parse(ShoppingCarList[0].ShopCarCount.ToString()) * decimal.Parse(minUnitPrice.ToString())).ToString("N3");
                                         }
                                         
                                     }
@@ -430,15 +430,15 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         }
                                         else
                                         {
-                                            model.Money = (decimal.Parse(ShoppingCarList[0].InitialShopCarCount.ToString()) * decimal.Parse(jjjj.ToString())).ToString("N3");
+                                            model.Money = (decimal.Parse(ShoppingCarList[0].InitialShopCarCount.ToString()) * decimal.Parse(minUnitPrice.ToString())).ToString("N3");
                                         }
                                         
                                     }
-                                    List<Model.Supplier.GetResellerShoppingCartOutDto> ShoppingCarList1 = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(((object)ProductList[i]["productId"]).ToString())).ToList();
-                                    if (ShoppingCarList1.Count>0)
+                                    List<Model.Supplier.GetResellerShoppingCartOutDto> savedCartLines = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(((object)ProductList[i]["productId"]).ToString())).ToList();
+                                    if (savedCartLines.Count>0)
                                     {
                                         Model.Supplier.ResellerShoppingCart cartInfo = new Model.Supplier.ResellerShoppingCart();
-                                        cartInfo.ID = ShoppingCarList1[0].Id;
+                                        cartInfo.ID = savedCartLines[0].Id;
                                         cartInfo.ProductId = int.Parse(((object)ProductList[i]["productId"]).ToString());
                                         cartInfo.BrandId = int.Parse(((object)ProductList[i]["brandId"]).ToString());
                                         cartInfo.ProductName = ((object)ProductList[i]["productName"]).ToString();
@@ -505,11 +505,11 @@ namespace WindowsFormsApp1.SupplierOrderReject
             {
                 UIButton btn = (UIButton)settingBtn[i];
 
-                int jjjCount = resellerShoppingCartList.Where(x => x.BrandId == int.Parse(((Control)btn).Name)).Count();
-                if (jjjCount > 0)
+                int cartLineCount = resellerShoppingCartList.Where(x => x.BrandId == int.Parse(((Control)btn).Name)).Count();
+                if (cartLineCount > 0)
                 {
                     btn.ShowTips = true;
-                    btn.TipsText = jjjCount.ToString();
+                    btn.TipsText = cartLineCount.ToString();
                 }
                 else
                 {
@@ -544,8 +544,8 @@ namespace WindowsFormsApp1.SupplierOrderReject
             else
             {
                 dgv_Conveyancer.DataBindings.Clear();
-                List<Model.ResellerShoppingCartMainOK.ProductShow> documentCompilationRecordModelList1 = productShowsList.Where(x => x.ProductBarCode.Contains(uiTextBox1.Text) || x.ProductName.Contains(uiTextBox1.Text)).ToList();
-                dgv_Conveyancer.DataSource = new BindingList<Model.ResellerShoppingCartMainOK.ProductShow>(documentCompilationRecordModelList1);
+                List<Model.ResellerShoppingCartMainOK.ProductShow> matchingProducts = productShowsList.Where(x => x.ProductBarCode.Contains(uiTextBox1.Text) || x.ProductName.Contains(uiTextBox1.Text)).ToList();
+                dgv_Conveyancer.DataSource = new BindingList<Model.ResellerShoppingCartMainOK.ProductShow>(matchingProducts);
             }
             for (int i = 0; i < dgv_Conveyancer.Rows.Count; i++)
             {
