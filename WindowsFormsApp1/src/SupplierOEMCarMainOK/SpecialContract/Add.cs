@@ -106,37 +106,37 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract
         {
             // Each photo gets a 160×150 tile. The ID suffix on every child name is what the view
             // and delete handlers parse.
-            Sunny.UI.UIPanel LL = new Sunny.UI.UIPanel();
-            LL.Size = new Size(160, 150);
-            LL.Name = "UIPanel_" + ID;
-            uiFlowLayoutPanel1.Add(LL);
-            PictureBox Picpicture = new PictureBox();
-            Picpicture.Location = new Point(5, 1);
-            Picpicture.Size = new Size(150, 100);
-            Picpicture.Name = "PictureBox_" + ID;
-            Picpicture.ImageLocation = ImgUrl;
-            Picpicture.SizeMode = PictureBoxSizeMode.Zoom;
-            LL.Controls.Add(Picpicture);
+            Sunny.UI.UIPanel tilePanel = new Sunny.UI.UIPanel();
+            tilePanel.Size = new Size(160, 150);
+            tilePanel.Name = "UIPanel_" + ID;
+            uiFlowLayoutPanel1.Add(tilePanel);
+            PictureBox tilePicture = new PictureBox();
+            tilePicture.Location = new Point(5, 1);
+            tilePicture.Size = new Size(150, 100);
+            tilePicture.Name = "PictureBox_" + ID;
+            tilePicture.ImageLocation = ImgUrl;
+            tilePicture.SizeMode = PictureBoxSizeMode.Zoom;
+            tilePanel.Controls.Add(tilePicture);
 
             Sunny.UI.UILabel lblimg = new Sunny.UI.UILabel();
             lblimg.Name = "UILabel_" + ID;
             lblimg.Location = new Point(10, 100);
             lblimg.Text = Title;
-            LL.Controls.Add(lblimg);
-            Sunny.UI.UILinkLabel Look = new Sunny.UI.UILinkLabel();
-            Look.Name = "UILinkLabelShow_" + ID;
-            Look.Location = new Point(10, 120);
-            Look.Size = new Size(52, 27);
-            Look.Text = "查看";
-            Look.Click += Link_Img_Click;
-            LL.Controls.Add(Look);
-            Sunny.UI.UILinkLabel Remove = new Sunny.UI.UILinkLabel();
-            Remove.Name = "uILinkLabelDel_" + ID;
-            Remove.Location = new Point(80, 120);
-            Remove.Size = new Size(52, 27);
-            Remove.Click += Link_Img_Del_Click;
-            Remove.Text = "删除";
-            LL.Controls.Add(Remove);
+            tilePanel.Controls.Add(lblimg);
+            Sunny.UI.UILinkLabel showLink = new Sunny.UI.UILinkLabel();
+            showLink.Name = "UILinkLabelShow_" + ID;
+            showLink.Location = new Point(10, 120);
+            showLink.Size = new Size(52, 27);
+            showLink.Text = "查看";
+            showLink.Click += Link_Img_Click;
+            tilePanel.Controls.Add(showLink);
+            Sunny.UI.UILinkLabel deleteLink = new Sunny.UI.UILinkLabel();
+            deleteLink.Name = "uILinkLabelDel_" + ID;
+            deleteLink.Location = new Point(80, 120);
+            deleteLink.Size = new Size(52, 27);
+            deleteLink.Click += Link_Img_Del_Click;
+            deleteLink.Text = "删除";
+            tilePanel.Controls.Add(deleteLink);
         }
         /// <summary>
         /// 图片点击查看单击事件
@@ -152,8 +152,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract
             // of their own.
             int ID = int.Parse(Name.Split('_')[1].ToString());
             string ImgUrl = imgUrlList.Where(x => x.ID == ID).FirstOrDefault().Path;
-            ImgShow A = new ImgShow(ImgUrl);
-            A.ShowDialog();
+            ImgShow imgShow = new ImgShow(ImgUrl);
+            imgShow.ShowDialog();
         }
         /// <summary>
         /// 图片删除点击事件
@@ -200,48 +200,48 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract
             openFileDialog1.Filter = "图片文件|*.bmp;*.jpg;*.jpeg;*.png";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string Imgage = openFileDialog1.FileName.ToString();
-                FileStream fs = new FileStream(Imgage, FileMode.Open, FileAccess.Read);
+                string imagePath = openFileDialog1.FileName.ToString();
+                FileStream fs = new FileStream(imagePath, FileMode.Open, FileAccess.Read);
                 BinaryReader r = new BinaryReader(fs);
                 var bytes_Thumbnail = ZoomImageUtil.ConvertToThumbnail(r.ReadBytes(Convert.ToInt32(fs.Length)), 100, 0, 0);
                 // Integer division gives whole kilobytes of the thumbnail, not of the original
                 // file. 1,025,000 bytes gives 1000 and is accepted; 1,025,024 gives 1001 and is
                 // refused.
-                double aa = bytes_Thumbnail.Length / 1024;
-                if (aa > 1000)
+                double sizeKb = bytes_Thumbnail.Length / 1024;
+                if (sizeKb > 1000)
                 {
                     ShowErrorDialog("图片太大，请上传图片小于1M的图片", false);
                     return;
                 }
-                string image = Convert.ToBase64String(bytes_Thumbnail);
+                string base64Image = Convert.ToBase64String(bytes_Thumbnail);
                 string Title = "请输入上传图片标题名称";
                 if (Sunny.UI.UIInputDialog.InputStringDialog(this, ref Title, true, "请输入上传图片标题名称：", true))
                 {
                     ShowWaitForm("系统正在处理中，请稍候...");
                     // Concatenation needs no escaping here, since Base64 output holds only
                     // letters, digits, '+', '/' and '='.
-                    string A = "{\"content\": \"" + image + "\"}";
-                    string S = APIService.HttpPost("api/Common/Upload/Image", A, ModelServer.UserInfo.token);
+                    string uploadRequestJson = "{\"content\": \"" + base64Image + "\"}";
+                    string uploadJson = APIService.HttpPost("api/Common/Upload/Image", uploadRequestJson, ModelServer.UserInfo.token);
                     try
                     {
-                        JObject key = JObject.Parse(S);
+                        JObject uploadResponse = JObject.Parse(uploadJson);
                         // A JSON boolean prints as "True", so the text is lowered before
                         // comparing.
-                        if (key["success"].ToString().ToLower() == "true")
+                        if (uploadResponse["success"].ToString().ToLower() == "true")
                         {
                             // An empty array result counts as a failed upload even when success is
                             // true.
-                            if (key["result"].ToString()!= "[]")
+                            if (uploadResponse["result"].ToString()!= "[]")
                             {
-                                JObject keys = JObject.Parse(key["result"].ToString());
-                                ImgUrl A1 = new ImgUrl();
+                                JObject uploadedImage = JObject.Parse(uploadResponse["result"].ToString());
+                                ImgUrl imgUrl = new ImgUrl();
                                 // The count is the next free index, which keeps ID equal to
                                 // position in the list.
-                                A1.ID = imgUrlList.Count;
-                                A1.Title = Title;
-                                A1.Path = keys["url"].ToString();
-                                Draw(A1.Title, A1.Path, A1.ID.ToString());
-                                imgUrlList.Add(A1);
+                                imgUrl.ID = imgUrlList.Count;
+                                imgUrl.Title = Title;
+                                imgUrl.Path = uploadedImage["url"].ToString();
+                                Draw(imgUrl.Title, imgUrl.Path, imgUrl.ID.ToString());
+                                imgUrlList.Add(imgUrl);
                                 // Every branch hides the wait form itself before returning or
                                 // showing a message.
                                 HideWaitForm();
@@ -271,12 +271,12 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract
         }
         private void uiSymbolButton1_Click(object sender, EventArgs e)
         {
-            OrderContractInfo A = new OrderContractInfo();
-            A.SupplierId = OrderContractAdd.SupplierId;
-            A.SupplierName = OrderContractAdd.SupplierName;
+            OrderContractInfo contractInfo = new OrderContractInfo();
+            contractInfo.SupplierId = OrderContractAdd.SupplierId;
+            contractInfo.SupplierName = OrderContractAdd.SupplierName;
             // Trimmed first, so a name of only spaces is rejected.
-            A.ContractName = uiTextBox23.Text.Trim();
-            if (A.ContractName.Length <= 0)
+            contractInfo.ContractName = uiTextBox23.Text.Trim();
+            if (contractInfo.ContractName.Length <= 0)
             {
                 ShowErrorDialog("请输入合同名称", false);
                 return;
@@ -284,37 +284,37 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract
             // Payment codes: 8 (付全款) is "1", 9 (货到后付款) is "2", 7 (分阶段付款) is "3".
             if (uiCheckBox8.Checked == true)
             {
-                A.PaymentType = "1";
+                contractInfo.PaymentType = "1";
             }
             if (uiCheckBox9.Checked == true)
             {
-                A.PaymentType = "2";
+                contractInfo.PaymentType = "2";
             }
             if (uiCheckBox7.Checked == true)
             {
-                A.PaymentType = "3";
+                contractInfo.PaymentType = "3";
             }
             // Invoice codes: 11 (普票) is "1", 12 (专票) is "2", 10 (无需发票) is "3".
             if (uiCheckBox11.Checked == true)
             {
-                A.InvoiceType = "1";
+                contractInfo.InvoiceType = "1";
             }
             if (uiCheckBox12.Checked == true)
             {
-                A.InvoiceType = "2";
+                contractInfo.InvoiceType = "2";
             }
             if (uiCheckBox10.Checked == true)
             {
-                A.InvoiceType = "3";
+                contractInfo.InvoiceType = "3";
             }
             // Freight codes: 13 (供货方) is "1", 14 (采购方) is "2".
             if (uiCheckBox13.Checked == true)
             {
-                A.Freight = "1";
+                contractInfo.Freight = "1";
             }
             if (uiCheckBox14.Checked == true)
             {
-                A.Freight = "2";
+                contractInfo.Freight = "2";
             }
             // With no photos the image list on the contract is left unset rather than empty.
             if (imgUrlList != null && imgUrlList.Count > 0)
@@ -322,16 +322,16 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.SpecialContract
                 List<ResellerShoppingCartMainContractImg> resellerShoppingCartMainContractImgs = new List<ResellerShoppingCartMainContractImg>();
                 foreach (var item in imgUrlList)
                 {
-                    ResellerShoppingCartMainContractImg B = new ResellerShoppingCartMainContractImg();
-                    B.Title = item.Title;
-                    B.Path = item.Path;
-                    resellerShoppingCartMainContractImgs.Add(B);
+                    ResellerShoppingCartMainContractImg contractImg = new ResellerShoppingCartMainContractImg();
+                    contractImg.Title = item.Title;
+                    contractImg.Path = item.Path;
+                    resellerShoppingCartMainContractImgs.Add(contractImg);
                 }
-                A.resellerShoppingCartMainContractImgs = resellerShoppingCartMainContractImgs;
+                contractInfo.resellerShoppingCartMainContractImgs = resellerShoppingCartMainContractImgs;
             }
             // The result is stored only here. Until submit succeeds, _OrderContractInfo returns
             // the blank instance created with the field.
-            _modelList = A;
+            _modelList = contractInfo;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
