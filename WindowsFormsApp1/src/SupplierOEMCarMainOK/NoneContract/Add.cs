@@ -92,40 +92,40 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.NoneContract
         /// <param name="ID">图片ID</param>
         public void Draw(string Title, string ImgUrl, string ID)
         {
-            var Panel = new Sunny.UI.UIPanel();
-            Panel.Size = new Size(160, 150);
-            Panel.Name = "UIPanel_" + ID;
-            uiFlowLayoutPanel1.Add(Panel);
+            var tilePanel = new Sunny.UI.UIPanel();
+            tilePanel.Size = new Size(160, 150);
+            tilePanel.Name = "UIPanel_" + ID;
+            uiFlowLayoutPanel1.Add(tilePanel);
 
-            PictureBox Img = new PictureBox();
-            Img.Location = new Point(5, 1);
-            Img.Size = new Size(150, 100);
-            Img.Name = "PictureBox_" + ID;
-            Img.ImageLocation = ImgUrl;
-            Img.SizeMode = PictureBoxSizeMode.Zoom;
-            Panel.Controls.Add(Img);
+            PictureBox tilePicture = new PictureBox();
+            tilePicture.Location = new Point(5, 1);
+            tilePicture.Size = new Size(150, 100);
+            tilePicture.Name = "PictureBox_" + ID;
+            tilePicture.ImageLocation = ImgUrl;
+            tilePicture.SizeMode = PictureBoxSizeMode.Zoom;
+            tilePanel.Controls.Add(tilePicture);
             //显示图片名称
-            var labelDemoInfo = new Sunny.UI.UILabel();
-            labelDemoInfo.Name = "UILabel_" + ID;
-            labelDemoInfo.Location = new Point(10, 100);
-            labelDemoInfo.Text = Title;
-            Panel.Controls.Add(labelDemoInfo);
+            var titleLabel = new Sunny.UI.UILabel();
+            titleLabel.Name = "UILabel_" + ID;
+            titleLabel.Location = new Point(10, 100);
+            titleLabel.Text = Title;
+            tilePanel.Controls.Add(titleLabel);
             //查看图片
-            Sunny.UI.UILinkLabel pLinkLabel = new Sunny.UI.UILinkLabel();
-            pLinkLabel.Name = "UILinkLabelShow_" + ID;
-            pLinkLabel.Location = new Point(10, 120);
-            pLinkLabel.Size = new Size(52, 27);
-            pLinkLabel.Text = "查看";
-            pLinkLabel.Click += Link_Img_Click;
-            Panel.Controls.Add(pLinkLabel);
+            Sunny.UI.UILinkLabel showLink = new Sunny.UI.UILinkLabel();
+            showLink.Name = "UILinkLabelShow_" + ID;
+            showLink.Location = new Point(10, 120);
+            showLink.Size = new Size(52, 27);
+            showLink.Text = "查看";
+            showLink.Click += Link_Img_Click;
+            tilePanel.Controls.Add(showLink);
             //删除图片
-            Sunny.UI.UILinkLabel uLinkLabel = new Sunny.UI.UILinkLabel();
-            uLinkLabel.Name = "uILinkLabelDel_" + ID;
-            uLinkLabel.Location = new Point(80, 120);
-            uLinkLabel.Size = new Size(52, 27);
-            uLinkLabel.Click += Link_Img_Del_Click;
-            uLinkLabel.Text = "删除";
-            Panel.Controls.Add(uLinkLabel);
+            Sunny.UI.UILinkLabel deleteLink = new Sunny.UI.UILinkLabel();
+            deleteLink.Name = "uILinkLabelDel_" + ID;
+            deleteLink.Location = new Point(80, 120);
+            deleteLink.Size = new Size(52, 27);
+            deleteLink.Click += Link_Img_Del_Click;
+            deleteLink.Text = "删除";
+            tilePanel.Controls.Add(deleteLink);
         }
         /// <summary>
         /// 查看图片方法
@@ -141,8 +141,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.NoneContract
             int idInput = int.Parse(ID.Split('_')[1].ToString());//获取识别字段ID
             //寻找该图片的路径
             string oldPath = imgUrlList.Where(x => x.ID == idInput).FirstOrDefault().Path;
-            ImgShow t = new ImgShow(oldPath);
-            t.ShowDialog();
+            ImgShow imgShow = new ImgShow(oldPath);
+            imgShow.ShowDialog();
         }
         /// <summary>
         /// 删除图片
@@ -194,50 +194,50 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.NoneContract
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     //获取图片路径和文件名称
-                    var url = dialog.FileName.ToString();
+                    var imagePath = dialog.FileName.ToString();
                     //检测该图片的大小
-                    FileStream fs = new FileStream(url, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    FileStream fs = new FileStream(imagePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     BinaryReader r = new BinaryReader(fs);
                     //压缩图片
-                    var newImg = ZoomImageUtil.ConvertToThumbnail(r.ReadBytes(Convert.ToInt32(fs.Length)), 100, 0, 0);
+                    var thumbnailBytes = ZoomImageUtil.ConvertToThumbnail(r.ReadBytes(Convert.ToInt32(fs.Length)), 100, 0, 0);
                     // Integer division truncates, so 1,024,999 bytes gives 1000 KB and passes,
                     // while 1,025,024 bytes gives 1001 KB and is refused. The limit applies to the
                     // compressed bytes, not the file on disk.
-                    var FileInt = newImg.Length / 1024;//KB
-                    if (Math.Round(Convert.ToDouble(FileInt), 2) > 1000)
+                    var sizeKb = thumbnailBytes.Length / 1024;//KB
+                    if (Math.Round(Convert.ToDouble(sizeKb), 2) > 1000)
                     {
                         ShowErrorDialog("图片太大，请上传图片小于1M的图片", false);
                         return;
                     }
                     //转化图片
-                    var path = Convert.ToBase64String(newImg);
-                    string inputValue = "请输入上传图片标题名称";
+                    var base64Image = Convert.ToBase64String(thumbnailBytes);
+                    string imageTitle = "请输入上传图片标题名称";
                     //修改图片标题名称
-                    if (UIInputDialog.InputStringDialog(this, ref inputValue, true, "请输入上传图片标题名称：", true))
+                    if (UIInputDialog.InputStringDialog(this, ref imageTitle, true, "请输入上传图片标题名称：", true))
                     {
                         this.ShowWaitForm("系统正在处理中，请稍候...");
                         // Base64 output contains only letters, digits, '+', '/' and '=', so it can
                         // be embedded in the JSON string without escaping.
-                        string obj = "{\"content\": \"" + path + "\"}";
-                        string result = APIService.HttpPost("api/Common/Upload/Image", obj, ModelServer.UserInfo.token);
+                        string uploadRequestJson = "{\"content\": \"" + base64Image + "\"}";
+                        string result = APIService.HttpPost("api/Common/Upload/Image", uploadRequestJson, ModelServer.UserInfo.token);
                         try
                         {
-                            JObject jsonUrl = JObject.Parse(result);//解析
+                            JObject uploadResponse = JObject.Parse(result);//解析
                             // JToken.ToString renders a JSON boolean as "True", so the value is
                             // lower-cased before comparing.
-                            if (jsonUrl["success"].ToString().ToLower() == "true")
+                            if (uploadResponse["success"].ToString().ToLower() == "true")
                             {
                                 // A result of "[]" means the server returned nothing for the
                                 // upload.
-                                if (jsonUrl["result"].ToString() != "[]")//文件不为空
+                                if (uploadResponse["result"].ToString() != "[]")//文件不为空
                                 {
-                                    JObject result2 = JObject.Parse(jsonUrl["result"].ToString());//解析
+                                    JObject uploadedImage = JObject.Parse(uploadResponse["result"].ToString());//解析
                                     ImgUrl imgUrl = new ImgUrl();
                                     // The ID is taken before Add, so it equals the index the image
                                     // will occupy.
                                     imgUrl.ID = imgUrlList.Count();//图片识别ID
-                                    imgUrl.Title = inputValue;//图片名称
-                                    imgUrl.Path = result2["url"].ToString();//图片路径
+                                    imgUrl.Title = imageTitle;//图片名称
+                                    imgUrl.Path = uploadedImage["url"].ToString();//图片路径
                                     Draw(imgUrl.Title, imgUrl.Path, imgUrl.ID.ToString());//画图
                                     imgUrlList.Add(imgUrl);//存入该集合
                                     this.HideWaitForm();
@@ -321,15 +321,15 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.NoneContract
             // When no images were uploaded, the image property is left unset.
             if (imgUrlList != null && imgUrlList.Count > 0)
             {
-                var img = new List<ResellerShoppingCartMainContractImg>();
+                var contractImgs = new List<ResellerShoppingCartMainContractImg>();
                 foreach (var i in imgUrlList)
                 {
-                    var a = new ResellerShoppingCartMainContractImg();
-                    a.Title = i.Title;
-                    a.Path = i.Path;
-                    img.Add(a);
+                    var contractImg = new ResellerShoppingCartMainContractImg();
+                    contractImg.Title = i.Title;
+                    contractImg.Path = i.Path;
+                    contractImgs.Add(contractImg);
                 }
-                modelList.resellerShoppingCartMainContractImgs = img;
+                modelList.resellerShoppingCartMainContractImgs = contractImgs;
             }
             // The caller reads this through _OrderContractInfo after DialogResult.OK. Before a
             // submit it returns the empty object created at construction.
