@@ -230,55 +230,55 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.Contract
 
             using (System.IO.FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
-                using (var bytes = new BinaryReader(fs))
+                using (var reader = new BinaryReader(fs))
                 {
-                    byte[] buff = bytes.ReadBytes(Convert.ToInt32(fs.Length));
+                    byte[] buff = reader.ReadBytes(Convert.ToInt32(fs.Length));
                     //压缩图片，使文件小于1M
                     byte[] img = Common.ZoomImageUtil.ConvertToThumbnail(buff, 100, 0, 0);
                     // Integer division happens before the conversion to double. So 1,025,023 bytes
                     // gives 1000 and passes, and 1,025,024 bytes gives 1001 and is rejected.
-                    double d = img.Length / 1024;
-                    if (d> 1000)
+                    double sizeKb = img.Length / 1024;
+                    if (sizeKb> 1000)
                     {
                         this.ShowErrorDialog("图片太大，请上传图片小于1M的图片");
                         return;
                     }
 
-                    var imgstr = Convert.ToBase64String(img);
+                    var base64Image = Convert.ToBase64String(img);
                     string Title = "请输入上传图片标题名称";
                     // Title is passed by ref: the prompt text is the initial value, and on OK it
                     // holds what the user entered. A cancel uploads nothing.
-                    var isTrue = Sunny.UI.UIInputDialog.InputStringDialog(
+                    var titleEntered = Sunny.UI.UIInputDialog.InputStringDialog(
                                 this,
                                 ref Title,
                                 true,//不能为空
                                 "请输入上传图片标题名称：",
                                 true);
-                    if (isTrue)
+                    if (titleEntered)
                     {
                         this.ShowWaitForm("系统正在处理中，请稍候...");
 
                         //开始上传
-                        var trem = "{\"content\": \"" + imgstr + "\"}";
+                        var uploadRequestJson = "{\"content\": \"" + base64Image + "\"}";
 
                         //上传图片
-                        var result = APIService.HttpPost("api/Common/Upload/Image", trem, ModelServer.UserInfo.token);
+                        var result = APIService.HttpPost("api/Common/Upload/Image", uploadRequestJson, ModelServer.UserInfo.token);
                         // Any failure while reading the response lands in the catch. That includes
                         // a missing field or a body that is not JSON, and all of them show the
                         // size message.
                         try
                         {
-                            JObject obj = JObject.Parse(result);
+                            JObject uploadResponse = JObject.Parse(result);
                             // The flag is compared as lowercase text, so both a JSON true and the
                             // string "True" count as success.
-                            if (obj["success"].ToString().ToLower() == "true")
+                            if (uploadResponse["success"].ToString().ToLower() == "true")
                             {
                                 // An empty array means the server returned no URL, so the user is
                                 // asked to upload again.
-                                if (obj["result"].ToString() != "[]")
+                                if (uploadResponse["result"].ToString() != "[]")
                                 {
                                     //序列化
-                                    JObject objObj = JObject.Parse(obj["result"].ToString());
+                                    JObject uploadedImage = JObject.Parse(uploadResponse["result"].ToString());
 
                                     //申请表图片地址集合
                                     ImgUrl imgUrl = new ImgUrl();
@@ -286,7 +286,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.Contract
                                     // delete handler keeps by renumbering.
                                     imgUrl.ID = imgUrlList.Count;
                                     imgUrl.Title = Title;
-                                    imgUrl.Path = objObj["url"].ToString();
+                                    imgUrl.Path = uploadedImage["url"].ToString();
 
                                     //绘制
                                     Draw(imgUrl.Title, imgUrl.Path, imgUrl.ID.ToString());
@@ -395,20 +395,20 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.Contract
 
             OrderContractAddSaveData OrderContractAddSaveData = new OrderContractAddSaveData();
             OrderContractAddSaveData.data = OrderContractAddSave;
-            string trem = JsonConvert.SerializeObject(OrderContractAddSaveData);
+            string saveRequestJson = JsonConvert.SerializeObject(OrderContractAddSaveData);
 
             //调用接口
-            string result = APIService.HttpPost("/api/ResellerApp/OrderContractInfo/OrderContractAdd", trem, ModelServer.UserInfo.token);
+            string result = APIService.HttpPost("/api/ResellerApp/OrderContractInfo/OrderContractAdd", saveRequestJson, ModelServer.UserInfo.token);
             // An empty response shows no message and leaves the dialog open.
             if (!string.IsNullOrEmpty(result))
             {
-                JObject obj = JObject.Parse(result);
-                if (obj["success"].ToString().ToLower() == "true")
+                JObject saveResponse = JObject.Parse(result);
+                if (saveResponse["success"].ToString().ToLower() == "true")
                 {
-                    JObject objObj = JObject.Parse(obj["result"].ToString());
+                    JObject saveResult = JObject.Parse(saveResponse["result"].ToString());
                     // The server reports business success separately in result.states. When states
                     // is false, result.tips holds the message to show.
-                    if (objObj["states"].ToString().ToLower() == "true")
+                    if (saveResult["states"].ToString().ToLower() == "true")
                     {
                         this.ShowSuccessDialog("成功");
                         //关闭表单
@@ -417,7 +417,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.Contract
                     }
                     else
                     {
-                        this.ShowWarningDialog(objObj["tips"].ToString());
+                        this.ShowWarningDialog(saveResult["tips"].ToString());
                     }
                 }
                 else
