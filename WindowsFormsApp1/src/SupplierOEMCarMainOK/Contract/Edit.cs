@@ -280,25 +280,25 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.Contract
                 string sFileName = opf.FileName.ToString();
                 System.IO.FileStream fs = new FileStream(sFileName, FileMode.Open, FileAccess.Read);
                 System.IO.BinaryReader rdr = new System.IO.BinaryReader(fs);
-                byte[] bb = ZoomImageUtil.ConvertToThumbnail(rdr.ReadBytes(Convert.ToInt32(fs.Length)), 100, 0, 0);
+                byte[] thumbnailBytes = ZoomImageUtil.ConvertToThumbnail(rdr.ReadBytes(Convert.ToInt32(fs.Length)), 100, 0, 0);
                 //判断图片大小
-                double ImgSize = bb.Length / 1024;
+                double ImgSize = thumbnailBytes.Length / 1024;
                 if (ImgSize > 1000)
                 {
                     ShowErrorDialog("图片太大，请上传图片小于1M的图片", false);
                     return;
                 }
-                string str = Convert.ToBase64String(bb);
+                string base64Image = Convert.ToBase64String(thumbnailBytes);
 
                 // The prompt text is also the starting value. If the user confirms without
                 // editing, the prompt itself becomes the title.
                 string strImgTitle = "请输入上传图片标题名称";
-                bool txtImg = UIInputDialog.InputStringDialog(this, ref strImgTitle, true, "请输入上传图片标题名称：", true);
-                if (txtImg)
+                bool titleEntered = UIInputDialog.InputStringDialog(this, ref strImgTitle, true, "请输入上传图片标题名称：", true);
+                if (titleEntered)
                 {
                     ShowWaitForm("系统正在处理中，请稍候...");
                     //调上传接口，获得Get地址
-                    string StrPost = "{\"content\": \"" + str + "\"}";
+                    string StrPost = "{\"content\": \"" + base64Image + "\"}";
                     string ResultPost = APIService.HttpPost("api/Common/Upload/Image", StrPost, UserInfo.token);
                     try
                     {
@@ -307,13 +307,13 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK.Contract
                         {
                             if (joImg["result"].ToString() != "[]")
                             {
-                                JObject itemPath = JObject.Parse(joImg["result"].ToString());
+                                JObject uploadedImage = JObject.Parse(joImg["result"].ToString());
                                 Model.ResellerShoppingCartMainOK.Contract.ImgUrl model = new Model.ResellerShoppingCartMainOK.Contract.ImgUrl();
                                 // The ID is taken from Count before the Add. This gives the new
                                 // entry the index it will occupy, keeping ID and position equal.
                                 model.ID = imgUrlList.Count;
                                 model.Title = strImgTitle;
-                                model.Path = itemPath["url"].ToString();
+                                model.Path = uploadedImage["url"].ToString();
                                 Draw(model.Title, model.Path, model.ID.ToString());
                                 imgUrlList.Add(model);
                                 HideWaitForm();
