@@ -65,20 +65,20 @@ namespace WindowsFormsApp1.SupplierOrderReject
             this.dgv_Conveyancer.AddColumn("录入数据", "InitialShopCarCount", 100, DataGridViewContentAlignment.MiddleCenter, true);
             this.dgv_Conveyancer.AddColumn("金额(元)", "InitialShopCarCountMoney", 100, DataGridViewContentAlignment.MiddleCenter, true);
 
-            DataGridViewTextBoxColumn column1 = new DataGridViewTextBoxColumn();
-            column1.Name = "Num";
-            column1.DataPropertyName = "Num";
-            column1.HeaderText = "输入下单数量";
-            column1.Width = 60;
-            this.dgv_Conveyancer.Columns.Add(column1);
+            DataGridViewTextBoxColumn numColumn = new DataGridViewTextBoxColumn();
+            numColumn.Name = "Num";
+            numColumn.DataPropertyName = "Num";
+            numColumn.HeaderText = "输入下单数量";
+            numColumn.Width = 60;
+            this.dgv_Conveyancer.Columns.Add(numColumn);
 
-            DataGridViewTextBoxColumn column2 = new DataGridViewTextBoxColumn();
-            column2.Name = "MaxUnit";
-            column2.DataPropertyName = "MaxUnit";
-            column2.HeaderText = "单位";
-            column2.Width = 50;
-            column2.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            this.dgv_Conveyancer.Columns.Add(column2);
+            DataGridViewTextBoxColumn maxUnitColumn = new DataGridViewTextBoxColumn();
+            maxUnitColumn.Name = "MaxUnit";
+            maxUnitColumn.DataPropertyName = "MaxUnit";
+            maxUnitColumn.HeaderText = "单位";
+            maxUnitColumn.Width = 50;
+            maxUnitColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            this.dgv_Conveyancer.Columns.Add(maxUnitColumn);
 
             this.dgv_Conveyancer.AddColumn("金额(元)", "Money", 100, DataGridViewContentAlignment.MiddleCenter, true);
             this.dgv_Conveyancer.AddColumn("当前库存", "QuantityUnit", 100, DataGridViewContentAlignment.MiddleCenter, true);
