@@ -265,7 +265,7 @@ namespace WindowsFormsApp1
                 DtList.Dispose();
                 // Only this page's token goes with the request; an empty response skips parsing,
                 // leaves the table empty and still hides the wait form.
-                string result = APIService.HttpPost("/api/ResellerApp/OffLine/GetOffLineProductTmpList?ctype=0", "".ToString(), UserInfo.token);
+                string result = APIService.HttpPost("/api/ResellerApp/OffLine/GetOffLineProductTmpList?ctype=0", "", UserInfo.token);
                 if (result != "")
                 {
                     JObject reply = JObject.Parse(result);

@@ -134,17 +134,17 @@ namespace WindowsFormsApp1.SupplierOrderReject
             try
             {
                 JObject jObject = JObject.Parse(result);
-                if (((object)jObject["success"]).ToString().ToLower() == "true")
+                if (jObject["success"].ToString().ToLower() == "true")
                 {
-                    if (((object)jObject["result"]).ToString() != "[]")
+                    if (jObject["result"].ToString() != "[]")
                     {
-                        JArray brandList = JArray.Parse(((object)jObject["result"]).ToString());
+                        JArray brandList = JArray.Parse(jObject["result"].ToString());
                         for (int i = 0; i < ((JContainer)brandList).Count; i++)
                         {
                             // The first brand returned is kept as the selected brand id for the
                             // packing-type buttons.
-                            _BardID = ((object)brandList[0]["brandId"]).ToString();
-                            BtnBtand(((object)brandList[i]["brandId"]).ToString(), ((object)brandList[i]["brandName"]).ToString(), "");
+                            _BardID = brandList[0]["brandId"].ToString();
+                            BtnBtand(brandList[i]["brandId"].ToString(), brandList[i]["brandName"].ToString(), "");
                         }
                         if (((JContainer)brandList).Count > 0)
                         {
@@ -178,24 +178,24 @@ namespace WindowsFormsApp1.SupplierOrderReject
             try
             {
                 JObject jObject = JObject.Parse(result);
-                if (((object)jObject["success"]).ToString().ToLower() == "true")
+                if (jObject["success"].ToString().ToLower() == "true")
                 {
                     // The product list is cleared before reloading, so repeated loads do not
                     // duplicate products.
                     productListInfo.Clear();
-                    if (((object)jObject["result"]).ToString() != "[]")
+                    if (jObject["result"].ToString() != "[]")
                     {
-                        JArray cartLines = JArray.Parse(((object)jObject["result"]).ToString());
+                        JArray cartLines = JArray.Parse(jObject["result"].ToString());
                         for (int i = 0; i < ((JContainer)cartLines).Count; i++)
                         {
                             Model.Supplier.GetResellerShoppingCartOutDto model = new Model.Supplier.GetResellerShoppingCartOutDto();
-                            model.Id = int.Parse(((object)cartLines[i]["id"]).ToString());
-                            model.productId = int.Parse(((object)cartLines[i]["productId"]).ToString());
-                            model.BrandId = int.Parse(((object)cartLines[i]["brandId"]).ToString());
-                            model.InitialShopCarCount = decimal.Parse(((object)cartLines[i]["initialShopCarCount"]).ToString());
-                            model.CheckedShopCarCount = decimal.Parse(((object)cartLines[i]["checkedShopCarCount"]).ToString());
-                            model.ShopCarCount = decimal.Parse(((object)cartLines[i]["shopCarCount"]).ToString());
-                            model.IsChecked = bool.Parse(((object)cartLines[i]["isChecked"]).ToString());
+                            model.Id = int.Parse(cartLines[i]["id"].ToString());
+                            model.productId = int.Parse(cartLines[i]["productId"].ToString());
+                            model.BrandId = int.Parse(cartLines[i]["brandId"].ToString());
+                            model.InitialShopCarCount = decimal.Parse(cartLines[i]["initialShopCarCount"].ToString());
+                            model.CheckedShopCarCount = decimal.Parse(cartLines[i]["checkedShopCarCount"].ToString());
+                            model.ShopCarCount = decimal.Parse(cartLines[i]["shopCarCount"].ToString());
+                            model.IsChecked = bool.Parse(cartLines[i]["isChecked"].ToString());
                             getResellerShoppingCartOutDtoList.Add(model);
                         }
                     }
@@ -243,11 +243,11 @@ namespace WindowsFormsApp1.SupplierOrderReject
             string productQueryJson = JsonConvert.SerializeObject(productQueryData);
             string productJson = APIService.HttpPost("api/ResellerApp/OffLine/GetOffLineSaleProductList ", JsonStr, UserInfo.token);
             JObject productResponse = JObject.Parse(productJson);
-            if (((object)productResponse["success"]).ToString().ToLower() == "true")
+            if (productResponse["success"].ToString().ToLower() == "true")
             {
-                if (((object)productResponse["result"]).ToString() != "[]")
+                if (productResponse["result"].ToString() != "[]")
                 {
-                    JArray _ProductList = JArray.Parse(((object)productResponse["result"]).ToString());
+                    JArray _ProductList = JArray.Parse(productResponse["result"].ToString());
                     {
                         #region 界面加载
                         for (int j = 0; j < ((JContainer)_ProductList).Count; j++)
@@ -255,20 +255,20 @@ namespace WindowsFormsApp1.SupplierOrderReject
                             Model.Supplier.ResellerShoppingCart info = new Model.Supplier.ResellerShoppingCart();
                             // Only products already in the unfinished order become cart entries.
                             // The saved line id is kept so saving updates that line.
-                            List<Model.Supplier.GetResellerShoppingCartOutDto> ShoppingCarList = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(((object)_ProductList[j]["productId"]).ToString())).ToList();
+                            List<Model.Supplier.GetResellerShoppingCartOutDto> ShoppingCarList = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(_ProductList[j]["productId"].ToString())).ToList();
                             if (ShoppingCarList.Count > 0)
                             {
                                 info.ID = ShoppingCarList[0].Id;
-                                info.ProductId = int.Parse(((object)_ProductList[j]["productId"]).ToString());
-                                info.BrandId = int.Parse(((object)_ProductList[j]["brandId"]).ToString());
-                                info.ProductCode = ((object)_ProductList[j]["productBarCode"]).ToString();
-                                info.ProductName = ((object)_ProductList[j]["productName"]).ToString();
-                                info.Specification = ((object)_ProductList[j]["specification"]).ToString();
-                                info.SellUnit = ((object)_ProductList[j]["purchasingUnit"]).ToString();
-                                info.MaxUnit = ((object)_ProductList[j]["maxUnit"]).ToString();
-                                info.MinUnit = ((object)_ProductList[j]["minUnit"]).ToString();
-                                info.StepLength = decimal.Parse(((object)_ProductList[j]["stepLength"]).ToString());
-                                info.Price = decimal.Parse(((object)_ProductList[j]["purchasingPrice"]).ToString());
+                                info.ProductId = int.Parse(_ProductList[j]["productId"].ToString());
+                                info.BrandId = int.Parse(_ProductList[j]["brandId"].ToString());
+                                info.ProductCode = _ProductList[j]["productBarCode"].ToString();
+                                info.ProductName = _ProductList[j]["productName"].ToString();
+                                info.Specification = _ProductList[j]["specification"].ToString();
+                                info.SellUnit = _ProductList[j]["purchasingUnit"].ToString();
+                                info.MaxUnit = _ProductList[j]["maxUnit"].ToString();
+                                info.MinUnit = _ProductList[j]["minUnit"].ToString();
+                                info.StepLength = decimal.Parse(_ProductList[j]["stepLength"].ToString());
+                                info.Price = decimal.Parse(_ProductList[j]["purchasingPrice"].ToString());
                                 info.InitialShopCarCount = ShoppingCarList[0].InitialShopCarCount;
                                 info.CheckedShopCarCount = ShoppingCarList[0].CheckedShopCarCount;
                                 // A current count of 0 falls back to the initial count, so a line
@@ -288,8 +288,8 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                 info.CreateTime = DateTime.Now;
                                 info.Remark = "";
                                 info.IsGift = 0;
-                                info.PackingType = int.Parse(((object)_ProductList[j]["packingType"]).ToString());
-                                resellerShoppingCartList.RemoveAll(x => x.ProductId == int.Parse(((object)_ProductList[j]["productId"]).ToString()));
+                                info.PackingType = int.Parse(_ProductList[j]["packingType"].ToString());
+                                resellerShoppingCartList.RemoveAll(x => x.ProductId == int.Parse(_ProductList[j]["productId"].ToString()));
                                 resellerShoppingCartList.Add(info);
                             }
 
@@ -326,60 +326,60 @@ namespace WindowsFormsApp1.SupplierOrderReject
                 try
                 {
                     JObject jObject = JObject.Parse(result);
-                    if (((object)jObject["success"]).ToString().ToLower() == "true")
+                    if (jObject["success"].ToString().ToLower() == "true")
                     {
                         productListInfo.Clear();
                         // A new list is assigned rather than cleared, so the grid is rebound to a
                         // fresh source.
                         productShowsList = new List<Model.ResellerShoppingCartMainOK.ProductShow>();
-                        if (((object)jObject["result"]).ToString() != "[]")
+                        if (jObject["result"].ToString() != "[]")
                         {
-                            JArray ProductList = JArray.Parse(((object)jObject["result"]).ToString());
+                            JArray ProductList = JArray.Parse(jObject["result"].ToString());
                             #region 界面加载
                             for (int i = 0; i < ((JContainer)ProductList).Count; i++)
                             {
                                 Model.Supplier.ProductList info = new Model.Supplier.ProductList();
-                                info.productId = int.Parse(((object)ProductList[i]["productId"]).ToString());
-                                info.CompanyId = int.Parse(((object)ProductList[i]["companyId"]).ToString());
-                                info.BrandId = int.Parse(((object)ProductList[i]["brandId"]).ToString());
-                                info.ProductName = ((object)ProductList[i]["productName"]).ToString();
-                                info.ProductTypeOneId = int.Parse(((object)ProductList[i]["productTypeOneId"]).ToString());
-                                info.ProductTypeTwoId = int.Parse(((object)ProductList[i]["productTypeTwoId"]).ToString());
-                                info.ProductTypeThreeId = int.Parse(((object)ProductList[i]["productTypeThreeId"]).ToString());
-                                info.PurchasingPrice = decimal.Parse(((object)ProductList[i]["purchasingPrice"]).ToString());
-                                info.PurchasingUnit = ((object)ProductList[i]["purchasingUnit"]).ToString();
-                                info.MinUnit = ((object)ProductList[i]["minUnit"]).ToString();
-                                info.StepLength = decimal.Parse(((object)ProductList[i]["stepLength"]).ToString());
-                                info.ProductBarCode = ((object)ProductList[i]["productBarCode"]).ToString();
-                                info.QualityDays = int.Parse(((object)ProductList[i]["qualityDays"]).ToString());
-                                info.QualityGuaranteeType = int.Parse(((object)ProductList[i]["qualityGuaranteeType"]).ToString());
-                                info.Manufacturer = ((object)ProductList[i]["manufacturer"]).ToString();
-                                info.TaxReceiptType = int.Parse(((object)ProductList[i]["taxReceiptType"]).ToString());
-                                info.Tate = decimal.Parse(((object)ProductList[i]["tate"]).ToString());
-                                info.Remarks = ((object)ProductList[i]["remarks"]).ToString();
-                                info.Thumbs = ((object)ProductList[i]["thumbs"]).ToString();
-                                info.Type = int.Parse(((object)ProductList[i]["type"]).ToString());
-                                info.PackingType = int.Parse(((object)ProductList[i]["packingType"]).ToString());
-                                info.Specification = ((object)ProductList[i]["specification"]).ToString();
-                                info.sourceType = int.Parse(((object)ProductList[i]["sourceType"]).ToString());
-                                info.ProvisionalPrice = decimal.Parse(((object)ProductList[i]["provisionalPrice"]).ToString());//临时报价
-                                info.RetailPrice = decimal.Parse(((object)ProductList[i]["retailPrice"]).ToString());//市场零售价
+                                info.productId = int.Parse(ProductList[i]["productId"].ToString());
+                                info.CompanyId = int.Parse(ProductList[i]["companyId"].ToString());
+                                info.BrandId = int.Parse(ProductList[i]["brandId"].ToString());
+                                info.ProductName = ProductList[i]["productName"].ToString();
+                                info.ProductTypeOneId = int.Parse(ProductList[i]["productTypeOneId"].ToString());
+                                info.ProductTypeTwoId = int.Parse(ProductList[i]["productTypeTwoId"].ToString());
+                                info.ProductTypeThreeId = int.Parse(ProductList[i]["productTypeThreeId"].ToString());
+                                info.PurchasingPrice = decimal.Parse(ProductList[i]["purchasingPrice"].ToString());
+                                info.PurchasingUnit = ProductList[i]["purchasingUnit"].ToString();
+                                info.MinUnit = ProductList[i]["minUnit"].ToString();
+                                info.StepLength = decimal.Parse(ProductList[i]["stepLength"].ToString());
+                                info.ProductBarCode = ProductList[i]["productBarCode"].ToString();
+                                info.QualityDays = int.Parse(ProductList[i]["qualityDays"].ToString());
+                                info.QualityGuaranteeType = int.Parse(ProductList[i]["qualityGuaranteeType"].ToString());
+                                info.Manufacturer = ProductList[i]["manufacturer"].ToString();
+                                info.TaxReceiptType = int.Parse(ProductList[i]["taxReceiptType"].ToString());
+                                info.Tate = decimal.Parse(ProductList[i]["tate"].ToString());
+                                info.Remarks = ProductList[i]["remarks"].ToString();
+                                info.Thumbs = ProductList[i]["thumbs"].ToString();
+                                info.Type = int.Parse(ProductList[i]["type"].ToString());
+                                info.PackingType = int.Parse(ProductList[i]["packingType"].ToString());
+                                info.Specification = ProductList[i]["specification"].ToString();
+                                info.sourceType = int.Parse(ProductList[i]["sourceType"].ToString());
+                                info.ProvisionalPrice = decimal.Parse(ProductList[i]["provisionalPrice"].ToString());//临时报价
+                                info.RetailPrice = decimal.Parse(ProductList[i]["retailPrice"].ToString());//市场零售价
                                 productListInfo.Add(info);
 
                                 Model.ResellerShoppingCartMainOK.ProductShow model = new Model.ResellerShoppingCartMainOK.ProductShow();
-                                model.ProductId = int.Parse(((object)ProductList[i]["productId"]).ToString());
-                                model.ProductBarCode= ((object)ProductList[i]["productBarCode"]).ToString();
-                                model.ProductName= ((object)ProductList[i]["productName"]).ToString();
-                                model.Specification= ((object)ProductList[i]["specification"]).ToString();
-                                model.StepLength =((object)ProductList[i]["stepLength"]).ToString() + ((object)ProductList[i]["minUnit"]).ToString() + "/" + ((object)ProductList[i]["maxUnit"]).ToString();
+                                model.ProductId = int.Parse(ProductList[i]["productId"].ToString());
+                                model.ProductBarCode= ProductList[i]["productBarCode"].ToString();
+                                model.ProductName= ProductList[i]["productName"].ToString();
+                                model.Specification= ProductList[i]["specification"].ToString();
+                                model.StepLength =ProductList[i]["stepLength"].ToString() + ProductList[i]["minUnit"].ToString() + "/" + ProductList[i]["maxUnit"].ToString();
                                 // Per-minimum-unit price is the case price divided by the pack
                                 // size. For example, 120 per case with a stepLength of 24 gives
                                 // 5.000. The value is kept as a double and reused below for
                                 // amounts in the smaller unit.
-                                model.PurchasingPrice=float.Parse(((object)ProductList[i]["purchasingPrice"]).ToString()).ToString("N3") + "元/" + ((object)ProductList[i]["maxUnit"]).ToString();
-                                double minUnitPrice = Convert.ToDouble(((object)ProductList[i]["purchasingPrice"]).ToString()) / Convert.ToDouble(((object)ProductList[i]["stepLength"]).ToString());
-                                model.MinPurchasingPrice= minUnitPrice.ToString("N3") + "元/" + ((object)ProductList[i]["minUnit"]).ToString();
-                                model.MaxUnit = ((object)ProductList[i]["purchasingUnit"]).ToString();
+                                model.PurchasingPrice=float.Parse(ProductList[i]["purchasingPrice"].ToString()).ToString("N3") + "元/" + ProductList[i]["maxUnit"].ToString();
+                                double minUnitPrice = Convert.ToDouble(ProductList[i]["purchasingPrice"].ToString()) / Convert.ToDouble(ProductList[i]["stepLength"].ToString());
+                                model.MinPurchasingPrice= minUnitPrice.ToString("N3") + "元/" + ProductList[i]["minUnit"].ToString();
+                                model.MaxUnit = ProductList[i]["purchasingUnit"].ToString();
                                 List<Model.Supplier.ResellerShoppingCart> ShoppingCarList = resellerShoppingCartList.Where(x => x.ProductId == model.ProductId).ToList();
                                 if (ShoppingCarList.Count > 0)
                                 {
@@ -389,14 +389,14 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         // content-click handler later strips everything except
                                         // digits and dots to recover the number.
                                         model.initialShopCarCount = ShoppingCarList[0].InitialShopCarCount.ToString() + "(" + model.MaxUnit + ")";
-                                        if (((object)ProductList[i]["purchasingUnit"]).ToString() == ((object)ProductList[i]["maxUnit"]).ToString())
+                                        if (ProductList[i]["purchasingUnit"].ToString() == ProductList[i]["maxUnit"].ToString())
                                         {
                                             // When the purchasing unit is the large unit, the
                                             // amount is count × case price. Here the count goes
                                             // through int.Parse, so only whole counts are accepted
                                             // on this path. Otherwise the count is in the small
                                             // unit and is multiplied by the per-unit price.
-                                            model.initialShopCarCountMoney = (int.Parse(ShoppingCarList[0].InitialShopCarCount.ToString()) * decimal.Parse(((object)ProductList[i]["purchasingPrice"]).ToString())).ToString("N3");
+                                            model.initialShopCarCountMoney = (int.Parse(ShoppingCarList[0].InitialShopCarCount.ToString()) * decimal.Parse(ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
                                         }
                                         else
                                         {
@@ -411,9 +411,9 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                     if (ShoppingCarList[0].ShopCarCount.ToString() != "0")
                                     {
                                         model.Num = ShoppingCarList[0].ShopCarCount.ToString();
-                                        if (((object)ProductList[i]["purchasingUnit"]).ToString() == ((object)ProductList[i]["maxUnit"]).ToString())
+                                        if (ProductList[i]["purchasingUnit"].ToString() == ProductList[i]["maxUnit"].ToString())
                                         {
-                                            model.Money = (int.Parse(ShoppingCarList[0].ShopCarCount.ToString()) * decimal.Parse(((object)ProductList[i]["purchasingPrice"]).ToString())).ToString("N3");
+                                            model.Money = (int.Parse(ShoppingCarList[0].ShopCarCount.ToString()) * decimal.Parse(ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
                                         }
                                         else
                                         {
@@ -424,9 +424,9 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                     else
                                     {
                                         model.Num = ShoppingCarList[0].InitialShopCarCount.ToString();
-                                        if (((object)ProductList[i]["purchasingUnit"]).ToString() == ((object)ProductList[i]["maxUnit"]).ToString())
+                                        if (ProductList[i]["purchasingUnit"].ToString() == ProductList[i]["maxUnit"].ToString())
                                         {
-                                            model.Money = (int.Parse(ShoppingCarList[0].InitialShopCarCount.ToString()) * decimal.Parse(((object)ProductList[i]["purchasingPrice"]).ToString())).ToString("N3");
+                                            model.Money = (int.Parse(ShoppingCarList[0].InitialShopCarCount.ToString()) * decimal.Parse(ProductList[i]["purchasingPrice"].ToString())).ToString("N3");
                                         }
                                         else
                                         {
@@ -434,20 +434,20 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         }
                                         
                                     }
-                                    List<Model.Supplier.GetResellerShoppingCartOutDto> savedCartLines = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(((object)ProductList[i]["productId"]).ToString())).ToList();
+                                    List<Model.Supplier.GetResellerShoppingCartOutDto> savedCartLines = getResellerShoppingCartOutDtoList.Where(x => x.productId == int.Parse(ProductList[i]["productId"].ToString())).ToList();
                                     if (savedCartLines.Count>0)
                                     {
                                         Model.Supplier.ResellerShoppingCart cartInfo = new Model.Supplier.ResellerShoppingCart();
                                         cartInfo.ID = savedCartLines[0].Id;
-                                        cartInfo.ProductId = int.Parse(((object)ProductList[i]["productId"]).ToString());
-                                        cartInfo.BrandId = int.Parse(((object)ProductList[i]["brandId"]).ToString());
-                                        cartInfo.ProductName = ((object)ProductList[i]["productName"]).ToString();
-                                        cartInfo.Specification = ((object)ProductList[i]["specification"]).ToString();
-                                        cartInfo.SellUnit = ((object)ProductList[i]["purchasingUnit"]).ToString();
-                                        cartInfo.MaxUnit = ((object)ProductList[i]["purchasingUnit"]).ToString();
-                                        cartInfo.MinUnit = ((object)ProductList[i]["minUnit"]).ToString();
-                                        cartInfo.StepLength = decimal.Parse(((object)ProductList[i]["stepLength"]).ToString());
-                                        cartInfo.Price = decimal.Parse(((object)ProductList[i]["purchasingPrice"]).ToString());
+                                        cartInfo.ProductId = int.Parse(ProductList[i]["productId"].ToString());
+                                        cartInfo.BrandId = int.Parse(ProductList[i]["brandId"].ToString());
+                                        cartInfo.ProductName = ProductList[i]["productName"].ToString();
+                                        cartInfo.Specification = ProductList[i]["specification"].ToString();
+                                        cartInfo.SellUnit = ProductList[i]["purchasingUnit"].ToString();
+                                        cartInfo.MaxUnit = ProductList[i]["purchasingUnit"].ToString();
+                                        cartInfo.MinUnit = ProductList[i]["minUnit"].ToString();
+                                        cartInfo.StepLength = decimal.Parse(ProductList[i]["stepLength"].ToString());
+                                        cartInfo.Price = decimal.Parse(ProductList[i]["purchasingPrice"].ToString());
                                         cartInfo.InitialShopCarCount = ShoppingCarList[0].InitialShopCarCount;
                                         cartInfo.CheckedShopCarCount = ShoppingCarList[0].CheckedShopCarCount;
                                         cartInfo.ShopCarCount = ShoppingCarList[0].ShopCarCount;
@@ -459,11 +459,11 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                         cartInfo.CreateTime = DateTime.Now;
                                         cartInfo.Remark = "";
                                         cartInfo.IsGift = 0;
-                                        cartInfo.PackingType = int.Parse(((object)ProductList[i]["packingType"]).ToString());
+                                        cartInfo.PackingType = int.Parse(ProductList[i]["packingType"].ToString());
                                         // Removing the product before adding it keeps at most one
                                         // cart entry per product. The entry loaded from the saved
                                         // order replaces any earlier one.
-                                        resellerShoppingCartList.RemoveAll(j => j.ProductId == int.Parse(((object)ProductList[i]["productId"]).ToString()));
+                                        resellerShoppingCartList.RemoveAll(j => j.ProductId == int.Parse(ProductList[i]["productId"].ToString()));
                                         resellerShoppingCartList.Add(cartInfo);
                                     }
                                 }
@@ -471,7 +471,7 @@ namespace WindowsFormsApp1.SupplierOrderReject
                                 // whatever its packing type. Only rows of the selected packing
                                 // type reach the grid, so the cart can hold items that are not
                                 // currently shown.
-                                if (packingType== ((object)ProductList[i]["packingType"]).ToString())
+                                if (packingType== ProductList[i]["packingType"].ToString())
                                 {
                                     productShowsList.Add(model);
                                 }
