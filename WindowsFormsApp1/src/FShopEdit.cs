@@ -251,7 +251,7 @@ namespace WindowsFormsApp1
 
             #region 设置默认值
             //请选择包装规格：最小售卖单位 == 订货单位
-            if (this.uiComboBox5.Text.ToString().Trim() == this.uiComboBox4.Text.ToString().Trim())
+            if (this.uiComboBox5.Text.Trim() == this.uiComboBox4.Text.Trim())
             {
                 this.uiTextBox2.Text = "1";
                 this.uiTextBox2.Enabled = false;
@@ -374,7 +374,7 @@ namespace WindowsFormsApp1
                 uiLabel26.Text = "元/" + uiComboBox5.SelectedText;
 
                 //请选择包装规格：最小售卖单位 == 订货单位
-                if (this.uiComboBox5.Text.ToString().Trim() == this.uiComboBox4.Text.ToString().Trim())
+                if (this.uiComboBox5.Text.Trim() == this.uiComboBox4.Text.Trim())
                 {
                     this.uiTextBox2.Text = "1";
                     this.uiTextBox2.Enabled = false;
@@ -400,7 +400,7 @@ namespace WindowsFormsApp1
                 uiLabel26.Text = "元/" + uiComboBox5.SelectedText;
 
                 //请选择包装规格：最小售卖单位 == 订货单位
-                if (this.uiComboBox5.Text.ToString().Trim() == this.uiComboBox4.Text.ToString().Trim())
+                if (this.uiComboBox5.Text.Trim() == this.uiComboBox4.Text.Trim())
                 {
                     this.uiTextBox2.Text = "1";
                     this.uiTextBox2.Enabled = false;
@@ -563,7 +563,7 @@ namespace WindowsFormsApp1
                 product.SourceType = Model.ProductSourceType.Imported;
 
             //供应商整件成本价  
-            string purchasingPrice = uiTextBox1.Text.ToString().Trim();
+            string purchasingPrice = uiTextBox1.Text.Trim();
             // A price is accepted if PageValidate takes it as either a decimal or a whole number.
             if (!PageValidate.IsDecimal(purchasingPrice) && !PageValidate.IsNumber(purchasingPrice))
             {
@@ -850,8 +850,8 @@ namespace WindowsFormsApp1
                     if ((PageValidate.IsDecimal(this.uiTextBox1.Text) || PageValidate.IsNumber(this.uiTextBox1.Text)) &&
                         (PageValidate.IsDecimal(this.uiTextBox2.Text) || PageValidate.IsNumber(this.uiTextBox2.Text)))
                     {
-                        double caseCost = double.Parse(this.uiTextBox1.Text.ToString());
-                        double stepLength = double.Parse(this.uiTextBox2.Text.ToString());
+                        double caseCost = double.Parse(this.uiTextBox1.Text);
+                        double stepLength = double.Parse(this.uiTextBox2.Text);
                         double price = (double)(caseCost / stepLength);
                         // N3 uses the current culture, so 1234.5 shows as "1,234.500" under
                         // English or Chinese settings.

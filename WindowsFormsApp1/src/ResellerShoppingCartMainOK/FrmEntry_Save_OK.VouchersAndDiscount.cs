@@ -253,7 +253,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 // out-of-range text. The catch below swallows that, so unparsable text simply ends
                 // the handler. The old entry for this box was already removed above, so such text
                 // leaves the box with no voucher in the list.
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 // Zero is rejected and the box is cleared. The entry removed above stays out of
                 // the list.
                 if (Value == 0)
@@ -314,7 +314,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -363,7 +363,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -412,7 +412,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -462,7 +462,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -513,7 +513,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -563,7 +563,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -613,7 +613,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -663,7 +663,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -713,7 +713,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
-                decimal Value = decimal.Parse(uITextBox.Text.ToString());
+                decimal Value = decimal.Parse(uITextBox.Text);
                 if (Value == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -762,7 +762,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 }
 
 
-                string value = uiTextBox14.Text.ToString();
+                string value = uiTextBox14.Text;
                 // A value equal to TotalAmount is accepted. Parse failures, including the empty
                 // text that is set below, fall into the catch and leave TotalAmountMoney
                 // unchanged.

@@ -372,7 +372,7 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
 
 
             // Grouping commas are removed before the amount is checked as a number.
-            String input = uiTextBox24.Text.ToString().Replace(",", "");
+            String input = uiTextBox24.Text.Replace(",", "");
             if (!Common.PageValidate.IsDecimal(input) && !Common.PageValidate.IsNumber(input))
             {
                 ShowErrorDialog("请正确输入付款金额");

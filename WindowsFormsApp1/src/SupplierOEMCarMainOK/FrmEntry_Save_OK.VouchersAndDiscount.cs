@@ -276,7 +276,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 // here and the catch swallows it, so the box then adds nothing to the next total
                 // and the label is not refreshed. decimal.Parse follows the current culture's
                 // decimal separator.
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 // Only exactly zero is rejected. Any other parsed value, including a negative one,
                 // goes on to the total check.
                 if (money == 0m)
@@ -342,7 +342,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 voucher v = new voucher();
 
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -389,7 +389,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 voucher v = new voucher();
 
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -436,7 +436,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 voucher v = new voucher();
 
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -484,7 +484,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 voucher v = new voucher();
 
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -532,7 +532,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 voucher v = new voucher();
 
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -580,7 +580,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 voucher v = new voucher();
 
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -627,7 +627,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 voucher v = new voucher();
 
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -675,7 +675,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 voucher v = new voucher();
 
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -722,7 +722,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                     this.voucherList.Remove(vochers[0]);
                 }
                 voucher v = new voucher();
-                decimal money = decimal.Parse(tb.Text.ToString());
+                decimal money = decimal.Parse(tb.Text);
                 if (money == 0m)
                 {
                     this.ShowErrorTip("请正确输入代金券金额- 错误", 1000);
@@ -767,7 +767,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 {
                     uiPanel3.Visible = true;
                 }
-                string money = this.uiTextBox14.Text.ToString();
+                string money = this.uiTextBox14.Text;
                 if (decimal.Parse(money) > this.OrderInPutDto.TotalAmount)
                 {
                     // On rejection the box is cleared and refocused and the label reset, but

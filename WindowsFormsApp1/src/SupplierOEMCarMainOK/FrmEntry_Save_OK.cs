@@ -345,7 +345,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
             // Commas are stripped only for the validation check, since the text may carry group
             // separators. The parse below uses the raw text, which decimal.Parse reads with the
             // current culture's group separators.
-            string entiretyPayment_Money = uiTextBox24.Text.ToString().Replace(",", "");
+            string entiretyPayment_Money = uiTextBox24.Text.Replace(",", "");
             if (!PageValidate.IsDecimal(entiretyPayment_Money) && !PageValidate.IsNumber(entiretyPayment_Money))
             {
                 ShowErrorDialog("请正确输入付款金额");

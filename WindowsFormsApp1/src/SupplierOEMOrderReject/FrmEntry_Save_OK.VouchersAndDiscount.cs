@@ -197,7 +197,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 // decimal.Parse throws on empty or non-numeric text, and the empty catch ends the
                 // handler quietly. In that case lblMoney2 and TotalActualAmount keep their last
                 // values.
-                var voucherAmount  = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount  = decimal.Parse(UITextBox.Text);
                 // Zero is rejected after the old entry is gone, so entering 0 also removes that
                 // box's voucher. Setting the text to "" re-enters this handler, which ends at the
                 // parse.
@@ -257,7 +257,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -301,7 +301,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -345,7 +345,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -389,7 +389,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -433,7 +433,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -477,7 +477,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -521,7 +521,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -565,7 +565,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -609,7 +609,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     voucherList.Remove(data[0]);
                 }
                 voucher voucher = new voucher();
-                var voucherAmount = decimal.Parse(UITextBox.Text.ToString());
+                var voucherAmount = decimal.Parse(UITextBox.Text);
                 if (voucherAmount == 0)
                 {
                     ShowErrorTip("请正确输入代金券金额- 错误");
@@ -660,7 +660,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 {
                     uiPanel3.Visible = true;
                 }
-                var money = uiTextBox14.Text.ToString();
+                var money = uiTextBox14.Text;
                 // This test runs before the zero test, so an over-total entry leaves uiPanel3
                 // visible while a zero hides it. Clearing the text re-raises this handler, which
                 // ends in the catch.
