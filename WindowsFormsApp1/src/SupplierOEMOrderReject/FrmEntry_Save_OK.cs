@@ -152,7 +152,7 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     uiPanel2.Visible = true;
                     JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
                     OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
-                    string ProvinceCode = "";
+                    string provinceName = "";
                     // Single quotes are doubled so the code stays inside the quoted literal of the
                     // filter string.
                     DataSet provinceCodeds = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
@@ -160,24 +160,24 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                     // still shows the other parts.
                     if (provinceCodeds.Tables[0].Rows.Count > 0)
                     {
-                        ProvinceCode = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
+                        provinceName = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
                     }
                     OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
-                    string CityCode = "";
+                    string cityName = "";
                     DataSet CityCodeds = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                     if (CityCodeds.Tables[0].Rows.Count > 0)
                     {
-                        CityCode = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
+                        cityName = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
                     }
                     OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
-                    string RegionCode = "";
+                    string regionName = "";
                     DataSet RegionCodeds = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                     if (RegionCodeds.Tables[0].Rows.Count > 0)
                     {
-                        RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
+                        regionName = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                     }
-                    OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
-                    uiLabel3.Text = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
+                    OrderInPutDto.DeliveryAddress = provinceName + cityName + regionName + defaultAddress["address"].ToString();
+                    uiLabel3.Text = provinceName + cityName + regionName + defaultAddress["address"].ToString();
                     // The submit handler parses this text back as ResellerAddressId.
                     lblAddressID.Text = defaultAddress["id"].ToString();
                 }
@@ -310,28 +310,28 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                         uiPanel2.Visible = true;
                         JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
                         OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
-                        string ProvinceCode = "";
+                        string provinceName = "";
                         DataSet provinceCodeds = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (provinceCodeds.Tables[0].Rows.Count > 0)
                         {
-                            ProvinceCode = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
+                            provinceName = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
                         OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
-                        string CityCode = "";
+                        string cityName = "";
                         DataSet CityCodeds = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (CityCodeds.Tables[0].Rows.Count > 0)
                         {
-                            CityCode = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
+                            cityName = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
                         OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
-                        string RegionCode = "";
+                        string regionName = "";
                         DataSet RegionCodeds = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (RegionCodeds.Tables[0].Rows.Count > 0)
                         {
-                            RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
+                            regionName = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
-                        uiLabel3.Text = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = provinceName + cityName + regionName + defaultAddress["address"].ToString();
+                        uiLabel3.Text = provinceName + cityName + regionName + defaultAddress["address"].ToString();
                         lblAddressID.Text = defaultAddress["id"].ToString();
                     }
                     else
@@ -363,28 +363,28 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                         uiPanel2.Visible = true;
                         JObject defaultAddress = JObject.Parse(addressResponse["result"].ToString());
                         OrderInPutDto.ProvinceCode = defaultAddress["provinceCode"].ToString();
-                        string ProvinceCode = "";
+                        string provinceName = "";
                         DataSet provinceCodeds = provinceDAL.GetList("Code='" + OrderInPutDto.ProvinceCode.Replace("'", "''") + "'");
                         if (provinceCodeds.Tables[0].Rows.Count > 0)
                         {
-                            ProvinceCode = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
+                            provinceName = provinceCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
                         OrderInPutDto.CityCode = defaultAddress["cityCode"].ToString();
-                        string CityCode = "";
+                        string cityName = "";
                         DataSet CityCodeds = cityDAL.GetList("Code='" + OrderInPutDto.CityCode.Replace("'", "''") + "'");
                         if (CityCodeds.Tables[0].Rows.Count > 0)
                         {
-                            CityCode = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
+                            cityName = CityCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
                         OrderInPutDto.RegionCode = defaultAddress["regionCode"].ToString();
-                        string RegionCode = "";
+                        string regionName = "";
                         DataSet RegionCodeds = areaDAL.GetList("Code='" + OrderInPutDto.RegionCode.Replace("'", "''") + "'");
                         if (RegionCodeds.Tables[0].Rows.Count > 0)
                         {
-                            RegionCode = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
+                            regionName = RegionCodeds.Tables[0].Rows[0]["PName"].ToString();
                         }
-                        OrderInPutDto.DeliveryAddress = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
-                        uiLabel3.Text = ProvinceCode + CityCode + RegionCode + defaultAddress["address"].ToString();
+                        OrderInPutDto.DeliveryAddress = provinceName + cityName + regionName + defaultAddress["address"].ToString();
+                        uiLabel3.Text = provinceName + cityName + regionName + defaultAddress["address"].ToString();
                         lblAddressID.Text = defaultAddress["id"].ToString();
                     }
                     else
