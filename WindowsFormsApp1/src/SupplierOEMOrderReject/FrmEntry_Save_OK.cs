@@ -217,11 +217,11 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 // neither is checked, PType keeps its current value.
                 if (uiCheckBox1.Checked)
                 {
-                    OrderInPutDto.PType = (ProductType)1;
+                    OrderInPutDto.PType = ProductType.Normal;
                 }
                 if (uiCheckBox2.Checked)
                 {
-                    OrderInPutDto.PType = (ProductType)2;
+                    OrderInPutDto.PType = ProductType.Oem;
                 }
                 // The chosen address id is kept only in lblAddressID. int.TryParse fails unless a
                 // default address has been loaded into it.
