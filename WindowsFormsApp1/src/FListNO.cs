@@ -146,7 +146,7 @@ namespace WindowsFormsApp1
                     {
                         // The row is removed and success shown only when the reply reports success.
                         string result = APIService.HttpPost("api/ResellerApp/OffLine/DeleteProductTmp/" + rowid, "", UserInfo.token);
-                        if (!IsSuccess(result)) { ShowErrorTip("删除失败"); return; }
+                        if (result == "" || JObject.Parse(result)["success"].ToString().ToLower() != "true") { ShowErrorTip("删除失败"); return; }
                         DataRow[] drr = DtList.Select("ID='" + rowid.Trim() + "'");
                         foreach (DataRow r in drr)
                         {
@@ -220,7 +220,7 @@ namespace WindowsFormsApp1
                             {
 
                                 string result = APIService.HttpPost("api/ResellerApp/OffLine/DeleteProductTmp/" + productId, "", UserInfo.token);
-                                if (!IsSuccess(result)) { ShowErrorTip("删除失败"); return; }
+                                if (result == "" || JObject.Parse(result)["success"].ToString().ToLower() != "true") { ShowErrorTip("删除失败"); return; }
                                 DataRow[] drr = DtList.Select("ID='" + productId.Trim() + "'");
                                 foreach (DataRow r in drr)
                                 {
@@ -322,18 +322,6 @@ namespace WindowsFormsApp1
                 HideWaitForm();
             }
 
-        }
-
-        private static bool IsSuccess(string result)
-        {
-            try
-            {
-                return !string.IsNullOrEmpty(result) && JObject.Parse(result)["success"].ToString().ToLower() == "true";
-            }
-            catch
-            {
-                return false;
-            }
         }
 
         protected override void Dispose(bool disposing)

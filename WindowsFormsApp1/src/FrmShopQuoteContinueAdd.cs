@@ -248,7 +248,6 @@ namespace WindowsFormsApp1
             catch
             {
                 HideWaitForm();
-                shopAddList.Clear();
                 ShowErrorDialog("数据异常，请联系管理员", false);
                 Close();
             }
