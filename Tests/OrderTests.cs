@@ -51,6 +51,22 @@ namespace Tests
             var reloaded = Show(new WindowsFormsApp1.QuotedPrice.Fapprove());
             Assert.Equal("开始 → 李四 → 张三 → 结束", Ui.Field<UILabel>(reloaded, "uiLabel2").Text);
             Assert.Equal(new[] { "张三", "李四" }, Approvers(reloaded).Where(b => b.Checked).Select(b => b.Text));
+
+            // With the server out of reach, saving and loading the page end with the wait form closed.
+            string url = System.Configuration.ConfigurationManager.AppSettings["ApiUrl"];
+            AppFixture.SetAppSetting("ApiUrl", "http://127.0.0.1:" + AppFixture.FreePort() + "/");
+            try
+            {
+                Ui.Call(reloaded, "uiSymbolButton1_Click");
+                Assert.Equal("系统异常", UIMessages.LastMessage);
+                var failed = Show(new WindowsFormsApp1.QuotedPrice.Fapprove());
+                Assert.True(failed.Visible);
+                Assert.Null(typeof(UIForm).GetField("wait", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(failed));
+            }
+            finally
+            {
+                AppFixture.SetAppSetting("ApiUrl", url);
+            }
         }
 
         [Fact]

@@ -134,44 +134,51 @@ namespace WindowsFormsApp1.QuotedPrice
 
         /// <summary>
         /// Replaces both the checkbox list and PeopleModelList with the stored chain, in the order
-        /// the server returns it.
+        /// the server returns it. Any failure (network, parse or missing field) is swallowed, as in
+        /// AccountList, which leaves the chain empty or partly loaded.
         /// </summary>
         public void OrderReviewList()
         {
-            uiFlowLayoutPanel1.Clear();
-
-            PeopleModelList = new List<PeopleModel>();
-
-            var HttpPostResult = APIService.HttpGet("/api/ResellerApp/OrderReviews/GetOrderReviewList"
-                , ModelServer.UserInfo.token);
-
-            JObject HttpPostResultJson = JObject.Parse(HttpPostResult);
-
-            if (HttpPostResultJson["success"].ToString().ToLower() == "true")
+            try
             {
-                if (HttpPostResultJson["result"].ToString() != "[]")
+                uiFlowLayoutPanel1.Clear();
+
+                PeopleModelList = new List<PeopleModel>();
+
+                var HttpPostResult = APIService.HttpGet("/api/ResellerApp/OrderReviews/GetOrderReviewList"
+                    , ModelServer.UserInfo.token);
+
+                JObject HttpPostResultJson = JObject.Parse(HttpPostResult);
+
+                if (HttpPostResultJson["success"].ToString().ToLower() == "true")
                 {
-                    JArray arrJson = JArray.Parse(HttpPostResultJson["result"].ToString());
-                    for (int i = 0; i < arrJson.Count; i++)
+                    if (HttpPostResultJson["result"].ToString() != "[]")
                     {
-                        JArray reviewers = JArray.Parse(arrJson[i]["reviewContent"].ToString());
-
-                        if (reviewers.Count > 0)
+                        JArray arrJson = JArray.Parse(HttpPostResultJson["result"].ToString());
+                        for (int i = 0; i < arrJson.Count; i++)
                         {
-                            uiLabel2.Text = "开始";
-                            for (int t = 0; t < reviewers.Count; t++)
-                            {
-                                PeopleModel reviewer = new PeopleModel();
-                                reviewer.Id = reviewers[t]["Id"].ToString();
-                                reviewer.Name = reviewers[t]["Name"].ToString();
-                                PeopleModelList.Add(reviewer);
+                            JArray reviewers = JArray.Parse(arrJson[i]["reviewContent"].ToString());
 
-                                uiLabel2.Text += " → " + reviewers[t]["Name"].ToString();
+                            if (reviewers.Count > 0)
+                            {
+                                uiLabel2.Text = "开始";
+                                for (int t = 0; t < reviewers.Count; t++)
+                                {
+                                    PeopleModel reviewer = new PeopleModel();
+                                    reviewer.Id = reviewers[t]["Id"].ToString();
+                                    reviewer.Name = reviewers[t]["Name"].ToString();
+                                    PeopleModelList.Add(reviewer);
+
+                                    uiLabel2.Text += " → " + reviewers[t]["Name"].ToString();
+                                }
+                                uiLabel2.Text += " → 结束";
                             }
-                            uiLabel2.Text += " → 结束";
                         }
                     }
                 }
+            }
+            catch
+            {
             }
         }
 
@@ -192,29 +199,38 @@ namespace WindowsFormsApp1.QuotedPrice
 
                 string p = JsonConvert.SerializeObject(data);
 
-                var HttpPostResult = APIService.HttpPost("/api/ResellerApp/OrderReviews/OrderReviewAdd"
-                    , p, ModelServer.UserInfo.token);
-
-                JObject HttpPostResultJson = JObject.Parse(HttpPostResult);
-                // There are two levels of success. The outer flag covers the call itself, and
-                // result.states covers the save. When the save is refused, result.tips holds the
-                // server's reason.
-                if (HttpPostResultJson["success"].ToString().ToLower() == "true")
+                try
                 {
-                    JObject body = JObject.Parse(HttpPostResultJson["result"].ToString());
-                    if (body["states"].ToString().ToLower() == "true")
+                    var HttpPostResult = APIService.HttpPost("/api/ResellerApp/OrderReviews/OrderReviewAdd"
+                        , p, ModelServer.UserInfo.token);
+
+                    JObject HttpPostResultJson = JObject.Parse(HttpPostResult);
+                    // There are two levels of success. The outer flag covers the call itself, and
+                    // result.states covers the save. When the save is refused, result.tips holds the
+                    // server's reason.
+                    if (HttpPostResultJson["success"].ToString().ToLower() == "true")
                     {
-                        HideWaitForm();
-                        ShowSuccessDialog("成功", false);
+                        JObject body = JObject.Parse(HttpPostResultJson["result"].ToString());
+                        if (body["states"].ToString().ToLower() == "true")
+                        {
+                            HideWaitForm();
+                            ShowSuccessDialog("成功", false);
+                        }
+                        else
+                        {
+                            HideWaitForm();
+                            ShowWarningDialog(body["tips"].ToString(), false);
+                        }
                     }
                     else
                     {
                         HideWaitForm();
-                        ShowWarningDialog(body["tips"].ToString(), false);
+                        ShowWarningDialog("系统异常", false);
                     }
                 }
-                else
+                catch
                 {
+                    // A failed call or a reply without these fields.
                     HideWaitForm();
                     ShowWarningDialog("系统异常", false);
                 }
