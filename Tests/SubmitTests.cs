@@ -297,6 +297,10 @@ namespace Tests
             Ui.Field<UITextBox>(form, "uiTextBox26").Text = "400";
             Ui.Call(form, "uiTextBox26_KeyUp", null, new KeyEventArgs(Keys.D0));
             Assert.Equal(new[] { 20m, 80m, 100m }, new[] { "uiTextBox15", "uiTextBox25", "uiTextBox24" }.Select(b => decimal.Parse(Ui.Field<UITextBox>(form, b).Text)));
+            // A voucher changed to more than the order is dropped, and the payable is the discounted amount again.
+            Ui.Field<UITextBox>(form, "uiTextBox1").Text = "700";
+            Assert.Equal(600m, order.TotalActualAmount);
+            Assert.Equal("600.000 元", Ui.Field<UILabel>(form, "lblMoney2").Text);
 
             UIMessages.Reset();
             Ui.Call(form, "uiSymbolButton10_Click");

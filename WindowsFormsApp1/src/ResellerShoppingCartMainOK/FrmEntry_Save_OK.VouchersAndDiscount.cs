@@ -246,13 +246,15 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
                 // decimal.Parse uses the current culture and throws on empty, non-numeric or
                 // out-of-range text. The catch below swallows that, so unparsable text simply ends
-                // the handler. The old entry for this box was already removed above, so such text
-                // leaves the box with no voucher in the list.
+                // the handler. The old entry for this box was already removed above, and the payable
+                // amount recomputed without it, so such text leaves the box with no voucher.
                 decimal Value = decimal.Parse(uITextBox.Text);
                 // Zero is rejected and the box is cleared. The entry removed above stays out of
                 // the list.
@@ -311,6 +313,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
@@ -360,6 +364,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
@@ -409,6 +415,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
@@ -459,6 +467,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
@@ -510,6 +520,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
@@ -560,6 +572,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
@@ -610,6 +624,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
@@ -660,6 +676,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 
@@ -710,6 +728,8 @@ namespace WindowsFormsApp1.ResellerShoppingCartMainOK
                 if (voucherModelTxtName.Count > 0)
                 {
                     voucherList.Remove(voucherModelTxtName[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 Model.SupplierCheck.voucher voucherModel = new Model.SupplierCheck.voucher();
 

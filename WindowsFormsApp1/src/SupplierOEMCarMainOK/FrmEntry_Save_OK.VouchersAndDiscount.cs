@@ -269,13 +269,15 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
                 // The old entry is already gone when this runs. Empty or non-numeric text throws
-                // here and the catch swallows it, so the box then adds nothing to the next total
-                // and the label is not refreshed. decimal.Parse follows the current culture's
-                // decimal separator.
+                // here and the catch swallows it, so the box then adds nothing, and the label
+                // already shows the payable without it. decimal.Parse follows the current
+                // culture's decimal separator.
                 decimal money = decimal.Parse(tb.Text);
                 // Only exactly zero is rejected. Any other parsed value, including a negative one,
                 // goes on to the total check.
@@ -302,8 +304,7 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 }
                 // The new voucher is already in voucherList when this check fails, so the rejected
                 // amount stays counted until this box's handler runs again and removes the entry
-                // stored under its name. lblMoney2 and TotalActualAmount keep their previous
-                // values in the meantime.
+                // stored under its name and recomputes lblMoney2 and TotalActualAmount without it.
                 if (amount > this.OrderInPutDto.TotalAmountMoney)
                 {
                     this.ShowErrorTip("您输入的代金券金额大于订单金额 - 错误", 1000);
@@ -339,6 +340,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
@@ -386,6 +389,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
@@ -433,6 +438,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
@@ -481,6 +488,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
@@ -529,6 +538,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
@@ -577,6 +588,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
@@ -624,6 +637,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
@@ -672,6 +687,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
 
@@ -720,6 +737,8 @@ namespace WindowsFormsApp1.SupplierOEMCarMainOK
                 if (vochers.Count > 0)
                 {
                     this.voucherList.Remove(vochers[0]);
+                    this.lblMoney2.Text = (this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    this.OrderInPutDto.TotalActualAmount = this.OrderInPutDto.TotalAmountMoney - this.voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher v = new voucher();
                 decimal money = decimal.Parse(tb.Text);

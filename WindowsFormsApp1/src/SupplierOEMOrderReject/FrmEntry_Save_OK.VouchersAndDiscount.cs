@@ -187,16 +187,17 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 // Drop this box's earlier entry first, so each box holds at most one voucher and
                 // each keystroke replaces the amount instead of adding to it. Typing "15" stores 1
                 // and then 15, not 16. Removal comes before parsing, so text that fails to parse
-                // (empty, "-", letters) leaves the box with no entry.
+                // (empty, "-", letters) leaves the box with no entry, and the payable without it.
                 var data = voucherList.Where(x => x.TextName == UITextBox.Name).ToList();
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 // decimal.Parse throws on empty or non-numeric text, and the empty catch ends the
-                // handler quietly. In that case lblMoney2 and TotalActualAmount keep their last
-                // values.
+                // handler quietly.
                 var voucherAmount  = decimal.Parse(UITextBox.Text);
                 // Zero is rejected after the old entry is gone, so entering 0 also removes that
                 // box's voucher. Setting the text to "" re-enters this handler, which ends at the
@@ -255,6 +256,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
@@ -299,6 +302,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
@@ -343,6 +348,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
@@ -387,6 +394,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
@@ -431,6 +440,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
@@ -475,6 +486,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
@@ -519,6 +532,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
@@ -563,6 +578,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
@@ -607,6 +624,8 @@ namespace WindowsFormsApp1.SupplierOEMOrderReject
                 if (data.Count > 0)
                 {
                     voucherList.Remove(data[0]);
+                    lblMoney2.Text = (OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount)).ToString("N3") + " 元";
+                    OrderInPutDto.TotalActualAmount = OrderInPutDto.TotalAmountMoney - voucherList.Sum(x => x.voucherAmount);
                 }
                 voucher voucher = new voucher();
                 var voucherAmount = decimal.Parse(UITextBox.Text);
